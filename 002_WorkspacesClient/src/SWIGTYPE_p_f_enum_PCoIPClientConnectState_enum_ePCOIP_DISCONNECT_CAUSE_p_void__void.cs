@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle to a native connect-state callback pointer. It only carries the address and never
+/// frees anything.
+/// </summary>
+public class SWIGTYPE_p_f_enum_PCoIPClientConnectState_enum_ePCOIP_DISCONNECT_CAUSE_p_void__void {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_f_enum_PCoIPClientConnectState_enum_ePCOIP_DISCONNECT_CAUSE_p_void__void(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  /// <summary>
+  /// Gives a zero handle, which passes a null callback pointer to native code.
+  /// </summary>
+  public SWIGTYPE_p_f_enum_PCoIPClientConnectState_enum_ePCOIP_DISCONNECT_CAUSE_p_void__void() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_f_enum_PCoIPClientConnectState_enum_ePCOIP_DISCONNECT_CAUSE_p_void__void obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  public static HandleRef swigRelease(SWIGTYPE_p_f_enum_PCoIPClientConnectState_enum_ePCOIP_DISCONNECT_CAUSE_p_void__void obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}

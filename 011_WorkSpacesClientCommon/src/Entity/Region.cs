@@ -1,0 +1,195 @@
+using System;
+using System.Collections;
+using WorkSpacesClient.Common.Services.Localization;
+
+namespace WorkSpacesClient.Common.Entity
+{
+    /// <summary>
+    /// Endpoints and flags for one service region; only the two classification checks at the end
+    /// hold logic.
+    /// </summary>
+    public class Region
+    {
+        public Region(
+            String name,
+            IpFallbackEndpoint wsBrokerEndpoint,
+            IpFallbackEndpoint drpEndpoint,
+            string realm,
+            string endpointRegion,
+            string coBrandingCloudFrontEndpoint,
+            string wsPropertiesEndpoint,
+            IpFallbackEndpoint metricsEndpoint,
+            string internetIndicatorEndpoint,
+            string loginPageCssEndpoint,
+            string legalTextViewerEndpoint,
+            string clientDownloadEndpoint,
+            string clientTermsAndConditionsEndpoint,
+            IpFallbackEndpoint clientServiceEndpoint,
+            string highDpiHelpUrl,
+            string marketplaceId,
+            string crashReportServiceEndpoint,
+            string bellatiaServiceTermsUrl,
+            string wspGAFlagUrl,
+            string hardwareAccelerationHelpUrl,
+            IpFallbackEndpoint clientCustomizationEndpoint,
+            string logUploaderHelpUrl,
+            bool isLogUploadEnabled)
+        {
+            this.Name = name;
+            this.WsBrokerEndpoint = wsBrokerEndpoint;
+            this.DrpEndpoint = drpEndpoint;
+            this.EndpointRegion = endpointRegion;
+            this.Realm = realm;
+            this.CoBrandingCloudFrontEndpoint = coBrandingCloudFrontEndpoint;
+            this.WsPropertiesCloudFrontEndpoint = wsPropertiesEndpoint;
+            this.MetricsEndpoint = metricsEndpoint;
+            this.InternetIndicatorEndpoint = internetIndicatorEndpoint;
+            this.LoginPageCssEndpoint = loginPageCssEndpoint;
+            this.LegalTextViewerEndpoint = legalTextViewerEndpoint;
+            this.ClientDownloadEndpoint = clientDownloadEndpoint;
+            this.ClientTermsAndConditionsEndpoint = clientTermsAndConditionsEndpoint;
+            this.ClientServiceEndpoint = clientServiceEndpoint;
+            this.HighDpiHelpUrl = highDpiHelpUrl;
+            this.MarketplaceId = marketplaceId;
+            this.CrashReportServiceEndpoint = crashReportServiceEndpoint;
+            this.BellatiaServiceTermsUrl = bellatiaServiceTermsUrl;
+            this.WspGAFlagUrl = wspGAFlagUrl;
+            this.HardwareAccelerationHelpUrl = hardwareAccelerationHelpUrl;
+            this.ClientCustomizationEndpoint = clientCustomizationEndpoint;
+            this.LogUploaderHelpUrl = logUploaderHelpUrl;
+            this.IsLogUploadEnabled = isLogUploadEnabled;
+        }
+
+        /// <summary>
+        /// Short form for regions using the shared default URLs; configurationEndpoint becomes
+        /// ClientServiceEndpoint.
+        /// </summary>
+        public Region(
+           string name,
+           IpFallbackEndpoint wsBrokerEndpoint,
+           IpFallbackEndpoint drpEndpoint,
+           string realm,
+           string endpointRegion,
+           IpFallbackEndpoint metricsEndpoint,
+           IpFallbackEndpoint configurationEndpoint,
+           string marketplaceId,
+           IpFallbackEndpoint clientCustomizationEndpoint,
+           bool isLogUploadEnabled)
+            : this(
+                  name,
+                  wsBrokerEndpoint,
+                  drpEndpoint,
+                  realm,
+                  endpointRegion,
+                  "https://cobranding.cdn.example/",  // coBrandingCloudFrontEndpoint
+                  "https://properties.cdn.example/", // wsPropertiesCloudFrontEndpoint
+                  metricsEndpoint,
+                  "https://connectivity.clients.example/", // internetIndicatorEndpoint
+                  "https://legal.cdn.example/workspaces_v3.css", // loginPageCssEndpoint
+                  "https://legal.cdn.example/", // legalTextViewerEndpoint
+                  "https://clients.example", // clientDownloadEndpoint
+                  "https://clients.example/app-terms.html", // clientTermsAndConditionsEndpoint
+                  configurationEndpoint,
+                  "https://docs.example/workspaces/latest/userguide/high_dpi_support.html", // highDpiHelpUrl
+                  marketplaceId,
+                  "https://crashreports.example", // crashReportServiceEndpoint
+                  "https://terms.example/service-terms/", // bellatiaServiceTermsUrl
+                  "https://properties.cdn.example/prod/WspGA", // WspGAFlagUrl
+                  "https://docs.example/workspaces/latest/userguide/workspaces-windows-client.html", // Hardware acceleration Help URL
+                  clientCustomizationEndpoint,
+                  "https://docs.example/workspaces/latest/userguide/workspaces-windows-client.html", // logUploaderHelpUrl
+                  isLogUploadEnabled)
+        {
+        }
+
+        public string Name { get; }
+
+        public IpFallbackEndpoint WsBrokerEndpoint { get; }
+
+        public IpFallbackEndpoint DrpEndpoint { get; }
+
+        public string Realm { get; }
+
+        public string EndpointRegion { get; }
+
+        public string CoBrandingCloudFrontEndpoint { get; }
+
+        public string WsPropertiesCloudFrontEndpoint { get; }
+
+        public IpFallbackEndpoint MetricsEndpoint { get; }
+
+        public IpFallbackEndpoint ClientServiceEndpoint { get; }
+
+        public string InternetIndicatorEndpoint { get; }
+
+        public string LoginPageCssEndpoint { get; }
+
+        public string LegalTextViewerEndpoint { get; }
+
+        public string ClientDownloadEndpoint { get; }
+
+        public string ClientTermsAndConditionsEndpoint { get; }
+
+        public string HighDpiHelpUrl { get; }
+
+        public string HardwareAccelerationHelpUrl { get; }
+
+        public string MarketplaceId { get; }
+
+        public string CrashReportServiceEndpoint { get; }
+
+        public string BellatiaServiceTermsUrl { get; }
+
+        public string WspGAFlagUrl { get; }
+
+        public IpFallbackEndpoint ClientCustomizationEndpoint { get; }
+
+        public string LogUploaderHelpUrl { get; }
+
+        public bool IsLogUploadEnabled { get; }
+
+        public string LocalizedRegionName
+        {
+            get
+            {
+                // The lookup key is built from EndpointRegion, e.g. "pdt" gives "REGION_NAME_PDT";
+                // a null EndpointRegion throws here.
+                string localizedRegionName = LocalizedStrings.GetString("REGION_NAME_" + EndpointRegion.ToUpperInvariant());
+                // Both null and empty lookups fall back to the unknown-region text.
+                return !string.IsNullOrEmpty(localizedRegionName) ? localizedRegionName : LocalizedStrings.REGION_NAME_UNKNOWN;
+            }
+        }
+
+        /// <summary>
+        /// Returns true if the region name is for an air-gapped region.
+        /// This method is used from the HID side where only the region name is available.
+        /// </summary>
+        /// <param name="regionName">Name of the region.</param>
+        /// <returns>True if region is air-gapped, else false</returns>
+        public static bool IsAirGapped(string regionName)
+        {
+            // Matching is exact and case-sensitive, so "WSDCA" returns false.
+            ArrayList dcaRegionNames = new ArrayList() { "wsgammadca", "wsdca" };
+            return dcaRegionNames.Contains(regionName);
+        }
+
+        /// <summary>
+        /// Takes the endpoint-region code, not the region name that IsAirGapped takes.
+        /// </summary>
+        public static bool IsLegacyUpdateRegion(string endpointRegion)
+        {
+            // Null or empty input is treated as not legacy instead of throwing.
+            if (string.IsNullOrEmpty(endpointRegion))
+            {
+                return false;
+            }
+
+            // us-gov-west-1 is also in the LegacyUpdateRegion but it's regionEndpointName is "dca", so "dca" check would cover us-gov-west-1.
+            return endpointRegion == "dca" ||
+                endpointRegion == "apa" ||
+                endpointRegion == "lck" ||
+                endpointRegion == "pdt" ||
+                endpointRegion == "osu";
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace WorkSpacesClient.Common.LogUploader
+{
+    /// <summary>
+    /// Creates a new publisher on each call.
+    /// </summary>
+    public interface IDiagnosticUploadPublisherFactory
+    {
+        IDiagnosticPublisher CreatePublisher();
+    }
+}

@@ -1,0 +1,10 @@
+namespace WorkSpacesClient.Common.UseCases.SmartCardPinUseCase
+{
+    public interface ISmartCardPinRouter
+    {
+        /// <summary>
+        /// Leaves PIN entry for the registration flow.
+        /// </summary>
+        void NavigateToRegisterUsecase();
+    }
+}

@@ -1,0 +1,22 @@
+using AppKit;
+using Foundation;
+using ObjCRuntime;
+
+namespace Vallenor.Upsparkle
+{
+	/// <summary>
+	/// The native selector passes both strings by pointer for in-place rewriting; out here means
+	/// any incoming value is not readable, so both must be assigned.
+	/// </summary>
+	[Protocol (Name = "SUVersionDisplay"),
+	 Model]
+	[BaseType (typeof (NSObject))]
+	public interface ISUVersionDisplay
+	{
+		// @required -(void)formatVersion:(NSString * __nonnull * __nonnull)inOutVersionA andVersion:(NSString * __nonnull * __nonnull)inOutVersionB;
+		[Abstract]
+		[Export ("formatVersion:andVersion:")]
+		[Preserve (Conditional = true)]
+        void FormatVersion (out string inOutVersionA, out string inOutVersionB);
+	}
+}

@@ -1,0 +1,18 @@
+using GLib;
+
+namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.GtkWebKitWebViewControl
+{
+    /// <summary>
+    /// Load-changed signal arguments; the first argument is the load event.
+    /// </summary>
+    public class WekKitLoadChangedEventArgs : SignalArgs
+    {
+        public WebKitLoadEventEnum Event
+        {
+            get
+            {
+                return (WebKitLoadEventEnum)((object[])Args)[0];
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Org.Spongycastle.Cms.BC {
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.spongycastle.cms.bc']/class[@name='BcPasswordRecipient']"
+	[global::Android.Runtime.Register ("org/spongycastle/cms/bc/BcPasswordRecipient", DoNotGenerateAcw=true)]
+	internal class BcPasswordRecipientInvoker : BcPasswordRecipient {
+
+		/// <summary>
+		/// Used by the runtime to wrap Java instances of the abstract class when no managed
+		/// subclass exists; only this constructor is needed.
+		/// </summary>
+		public BcPasswordRecipientInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+
+		/// <summary>
+		/// A separate member table keyed to the Invoker type, so ThresholdType resolves to the
+		/// Invoker and not to the abstract base.
+		/// </summary>
+		static readonly JniPeerMembers _members = new XAPeerMembers ("org/spongycastle/cms/bc/BcPasswordRecipient", typeof (BcPasswordRecipientInvoker));
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		[Register ("getRecipientOperator", "(Lorg/spongycastle/asn1/x509/AlgorithmIdentifier;Lorg/spongycastle/asn1/x509/AlgorithmIdentifier;[B[B)Lorg/spongycastle/cms/RecipientOperator;", "GetGetRecipientOperator_Lorg_spongycastle_asn1_x509_AlgorithmIdentifier_Lorg_spongycastle_asn1_x509_AlgorithmIdentifier_arrayBarrayBHandler")]
+		public override unsafe global::Org.Spongycastle.Cms.RecipientOperator GetRecipientOperator (global::Org.Spongycastle.Asn1.X509.AlgorithmIdentifier p0, global::Org.Spongycastle.Asn1.X509.AlgorithmIdentifier p1, byte[] p2, byte[] p3)
+		{
+			const string __id = "getRecipientOperator.(Lorg/spongycastle/asn1/x509/AlgorithmIdentifier;Lorg/spongycastle/asn1/x509/AlgorithmIdentifier;[B[B)Lorg/spongycastle/cms/RecipientOperator;";
+			IntPtr native_p2 = JNIEnv.NewArray (p2);
+			IntPtr native_p3 = JNIEnv.NewArray (p3);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : p1.Handle);
+				__args [2] = new JniArgumentValue (native_p2);
+				__args [3] = new JniArgumentValue (native_p3);
+				// InvokeAbstractObjectMethod dispatches to the concrete Java implementation.
+				// Calling the base would throw, because the managed method is abstract.
+				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
+				return global::Java.Lang.Object.GetObject<global::Org.Spongycastle.Cms.RecipientOperator> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				// Writes Java made to the arrays are copied back, and local references freed, even
+				// when the call throws.
+				if (p2 != null) {
+					JNIEnv.CopyArray (native_p2, p2);
+					JNIEnv.DeleteLocalRef (native_p2);
+				}
+				if (p3 != null) {
+					JNIEnv.CopyArray (native_p3, p3);
+					JNIEnv.DeleteLocalRef (native_p3);
+				}
+			}
+		}
+
+	}
+}

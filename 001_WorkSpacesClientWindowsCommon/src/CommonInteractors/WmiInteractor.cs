@@ -1,3 +1,4 @@
+using System;
 using System.Management;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 
@@ -10,6 +11,26 @@ namespace WorkSpacesClient.WindowsCommon.CommonInteractors
 
     public partial class WmiInteractor : IWmiInteractor
     {
+        /// <summary>
+        /// Returns the property of the first instance of the WMI class, or null when there is none
+        /// or the query fails.
+        /// </summary>
+        public string GetPropertyFromWmiClass(string wmiClass, string property)
+        {
+            try
+            {
+                using var searcher = new ManagementObjectSearcher($"SELECT {property} FROM {wmiClass}");
+                foreach (ManagementBaseObject instance in searcher.Get())
+                {
+                    return instance[property]?.ToString();
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Error($"WMI query for {wmiClass}.{property} failed: {e.Message}");
+            }
+            return null;
+        }
     }
 
     public static class WmiConstants {

@@ -46,7 +46,7 @@ namespace WorkSpacesClient.WindowsCommon.ExternalSettingsUseCase
         {
             switch (settingsNamespace)
             {
-                case ExternalSettingsNamespace.ConfigurationProvider:
+                case ExternalSettingsNamespace.Default:
                     return @"Amazon\Amazon WorkSpaces Client";
             }
             // Namespaces without a mapping return null, which ReadExternalSetting turns into

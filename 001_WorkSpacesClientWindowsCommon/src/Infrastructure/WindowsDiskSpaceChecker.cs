@@ -78,7 +78,7 @@ namespace WorkSpacesClient.WindowsCommon.Infrastructure
             var effectiveRequiredBytes = remainingBytesToDownload + bufferBytes;
 
             var result = new DiskSpaceCheckResult(
-                driveLetter: driveRoot,
+                drivePath: driveRoot,
                 availableBytes: availableBytes,
                 requiredBytes: effectiveRequiredBytes
             );

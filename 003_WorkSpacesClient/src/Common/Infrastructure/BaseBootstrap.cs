@@ -10,7 +10,6 @@ using WorkSpacesClient.Common.Helpers;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.Services.Storage;
-using WorkSpacesClient.Common.Services.Storage.FileWriter;
 using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
 using WorkSpacesClient.Common.UseCases.CommonGateways.DnsWorker;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
@@ -20,14 +19,13 @@ using WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationBuilderUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationBuilderUseCase.Resolver;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationCacheUseCase;
-using WorkSpacesClient.Windows.Service.Services.Localization;
+using LocalizationManager = WorkSpacesClient.Windows.Helper.Services.Localization.LocalizationManager;
 using FileWorker = WorkSpacesClient.Common.Services.Storage.FileWorker;
 using IFile = WorkSpacesClient.Common.Services.Storage.IFile;
 using LogManager = WorkSpacesClient.Common.Infrastructure.Diagnostics.LogManager;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Windows.Service.Services;
 using WorkSpacesClient.Windows.Service.Services.UserProfileRegistrationDiscovery;
-using WorkSpacesClient.WindowsCommon.Services.Storage.IniWriter;
 
 namespace WorkSpacesClient.Common.Infrastructure;
 

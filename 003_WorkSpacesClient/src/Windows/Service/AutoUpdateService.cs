@@ -27,7 +27,7 @@ public sealed class AutoUpdateService
         // calls below run.
         _windowsBootstrap = new WindowsBootstrap();
 
-        Log.SetUp(LogLevel.INFO, LogFileName);
+        Log.SetUp(LogLevel.Information, LogFileName);
         Log.CleanUpLogs();
         Log.Info($"Target framework {RuntimeInformation.FrameworkDescription}");
         

@@ -19,7 +19,6 @@ using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationCacheUseC
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
 using WorkSpacesClient.Windows.Service.Infrastructure;
 using WorkSpacesClient.Windows.Service.Services;
-using WorkSpacesClient.Windows.Service.Services.Localization;
 using WorkSpacesClient.Windows.Service.Services.UserProfileRegistrationDiscovery;
 using WorkSpacesClient.WindowsCommon;
 using WorkSpacesClient.WindowsCommon.CommonInteractors;
@@ -28,6 +27,8 @@ using WorkSpacesClient.WindowsCommon.Infrastructure;
 using IFile = WorkSpacesClient.Common.Services.Storage.IFile;
 using WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase;
 using WorkSpacesClient.Common.Helpers;
+using WorkSpacesClient.Common.Services.LauncherHomeRegion;
+using WorkSpacesClient.Common.Services.ResumableDownload;
 
 namespace WorkSpacesClient.Windows.Service;
 
@@ -94,5 +95,15 @@ public class WindowsBootstrap : BaseBootstrap
         builder.RegisterType<WindowsThinClient>()
             .As<IThinClient>()
             .SingleInstance();
+
+        // Installer download of SilentUpdateWorker, and what the registration cache needs.
+        builder.RegisterType<ResumableHttpClient>().As<IResumableHttpClient>().SingleInstance();
+        builder.RegisterType<FileSystem>().As<IFileSystem>().SingleInstance();
+        builder.RegisterType<WindowsDiskSpaceChecker>().As<IDiskSpaceChecker>().SingleInstance();
+        builder.RegisterType<DefaultDelayProvider>().As<IDelayProvider>().SingleInstance();
+        builder.RegisterType<DefaultJitterGenerator>().As<IJitterGenerator>().SingleInstance();
+        builder.RegisterType<ResumableDownloadService>().As<IResumableDownloadService>();
+        builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
+        builder.RegisterType<NoOpLauncherHomeRegionWriter>().As<ILauncherHomeRegionWriter>().SingleInstance();
     }
 }

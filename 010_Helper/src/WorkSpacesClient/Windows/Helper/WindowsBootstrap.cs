@@ -1,5 +1,9 @@
 using Autofac;
+using WorkSpacesClient.Common.Helpers;
 using WorkSpacesClient.Common.Infrastructure;
+using WorkSpacesClient.Common.Services.LauncherHomeRegion;
+using WorkSpacesClient.Common.Services.ResumableDownload;
+using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
@@ -8,7 +12,6 @@ using WorkSpacesClient.Common.UseCases.SettingUseCase;
 using WorkSpacesClient.WindowsCommon.CommonInteractors;
 using WorkSpacesClient.WindowsCommon.ExternalSettingsUseCase;
 using WorkSpacesClient.WindowsCommon.Infrastructure;
-using WorkSpacesClient.WindowsCommon.UseCases;
 
 namespace WorkSpacesClient.Windows.Helper
 {
@@ -49,6 +52,16 @@ namespace WorkSpacesClient.Windows.Helper
             builder.RegisterType<SilentUpdateInfoWorker>().As<IDesktopUpdateInfoWorker>();
 
             builder.RegisterType<WindowsThinClient>().As<IThinClient>().SingleInstance();
+
+            // Installer download of SilentUpdateWorker, and what the registration cache needs.
+            builder.RegisterType<ResumableHttpClient>().As<IResumableHttpClient>().SingleInstance();
+            builder.RegisterType<FileSystem>().As<IFileSystem>().SingleInstance();
+            builder.RegisterType<WindowsDiskSpaceChecker>().As<IDiskSpaceChecker>().SingleInstance();
+            builder.RegisterType<DefaultDelayProvider>().As<IDelayProvider>().SingleInstance();
+            builder.RegisterType<DefaultJitterGenerator>().As<IJitterGenerator>().SingleInstance();
+            builder.RegisterType<ResumableDownloadService>().As<IResumableDownloadService>();
+            builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
+            builder.RegisterType<NoOpLauncherHomeRegionWriter>().As<ILauncherHomeRegionWriter>().SingleInstance();
         }
     }
 }

@@ -27,7 +27,7 @@ namespace WorkSpacesClient.Windows.Helper.UseCases.DesktopUpdateUseCase
         {
             _windowsBootstrap = new();
 
-            Log.SetUp(LogLevel.VERBOSE, LogFileName);
+            Log.SetUp(LogLevel.Verbose, LogFileName);
             Log.Info("Target framework " + RuntimeInformation.FrameworkDescription);
         }
 

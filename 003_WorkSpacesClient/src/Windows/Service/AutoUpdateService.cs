@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using Autofac;
 using Microsoft.Extensions.Hosting;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
+using LogLevel = WorkSpacesClient.Common.Infrastructure.Diagnostics.LogLevel;
 using WorkSpacesClient.Common.LogUploader;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;

@@ -1,5 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using WorkSpacesClient.Common.UseCases;
+using StartupUseCase = WorkSpacesClient.Common.UseCases.StartupUseCase;
 
 namespace WorkSpacesClient.Common.Constants
 {
@@ -472,6 +473,16 @@ namespace WorkSpacesClient.Common.Constants
                 public const int Width = 650;
                 public const int Height = 271;
             }
+        }
+
+        /// <summary>
+        /// Option names and the log folder that the Highlander (WSP) adapter hands to the native library.
+        /// </summary>
+        public static class HighlanderConstants
+        {
+            public const string HighlanderLogFolder = DCVLogsFolder;
+            public const string SetOptionLogFolder = "log_file";
+            public const string SetOptionControlSchemeChannel = "control_scheme_channel";
         }
     }
 }

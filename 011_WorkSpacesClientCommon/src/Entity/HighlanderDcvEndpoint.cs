@@ -1,6 +1,5 @@
 using System;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
-using WorkSpacesClient.Common.UseCases.CommonGateways.PerformDCVAllocateResource;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResourceAction;
 
 namespace WorkSpacesClient.Common.Entity

@@ -1,6 +1,5 @@
 using System;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
-using WorkSpacesClient.Common.Resources;
 
 namespace WorkSpacesClient.Common.Helpers
 {

@@ -12,6 +12,13 @@ namespace WorkSpacesClient.Common.Infrastructure
     }
 
     /// <summary>
+    /// Marks a presenter output (the view side); the presenter disposes it when it is itself disposed.
+    /// </summary>
+    public interface IPresenterOutputBase : System.IDisposable
+    {
+    }
+
+    /// <summary>
     /// The two methods differ only in whether the user is offered a retry.
     /// </summary>
     public interface IUiPresenterOutputBase

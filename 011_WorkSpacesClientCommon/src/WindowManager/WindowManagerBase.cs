@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
-using WorkSpacesClient.Common.Infrastructure.ResourceManager;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Constants;
@@ -17,12 +16,10 @@ using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.Protocol.ProtocolAdapter;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.Services.Metrics;
-using WorkSpacesClient.Common.Services.Metrics.Emitter;
 using WorkSpacesClient.Common.UseCases.CommonGateways.Tracker;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.MenuUseCase;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
-using WorkSpacesClient.Common.Utilities;
 
 namespace WorkSpacesClient.Common.WindowManager
 {

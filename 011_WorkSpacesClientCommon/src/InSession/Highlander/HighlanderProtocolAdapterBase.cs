@@ -10,7 +10,7 @@ using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.Protocol.ProtocolAdapter;
 using WorkSpacesClient.Common.Protocol.ProtocolAdapter.MouseAdapter;
 using WorkSpacesClient.Common.Protocol.Wsp;
-using WorkSpacesClient.Common.Constants.Constants;
+using static WorkSpacesClient.Common.Constants.Constants;
 using WorkSpacesClient.Common.InSession.Highlander.Message;
 using WorkSpacesClient.Common.Services.Metrics;
 

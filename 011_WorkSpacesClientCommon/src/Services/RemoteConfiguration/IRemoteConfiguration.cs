@@ -14,7 +14,7 @@ namespace WorkSpacesClient.Common.Services.RemoteConfiguration
         /// </summary>
         /// <param name="endpoints">A tuple containing endpoint URLs and their corresponding types.</param>
         /// <returns>True if successful; otherwise, false.</returns>
-        Task<bool> Update(List<(string, GenericEndpointType)> endpoints);
+        Task<bool> Update(List<(string url, GenericEndpointType endpointType)> endpoints);
         string ExtendedResourcePath { get; }
         /// <summary>
         /// The versions are floats, so comparing them for equality can miss values that are not

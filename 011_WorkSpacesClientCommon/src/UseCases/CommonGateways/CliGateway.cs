@@ -8,7 +8,7 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
-using static WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
+using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 
 namespace WorkSpacesClient.Common.UseCases.CommonGateways
 {

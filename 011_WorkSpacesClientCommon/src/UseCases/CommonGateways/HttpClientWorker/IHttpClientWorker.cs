@@ -78,7 +78,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker
         /// <param name="uri"></param>
         /// <param name="query"></param>
         /// <returns></returns>
-        Task<string?> GetAsync(string uri, IDictionary<string, string> query);
+        Task<string?> GetAsync(string uri, IDictionary<string, string> query = null);
 
         /// <summary>
         /// Get a byte array from the given request uri

@@ -6,6 +6,7 @@ using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.GetAuthInfo;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
+using GetAuthInfoInteractor = WorkSpacesClient.Common.UseCases.CommonInteractors.GetAuthInfoInteractor;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
@@ -44,7 +45,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker
         /// regCode is sent as a connection alias only when type is ConnectionAlias; every other
         /// registration type is sent as a registration code.
         /// </summary>
-        public async Task<GetAuthInfoInteractor.GetAuthInfoResultDto> GetAuthInfo(string regCode, RegistrationType type, List<(string url, GenericEndpointType type)> endpointUrls, string vendorName, string modelNumber, string deviceUniqueId, string codeChallenge, string username)
+        public async Task<GetAuthInfoInteractor.GetAuthInfoResultDto> GetAuthInfo(string regCode, RegistrationType type, List<(string, GenericEndpointType)> endpointUrls, string vendorName, string modelNumber, string deviceUniqueId, string codeChallenge, string username)
         {
             WsBrokerAuthIdentifiers authIdentifier;
             if (type == RegistrationType.ConnectionAlias)

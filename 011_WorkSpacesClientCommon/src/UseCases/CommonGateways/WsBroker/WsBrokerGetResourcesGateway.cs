@@ -45,7 +45,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker
             string authToken,
             string expiry,
             string username,
-            List<(string urls, GenericEndpointType type)> urls,
+            List<(string, GenericEndpointType)> urls,
             SessionContext sessionContext,
             CancellationToken cancellationToken = default)
         {

@@ -34,7 +34,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.Customizati
         /// <summary>
         /// Throws if uris is null; the response string is parsed straight into the DTO.
         /// </summary>
-        public async Task<GetClientCustomizationResponseDto> GetClientCustomization(List<(string url, GenericEndpointType endpointType)> uris, string orgName)
+        public async Task<GetClientCustomizationResponseDto> GetClientCustomization(List<(string, GenericEndpointType)> uris, string orgName)
         {
             var request = BuildRequest(orgName);
             var queryParametersAndHeaders = GetQuery(request);

@@ -35,7 +35,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.ReportHeart
         /// <param name="endpointUrls">Input endpoints to fallback to.</param>
         /// <param name="heartbeatSessionId">WS Web Session Id</param>
         /// <returns>ReportHeartbeatResultDto</returns>
-        public ReportHeartbeatResultDto ReportHeartbeat(SessionContext sessionContext, List<(string url, GenericEndpointType endpointType)> endpointUrls, string heartbeatSessionId)
+        public ReportHeartbeatResultDto ReportHeartbeat(SessionContext sessionContext, List<(string, GenericEndpointType)> endpointUrls, string heartbeatSessionId)
         {
             ThrowIf.Argument.IsNull(sessionContext, "sessionContext cannot be null");
             ThrowIf.Argument.IsNull(endpointUrls, "endpointUrls cannot be null");

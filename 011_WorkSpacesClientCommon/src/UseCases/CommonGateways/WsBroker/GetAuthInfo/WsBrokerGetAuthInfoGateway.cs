@@ -8,14 +8,8 @@ using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
-using WorkSpacesClient.Common.UseCases.CommonGateways.SimplifiedLogin;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.Common;
-using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.SimplifiedLogin;
-using WorkSpacesClient.Common.UseCases.Framework.Interfaces;
-using WorkSpacesClient.Common.UseCases.Interactors;
-using WorkSpacesClient.Common.UseCases.Interactors.VendingMachine;
 using WorkSpacesClient.Common.Entity;
-using WorkSpacesClient.Common.Services.Client;
 using WorkSpacesClient.Common.Services.Metrics;
 
 

@@ -56,7 +56,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.GetHeartbeatI
             _endpointFallbackHelper = endpointFallbackHelper;
         }
 
-        public GetHeartbeatInfoResultDto GetHeartbeatInfo(SessionContext sessionContext, List<(string Url, GenericEndpointType endpointType)> endpointUrls) 
+        public GetHeartbeatInfoResultDto GetHeartbeatInfo(SessionContext sessionContext, List<(string, GenericEndpointType)> endpointUrls) 
         {
             // sessionContext must not be null, and sessionContext.AuthToken must also be non-null,
             // because its fields are read with no check.

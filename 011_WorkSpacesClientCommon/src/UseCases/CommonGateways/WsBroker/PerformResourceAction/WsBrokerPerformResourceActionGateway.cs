@@ -166,8 +166,8 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResour
             string sessionId, 
             string authToken, 
             string expiry,
-            List<(string Url, GenericEndpointType endpointType)> urls,
-            Metrics.Operation operation) where TUserInput : class
+            List<(string, GenericEndpointType)> urls,
+            Operation operation) where TUserInput : class
         {
             // The session manager's current session context wins over the passed sessionId; a
             // fresh context holding only sessionId is built when there is no manager or no current

@@ -32,6 +32,9 @@ class Program
     [STAThread]
     public static void Main(string[] args)
     {
+        // Gtk# names the GTK libraries by their Windows DLL names; map them before any GTK call.
+        GtkNativeLibraries.Register();
+
         // Turns off the .NET runtime diagnostics endpoints for this process.
         Environment.SetEnvironmentVariable("DOTNET_EnableDiagnostics","0");
 

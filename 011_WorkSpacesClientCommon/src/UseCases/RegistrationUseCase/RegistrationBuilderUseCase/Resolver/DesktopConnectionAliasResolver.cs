@@ -29,7 +29,7 @@ namespace WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationBuild
             Log.Info("Resolving region from alias name " + alias);
             // For alias "corp.example.com" the TXT query name is "_workspaces.corp.example.com".
             var query = "_workspaces." + alias;
-            var regionResponse =  await _dnsWorker.Resolve(query,QueryType.TXT).ConfigureAwait(false);
+            var regionResponse =  await _dnsWorker.QueryAsync(query,QueryType.TXT).ConfigureAwait(false);
             return ParseTxtResourceRecordsToRegion(regionResponse);
         }
 

@@ -7,11 +7,6 @@ using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationSe
 
 namespace WorkSpacesClient.Common.UseCases.AddInsUseCase
 {
-    public interface IAddInInteractor
-    {
-        Task<List<AddInDto>> GetAddIns();
-    }
-
     public class AddInInteractor : IAddInInteractor
     {
         /// <summary>

@@ -10,14 +10,11 @@ namespace WorkSpacesClient.Common.UseCases.BeginAuthenticatorUseCase {
     using WorkSpacesClient.Common.Infrastructure.Diagnostics;
     using System.Threading.Tasks;
     using System;
-    using WorkSpacesClient.Common.UseCases.RequestHelper;
-    using WorkSpacesClient.Common.UseCases.AuthenticateWithPasswordInteractor;
     using WorkSpacesClient.Common.UseCases.SettingUseCase;
     using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
     using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
     using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationBuilderUseCase;
     using WorkSpacesClient.Common.UseCases.StartupUseCase;
-    using WorkSpacesClient.Common.Services.Network;
     using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
 
     /// <summary>

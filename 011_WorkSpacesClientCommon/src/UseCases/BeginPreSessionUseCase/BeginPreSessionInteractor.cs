@@ -11,8 +11,6 @@ namespace WorkSpacesClient.Common.UseCases.BeginPreSessionUseCase {
     using System.Threading.Tasks;
     using System;
     using System.Linq;
-    using WorkSpacesClient.Common.UseCases.RequestHelper;
-    using WorkSpacesClient.Common.UseCases.AuthenticateWithPasswordInteractor;
     using WorkSpacesClient.Common.UseCases.SettingUseCase;
     using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
     using WorkSpacesClient.Common.UseCases.RegistrationUseCase;

@@ -1,4 +1,3 @@
-using WorkSpacesClient.Common.UseCases.InstanceSettingsUseCase;
 
 namespace WorkSpacesClient.Common.UseCases.ClientExperiencePolicyUseCase
 {

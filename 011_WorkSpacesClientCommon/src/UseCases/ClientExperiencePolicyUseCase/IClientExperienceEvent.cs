@@ -18,5 +18,10 @@ namespace WorkSpacesClient.Common.UseCases.ClientExperiencePolicyUseCase
         /// subscribers hydrate without waiting for the next event.
         /// </summary>
         ExperienceResolutionResult Latest { get; }
+
+        /// <summary>
+        /// Notify all registered subscribers with the new resolved result.
+        /// </summary>
+        void Publish(ExperienceResolutionResult result);
     }
 }

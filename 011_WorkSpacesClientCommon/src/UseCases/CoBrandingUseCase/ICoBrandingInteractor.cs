@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using WorkSpacesClient.Common.SessionManagement;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 
 namespace WorkSpacesClient.Common.UseCases.CoBrandingUseCase

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using WorkSpacesClient.Common.Constants;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Infrastructure;
-using WorkSpacesClient.Common.Infrastructure.Configs;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
 
@@ -52,9 +51,9 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
         /// Returns Unknown without any network call when any input is null; callers treat Unknown
         /// as "do nothing".
         /// </summary>
-        public async Task<Constants.CustomOverride.OverideStatus> CheckIfCustomUpdateURLExists(string customUpdateEndpoint, string realm, string endPointRegion, string orgName)
+        public async Task<Constants.Constants.CustomOverride.OverideStatus> CheckIfCustomUpdateURLExists(string customUpdateEndpoint, string realm, string endPointRegion, string orgName)
         {
-            var overideStatus = Constants.CustomOverride.OverideStatus.Unknown;
+            var overideStatus = Constants.Constants.CustomOverride.OverideStatus.Unknown;
 
             if (customUpdateEndpoint == null || orgName == null || realm == null || endPointRegion == null)
             {

@@ -93,14 +93,14 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                     var overrideStatus = await _updateGateway.CheckIfCustomUpdateURLExists(updateURL, realm, currentRegion.EndpointRegion, orgName).ConfigureAwait(false);
                     // An unknown result, such as a network failure or an unexpected status, keeps
                     // the current feed rather than switching to the default.
-                    if (overrideStatus == Constants.CustomOverride.OverideStatus.Unknown)
+                    if (overrideStatus == Constants.Constants.CustomOverride.OverideStatus.Unknown)
                     {
                         return;
                     }
 
                     // Only a confirmed absence falls back to the default URL; when the custom feed
                     // exists its endpoint is kept.
-                    if (overrideStatus == Constants.CustomOverride.OverideStatus.OverrideDoesNotExists)
+                    if (overrideStatus == Constants.Constants.CustomOverride.OverideStatus.OverrideDoesNotExists)
                     {
                         updateURL = _device.GetUpdateUrl(currentRegion);
                     }

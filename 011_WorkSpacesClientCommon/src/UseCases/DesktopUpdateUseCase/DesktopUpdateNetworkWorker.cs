@@ -35,23 +35,23 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
         /// </summary>
         /// <param name="updateURL"></param>
         /// <returns> There are three possibilies exist. </returns>
-        public async Task<Constants.CustomOverride.OverideStatus> CheckIfUpdateURLExists(string updateURL)
+        public async Task<Constants.Constants.CustomOverride.OverideStatus> CheckIfUpdateURLExists(string updateURL)
         {
             try
             {
-                var overideStatus = Constants.CustomOverride.OverideStatus.Unknown;
+                var overideStatus = Constants.Constants.CustomOverride.OverideStatus.Unknown;
                 var response = await _httpClient.GetAsync(updateURL);
                 // 2xx means the custom feed exists; 401, 403 and 404 mean it does not; any other
                 // status, such as a 5xx, stays Unknown.
                 if (response.IsSuccessStatusCode)
                 {
-                    overideStatus = Constants.CustomOverride.OverideStatus.OverrideExists;
+                    overideStatus = Constants.Constants.CustomOverride.OverideStatus.OverrideExists;
                 }
                 else if (response.StatusCode == HttpStatusCode.Unauthorized ||
                         response.StatusCode == HttpStatusCode.Forbidden ||
                         response.StatusCode == HttpStatusCode.NotFound)
                 {
-                    overideStatus = Constants.CustomOverride.OverideStatus.OverrideDoesNotExists;
+                    overideStatus = Constants.Constants.CustomOverride.OverideStatus.OverrideDoesNotExists;
                 }
 
                 return overideStatus;
@@ -62,7 +62,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                 // Only HttpRequestException is caught; a timeout surfaces as TaskCanceledException
                 // and reaches the caller.
                 Log.Debug("Network exception occured while checking for Update " + e.Message);
-                return Constants.CustomOverride.OverideStatus.Unknown;
+                return Constants.Constants.CustomOverride.OverideStatus.Unknown;
             }
         }
     }

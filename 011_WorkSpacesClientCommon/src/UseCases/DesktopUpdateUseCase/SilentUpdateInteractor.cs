@@ -68,13 +68,13 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                     var realm = region.Realm;
                     realm = realm == "test" ? "integ" : realm;
                     var overrideStatus = await _updateGateway.CheckIfCustomUpdateURLExists(updateURL, realm, region.EndpointRegion, orgName).ConfigureAwait(false);
-                    if (overrideStatus == Constants.CustomOverride.OverideStatus.Unknown)
+                    if (overrideStatus == Constants.Constants.CustomOverride.OverideStatus.Unknown)
                     {
                         Metric.Emit(Operation.CheckForUpdates, MetricName.CustomOverrideStatusUnknown);
                         return;
                     }
 
-                    if (overrideStatus == Constants.CustomOverride.OverideStatus.OverrideDoesNotExists)
+                    if (overrideStatus == Constants.Constants.CustomOverride.OverideStatus.OverrideDoesNotExists)
                     {
                         Log.Info("Custom OverrideDoesNotExists");
                         updateURL = _device.GetUpdateUrl(region);

@@ -74,7 +74,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                         continue;
                     }
 
-                    var registration = new SettingPersistenceUseCase.RegistrationCodePersistenceEntity
+                    var registration = new SettingUseCase.SettingPersistenceUseCase.RegistrationCodePersistenceEntity
                     {
                         RegistrationCode = row.RegistrationCode,
                         RegionKey = regionKey,
@@ -101,14 +101,14 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
         /// <summary>A parsed personal-mode registration file plus its last-write time.</summary>
         public sealed class PersonalRegistration
         {
-            public PersonalRegistration(SettingPersistenceUseCase.RegistrationCodePersistenceEntity registration,
+            public PersonalRegistration(SettingUseCase.SettingPersistenceUseCase.RegistrationCodePersistenceEntity registration,
                 DateTime modifiedTimeUtc)
             {
                 Registration = registration;
                 ModifiedTimeUtc = modifiedTimeUtc;
             }
 
-            public SettingPersistenceUseCase.RegistrationCodePersistenceEntity Registration { get; }
+            public SettingUseCase.SettingPersistenceUseCase.RegistrationCodePersistenceEntity Registration { get; }
 
             /// <summary>The file's last-write time, in UTC.</summary>
             public DateTime ModifiedTimeUtc { get; }

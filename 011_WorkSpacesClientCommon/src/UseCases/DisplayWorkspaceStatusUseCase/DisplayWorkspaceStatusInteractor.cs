@@ -9,7 +9,6 @@ using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.UseCases.BaseWorkspaceStatusUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
-using WorkSpacesClient.Common.UseCases.ControlRebootRebuildUseCase;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
 
 namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase

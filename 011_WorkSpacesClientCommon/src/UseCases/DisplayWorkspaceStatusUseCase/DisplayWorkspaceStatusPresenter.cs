@@ -33,7 +33,7 @@ namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase
         /// </summary>
         CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
 
-        private Constants.SelfService.Action _sourceAction;
+        private Constants.Constants.SelfService.Action _sourceAction;
         public DisplayWorkspaceStatusPresenter(DisplayWorkspaceStatusInteractor displayWorkspaceStatusInteractor,
                                                 ReconnectInteractor reconnectInteractor,
                                                 IDisplayWorkspaceStatusRouter displayWorkspaceStatusRouter,
@@ -69,7 +69,7 @@ namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase
         /// Must be called before BeginUseCase; the title, the polling mode and the success path all
         /// branch on this value.
         /// </summary>
-        public void SetAction(Constants.SelfService.Action action)
+        public void SetAction(Constants.Constants.SelfService.Action action)
         {
             _sourceAction = action;
         }
@@ -93,15 +93,15 @@ namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase
             // state change arrives.
             switch (_sourceAction)
             {
-                case Constants.SelfService.Action.Reboot:
+                case Constants.Constants.SelfService.Action.Reboot:
                     Ui?.SetTitle(LocalizedStrings.TITLE_PRE_SESSION_REBOOT);
                     Ui?.SetMessage(LocalizedStrings.TEXT_PRE_SESSION_REBOOT);
                     break;
-                case Constants.SelfService.Action.Rebuild:
+                case Constants.Constants.SelfService.Action.Rebuild:
                     Ui?.SetTitle(LocalizedStrings.TITLE_PRE_SESSION_REBUILD);
                     Ui?.SetMessage(LocalizedStrings.TEXT_PRE_SESSION_REBUILD);
                     break;
-                case Constants.SelfService.Action.ChangeComputeType:
+                case Constants.Constants.SelfService.Action.ChangeComputeType:
                     Ui?.SetTitle(LocalizedStrings.TITLE_PRE_SESSION_CHANGE_COMPUTE_TYPE);
                     Ui?.SetMessage(LocalizedStrings.TEXT_PRE_SESSION_CHANGE_COMPUTE_TYPE);
                     break;     
@@ -153,7 +153,7 @@ namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase
             // through to the generic status text below.
             if (e.State.Equals(WorkspaceState.WORKSPACE_STATE_HEALTHY) && e.WSPendingAction == 0)
             {
-                if (_sourceAction.Equals(Constants.SelfService.Action.Rebuild))
+                if (_sourceAction.Equals(Constants.Constants.SelfService.Action.Rebuild))
                 {
                     Ui?.ShowRebuildSuccess();
                     if (_reconnectInteractor.IsRememberMeEnabled())
@@ -165,7 +165,7 @@ namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase
                     // on, since reconnecting needs stored credentials.
                     return;
                 }
-                else if (_sourceAction.Equals(Constants.SelfService.Action.Reboot))
+                else if (_sourceAction.Equals(Constants.Constants.SelfService.Action.Reboot))
                 {
                     if (_reconnectInteractor.IsRememberMeEnabled())
                     {
@@ -181,7 +181,7 @@ namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase
                     }
                     return;
                 }
-                else if (_sourceAction.Equals(Constants.SelfService.Action.ChangeComputeType))
+                else if (_sourceAction.Equals(Constants.Constants.SelfService.Action.ChangeComputeType))
                 {
                     // Waits 3000 ms (3 s) before showing success for a compute type change.
                     await Task.Delay(3000, _cancellationTokenSource.Token);

@@ -1,6 +1,4 @@
 using WorkSpacesClient.Common.Entity;
-using WorkSpacesClient.Common.Resources;
-using WorkSpacesClient.Common.UseCases.InstanceSettingsUseCase;
 
 namespace WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase
 {

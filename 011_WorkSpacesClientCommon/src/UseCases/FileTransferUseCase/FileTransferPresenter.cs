@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
-using WorkSpacesClient.Common.InSession.Internal.Dcv;
 using WorkSpacesClient.Common.Protocol.ProtocolAdapter;
 
 namespace WorkSpacesClient.Common.UseCases.FileTransferUseCase;

@@ -3,7 +3,7 @@ using System.IO;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Threading.Tasks;
-using WorkSpacesClient.Common.Constants.HealthCheck;
+using static WorkSpacesClient.Common.Constants.HealthCheck;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;

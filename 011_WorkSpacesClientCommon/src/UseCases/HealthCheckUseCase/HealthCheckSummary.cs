@@ -1,5 +1,5 @@
 using System;
-using WorkSpacesClient.Common.Constants.HealthCheck;
+using static WorkSpacesClient.Common.Constants.HealthCheck;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.CommonGateways.NetworkClientWorkers;

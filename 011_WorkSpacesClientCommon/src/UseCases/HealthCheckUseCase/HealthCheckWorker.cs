@@ -4,7 +4,6 @@ using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Helpers;
-using WorkSpacesClient.Common.Helpers.Http;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.Services.Metrics;

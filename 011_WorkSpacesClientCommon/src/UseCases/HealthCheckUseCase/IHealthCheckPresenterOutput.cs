@@ -8,7 +8,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
     /// <summary>
     /// Health check view.
     /// </summary>
-    public interface IHealthCheckPresenterOutput : IUiPresenterOutputBase
+    public interface IHealthCheckPresenterOutput : IUiPresenterOutputBase, IPresenterOutputBase
     {
         /// <summary>
         /// Round-trip time as display text.

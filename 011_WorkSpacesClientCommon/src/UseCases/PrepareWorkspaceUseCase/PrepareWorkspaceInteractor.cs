@@ -8,7 +8,6 @@ using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.Services.Metrics;
-using WorkSpacesClient.Common.Services.Recents;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.CommonGateways.Tracker;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
@@ -16,7 +15,6 @@ using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
 using WorkSpacesClient.Common.Utils;
 using WorkSpacesClient.Common.Entity;
-using WorkSpacesClient.Common.Services.Metrics.RealtimeMetrics;
 
 namespace WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase
 {

@@ -10,14 +10,12 @@ using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.UseCases.AddInsUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
-using WorkSpacesClient.Common.UseCases.CommonGateways.HighlanderGateway.WorkSpacesProxy;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.GetAuthInfo;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
 using WorkSpacesClient.Common.UseCases.CommonPresenters.StreamingPresenter;
 using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.Entity;
-using WorkSpacesClient.Common.UseCases.CommonInteractors.SessionInteractor;
 
 namespace WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase
 {

@@ -18,6 +18,6 @@ namespace WorkSpacesClient.Common.UseCases.ProxyUseCase
     /// </summary>
     public interface IProxyPresenterInput : IPresenterInputBase
     {
-        void SetData(HttpClientWorker.ProxySettings proxySettings);
+        void SetData(CommonGateways.HttpClientWorker.ProxySettings proxySettings);
     }
 }

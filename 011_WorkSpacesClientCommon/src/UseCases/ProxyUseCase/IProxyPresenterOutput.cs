@@ -14,7 +14,7 @@ namespace WorkSpacesClient.Common.UseCases.ProxyUseCase
         /// Disposable output for the proxy screen; the view shows current settings, validation
         /// results and the IPv6 option state.
         /// </summary>
-        void SetData(HttpClientWorker.ProxySettings proxySettings);
+        void SetData(CommonGateways.HttpClientWorker.ProxySettings proxySettings);
         void CloseWindow();
         void ShowValidationErrors(ValidationResult result);
 

@@ -1,12 +1,8 @@
 using WorkSpacesClient.Common.Infrastructure;
-using WorkSpacesClient.Common.UseCases.CommonDtos;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationBuilderUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationCacheUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationManagementUseCase;
-using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.InfrastructureGateway;
-using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase.AuthenticationProvider;
 using WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase;
-using WorkSpacesClient.Common.UseCases.WarpDriveUseCase.WarpDrivePersistenceUseCase;
 using System.Threading.Tasks;
 
 namespace WorkSpacesClient.Common.UseCases.RegistrationUseCase

@@ -11,7 +11,7 @@ namespace WorkSpacesClient.Common.UseCases.RegistrationUseCase
     /// <summary>
     /// Interface controlling RegistrationPresenterOutput
     /// </summary>
-    public interface IRegistrationPresenterOutput : IUiPresenterOutputBase
+    public interface IRegistrationPresenterOutput : IUiPresenterOutputBase, IPresenterOutputBase
     {
         /// <summary>
         /// Method to Set RegistrationList

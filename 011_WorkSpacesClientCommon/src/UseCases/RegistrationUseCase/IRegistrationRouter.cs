@@ -1,4 +1,3 @@
-using WorkSpacesClient.Common.UseCases.CommonDtos;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
 
 namespace WorkSpacesClient.Common.UseCases.RegistrationUseCase

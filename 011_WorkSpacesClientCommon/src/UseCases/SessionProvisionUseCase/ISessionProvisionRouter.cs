@@ -1,6 +1,5 @@
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
-using WorkSpacesClient.Common.UseCases.StartStreamingUseCase;
 
 namespace WorkSpacesClient.Common.UseCases.SessionProvisionUseCase
 {

@@ -1,5 +1,4 @@
 using WorkSpacesClient.Common.Infrastructure;
-using WorkSpacesClient.Common.UseCases.CommonDtos;
 using WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase;
 using System.Threading.Tasks;
 

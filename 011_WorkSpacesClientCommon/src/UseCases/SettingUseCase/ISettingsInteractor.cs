@@ -14,7 +14,7 @@ namespace WorkSpacesClient.Common.UseCases.SettingUseCase
     {
         UserSettingsPersistenceDto GetUserSettings();
         ISessionSettings GetSessionSettings();
-        HttpClientWorker.ProxySettings GetProxySettings();
+        CommonGateways.HttpClientWorker.ProxySettings GetProxySettings();
         bool GetHwAccSetting();
         RegistrationPersistenceDto GetCurrentRegistration();
 

@@ -98,7 +98,7 @@ namespace WorkSpacesClient.Common.UseCases.StartupUseCase
                 settingPersisted = true;
                 settings.ProxyType = _cliGateway.ProxyType.Value;
                 Log.Info($"[CLI] Setting proxy to {settings.ProxyType}");
-                if (settings.ProxyType == HttpClientWorker.ProxyType.CustomProxy)
+                if (settings.ProxyType == CommonGateways.HttpClientWorker.ProxyType.CustomProxy)
                 {
                     settings.ProxyAddress = _cliGateway.ProxyServer;
                     settings.ProxyPort = _cliGateway.ProxyPort;

@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using WorkSpacesClient.Common.Entity.Regions;
+using static WorkSpacesClient.Common.Entity.Regions;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;

@@ -10,7 +10,6 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.Services.Metrics;
-using WorkSpacesClient.Common.UseCases.Authenticate.Common;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Common.UseCases.BaseTransitionPageUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
@@ -198,7 +197,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.AuthDelegation
             Metric.Emit(Operation.Application, MetricName.LanguageChange, 1, new KeyValuePair<Dimension, string>(Dimension.Reason, newLocale));
         }
 
-        public async Task UpdateProxy(HttpClientWorker.ProxySettings proxySettings)
+        public async Task UpdateProxy(CommonGateways.HttpClientWorker.ProxySettings proxySettings)
         {
             // Null means no proxy change; stored proxy settings are left as they are.
             if (proxySettings == null)

@@ -11,7 +11,6 @@ using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.Services.Metrics;
-using WorkSpacesClient.Common.UseCases.CommonGateways.Http;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.Common;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.HeartbeatInteractor;
 

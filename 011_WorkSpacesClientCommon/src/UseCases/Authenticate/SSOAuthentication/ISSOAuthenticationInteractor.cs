@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using WorkSpacesClient.Common.Entity;
-using WorkSpacesClient.Common.Entity.Authentication;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using WorkSpacesClient.Common.Entity.Authentication;
 using WorkSpacesClient.Common.Infrastructure;
 
 namespace WorkSpacesClient.Common.UseCases.Authenticate.SSOAuthentication

@@ -20,11 +20,7 @@ using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.Utils;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase.RegistrationCacheUseCase;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
-using WorkSpacesClient.Common.UseCases.WorkspaceUseCase;
 using Newtonsoft.Json;
-using WorkSpacesClient.Common.UseCases.CommonInteractors.RegistrationsInteractor;
-using WorkSpacesClient.Common.UseCases.WorkspaceConnectionUseCase.Dtos;
-using WorkSpacesClient.Common.UseCases.WorkspaceConnectionUseCase;
 using RestSharp;
 using System.Security.Cryptography;
 using System.Linq;
@@ -53,18 +49,6 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.SSOAuthentication
         void BringToFront();
 
         void SetClientUpdateBannerVisibility(bool isBannerVisible) { }
-    }
-
-    /// <summary>
-    /// Interface for the SSO Authentication Method interactor
-    /// </summary>
-    public interface ISSOAuthenticationInteractor
-    {
-        SSOUrl GetSSOUrl();
-
-        void Initialise(SSOAuthenticationMethod method);
-
-        Task<AuthenticateResultDto> AuthenticateWith(string authCode, string state, string authProvider);
     }
 
     /// <summary>

@@ -6,7 +6,6 @@ using System.Web;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
-using WorkSpacesClient.Common.Infrastructure.Utilities;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Details;

@@ -7,8 +7,6 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Details;
-using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.InteractorDtos;
-using WorkSpacesClient.Common.UseCases.CommonWorkflows;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 
 namespace WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor

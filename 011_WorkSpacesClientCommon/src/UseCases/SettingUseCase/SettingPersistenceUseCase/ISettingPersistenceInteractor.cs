@@ -108,7 +108,7 @@ namespace WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseC
         /// </summary>
         Task<bool> RemoveRegistrationList();
         Task<bool> RemoveUserSettings();
-        HttpClientWorker.ProxySettings GetProxySettings();
+        CommonGateways.HttpClientWorker.ProxySettings GetProxySettings();
         /// <summary>
         /// Saves UseDualStackIPv6AdminSetting to current Registration setting
         /// </summary>

@@ -2,12 +2,10 @@ using WorkSpacesClient.Common.Infrastructure.Events;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.Common.Helpers;
-using WorkSpacesClient.Common.UseCases.SystemRequirementsUseCase;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static WorkSpacesClient.Common.Entity.Enums;
 using WorkSpacesClient.Common.Entity;
 
 namespace WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase
@@ -157,7 +155,7 @@ namespace WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseC
                 IsKeySettingsDefault = settings.IsKeySettingsDefault,
                 WSPStreamingSettings = new WSPStreamingSettingsPersistenceEntity
                     {
-                        transportType = (settings.UseTCPOnlyForWSP ? DcvTransportType.TcpForceTunnel : DcvTransportType.UdpPrimaryTcpFallback),
+                        transportType = (settings.UseTCPOnlyForWSP ? DcvTransportType.Websocket : DcvTransportType.Default),
                         useProxyForTCP = settings.UseProxyForWSPTCP
                     },
                     DCVSessionPeripheralSettings = 

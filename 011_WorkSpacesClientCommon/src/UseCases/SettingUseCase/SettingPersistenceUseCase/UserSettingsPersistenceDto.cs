@@ -1,6 +1,5 @@
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
-using WorkSpacesClient.Common.UseCases.SystemRequirementsUseCase;
 using System;
 
 namespace WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase

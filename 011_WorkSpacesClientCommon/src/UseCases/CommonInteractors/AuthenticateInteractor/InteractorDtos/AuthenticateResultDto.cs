@@ -3,7 +3,7 @@ using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.Common;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.GetAuthInfo;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
 
-namespace WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.InteractorDtos
+namespace WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor
 {
     /// <summary>
     /// SuccessDetails is null unless the broker accepted the credentials.

@@ -1,0 +1,11 @@
+using WorkSpacesClient.Common.UseCases.BaseTransitionPageUseCase;
+
+namespace WorkSpacesClient.Common.UseCases.BeginAuthenticatorUseCase
+{
+    /// <summary>
+    /// Presenter input for the page shown while an authentication process given at startup begins.
+    /// </summary>
+    public interface IBeginAuthenticatorPresenterInput : IBaseTransitionPresenterInput
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using WorkSpacesClient.Common.Infrastructure;
+
+namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
+{
+    /// <summary>
+    /// Presenter input for the health check dialog.
+    /// </summary>
+    public interface IHealthCheckPresenterInput : IPresenterInputBase
+    {
+    }
+}

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Protocol;
-using WorkSpacesClient.Common.Protocol.Clipboard;
 using DcvWpf;
 using WorkSpacesClient.Common.UseCases.DesktopDeviceRedirectionUseCase;
 using System.Collections.Specialized;

@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
-using WorkSpacesClient.Common.Perf;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Binding.Windows.Highlander;
@@ -99,12 +98,12 @@ namespace WorkSpacesClient.Windows.InSession.Highlander
 
         public void set_log_level(int logLevel)
         {
-            HighlanderWrapper.log_level = logLevel;
+            HighlanderWrapper.set_log_level(logLevel);
         }
 
         public void set_keyboard_language(string language)
         {
-            HighlanderWrapper.keyboard_language = language;
+            HighlanderWrapper.set_keyboard_language(language);
         }
 
         public void release_frame_buffer(int index)

@@ -34,7 +34,7 @@ public partial class HealthCheckPopupItem : UserControl, IDisposable, IHealthChe
     /// Links that would open a new window go to the system browser instead; the new WebView window
     /// is not cancelled here.
     /// </summary>
-    private void CoreWebView2_NewWindowRequested(object sender, NewWindowRequestedEventArgs e)
+    private void CoreWebView2_NewWindowRequested(object sender, CoreWebView2NewWindowRequestedEventArgs e)
     {
         var uri = e.Uri?.Trim();
         if (!string.IsNullOrEmpty(uri))

@@ -8,9 +8,7 @@ using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
-using WorkSpacesClient.Common.UseCases.GetVersionManifestUseCase;
 using WorkSpacesClient.Common.UseCases.HelperUseCase;
-using WorkSpacesClient.Windows.Helpers;
 
 namespace WorkSpacesClient.Windows.UseCases.HelperUseCase;
 

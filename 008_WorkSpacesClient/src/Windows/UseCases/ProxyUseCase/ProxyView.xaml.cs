@@ -6,7 +6,6 @@ using System.Windows.Data;
 using Autofac;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
-using WorkSpacesClient.Common.Services.Mediator;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.ProxyUseCase;
 using WPFCustomMessageBox;

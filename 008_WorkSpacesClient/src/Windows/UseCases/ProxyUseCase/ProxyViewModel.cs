@@ -223,11 +223,11 @@ public bool IsChanged
 
             initialization = true;
 
-            if (proxySettings.ProxyType == ProxyType.NO_PROXY)
+            if (proxySettings.ProxyType == ProxyType.NoProxy)
             {
                 isProxyDisabled = true;
             }
-            else if (proxySettings.ProxyType == ProxyType.SYSTEM_PROXY)
+            else if (proxySettings.ProxyType == ProxyType.SystemProxy)
             {
                 isSystemProxyEnabled = true;
             }
@@ -274,15 +274,15 @@ public bool IsChanged
             // proxy.
             if (IsProxyDisabled)
             {
-                proxySettings.ProxyType = ProxyType.NO_PROXY;
+                proxySettings.ProxyType = ProxyType.NoProxy;
             }
             else if (IsCustomProxyEnabled)
             {
-                proxySettings.ProxyType = ProxyType.CUSTOM_PROXY;
+                proxySettings.ProxyType = ProxyType.CustomProxy;
             }
             else
             {
-                proxySettings.ProxyType = ProxyType.SYSTEM_PROXY;
+                proxySettings.ProxyType = ProxyType.SystemProxy;
             }
             proxySettings.UseTCPOnlyForWSP = UseTCPOnlyForWSP;
             proxySettings.UseProxyForWSPTCP = UseProxyForWSPTCP;

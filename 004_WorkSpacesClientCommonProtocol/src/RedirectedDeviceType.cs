@@ -12,6 +12,7 @@ namespace WorkSpacesClient.Common.Protocol
         UsbSmartCard,
         UsbScanner,
         UsbOther,
-        UsbMicrophone
+        UsbMicrophone,
+        UsbPrinter
     }
 }

@@ -17,8 +17,8 @@ namespace WorkSpacesClient.Common.Protocol
 
         public bool IsValid()
         {
-            // A null shape passes without any size checks.
-            if (ShapeDataType == ShapeDataType.Null)
+            // An alpha shape passes without any size checks; only colour shapes carry the masks.
+            if (ShapeDataType == ShapeDataType.Alpha)
                 return true;
 
             if (ShapeDataType != ShapeDataType.Color)

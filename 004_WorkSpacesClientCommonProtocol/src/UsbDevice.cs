@@ -21,10 +21,10 @@ namespace WorkSpacesClient.Common.Protocol
             Redirected = state == "1";
             // Matching is by class-code prefix and is case-sensitive, so "0b" falls to UsbOther. A
             // null deviceClass throws here.
-            DeviceType = deviceClass.StartsWith("08") ? RedirectedDeviceType.RemovableStorage :
-                         deviceClass.StartsWith("0B") ? RedirectedDeviceType.SmartCard :
-                         deviceClass.StartsWith("07") ? RedirectedDeviceType.Printer :
-                         deviceClass.StartsWith("03") ? RedirectedDeviceType.VideoDevice :
+            DeviceType = deviceClass.StartsWith("08") ? RedirectedDeviceType.UsbMassStorage :
+                         deviceClass.StartsWith("0B") ? RedirectedDeviceType.UsbSmartCard :
+                         deviceClass.StartsWith("07") ? RedirectedDeviceType.UsbPrinter :
+                         deviceClass.StartsWith("03") ? RedirectedDeviceType.UsbCamera :
                          RedirectedDeviceType.UsbOther;
             FilterString = filterString;
         }

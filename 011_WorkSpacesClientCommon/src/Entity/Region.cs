@@ -11,87 +11,87 @@ namespace WorkSpacesClient.Common.Entity
     public class Region
     {
         public Region(
-            String name,
-            IpFallbackEndpoint wsBrokerEndpoint,
-            IpFallbackEndpoint drpEndpoint,
-            string realm,
-            string endpointRegion,
-            string coBrandingCloudFrontEndpoint,
-            string wsPropertiesEndpoint,
-            IpFallbackEndpoint metricsEndpoint,
-            string internetIndicatorEndpoint,
-            string loginPageCssEndpoint,
-            string legalTextViewerEndpoint,
-            string clientDownloadEndpoint,
-            string clientTermsAndConditionsEndpoint,
-            IpFallbackEndpoint clientServiceEndpoint,
-            string highDpiHelpUrl,
-            string marketplaceId,
-            string crashReportServiceEndpoint,
-            string bellatiaServiceTermsUrl,
-            string wspGAFlagUrl,
-            string hardwareAccelerationHelpUrl,
-            IpFallbackEndpoint clientCustomizationEndpoint,
-            string logUploaderHelpUrl,
-            bool isLogUploadEnabled)
+            String Name,
+            IpFallbackEndpoint BrokerService,
+            IpFallbackEndpoint DrpService,
+            string Stage,
+            string Environment,
+            string BrandingUrl,
+            string WspUrl,
+            IpFallbackEndpoint SkylightUrl,
+            string InternetIndicatorUrl,
+            string LoginPageCssUrl,
+            string LegalTextViewerEndpoint,
+            string ClientDownloadUrl,
+            string ClientTermsAndConditionsUrl,
+            IpFallbackEndpoint ConfigurationEndpoint,
+            string HighDpiHelpUrl,
+            string MarketplaceId,
+            string CrashReportServiceEndpoint,
+            string AwsServiceTermsUrl,
+            string WspGAFlagUrl,
+            string SetDcvHardwareAccelerationHelpLinkUrl,
+            IpFallbackEndpoint BrokerCustomizationsService,
+            string AutoLogUploadHelpUrl,
+            bool LogUploadEnabledStatus)
         {
-            this.Name = name;
-            this.WsBrokerEndpoint = wsBrokerEndpoint;
-            this.DrpEndpoint = drpEndpoint;
-            this.EndpointRegion = endpointRegion;
-            this.Realm = realm;
-            this.CoBrandingCloudFrontEndpoint = coBrandingCloudFrontEndpoint;
-            this.WsPropertiesCloudFrontEndpoint = wsPropertiesEndpoint;
-            this.MetricsEndpoint = metricsEndpoint;
-            this.InternetIndicatorEndpoint = internetIndicatorEndpoint;
-            this.LoginPageCssEndpoint = loginPageCssEndpoint;
-            this.LegalTextViewerEndpoint = legalTextViewerEndpoint;
-            this.ClientDownloadEndpoint = clientDownloadEndpoint;
-            this.ClientTermsAndConditionsEndpoint = clientTermsAndConditionsEndpoint;
-            this.ClientServiceEndpoint = clientServiceEndpoint;
-            this.HighDpiHelpUrl = highDpiHelpUrl;
-            this.MarketplaceId = marketplaceId;
-            this.CrashReportServiceEndpoint = crashReportServiceEndpoint;
-            this.BellatiaServiceTermsUrl = bellatiaServiceTermsUrl;
-            this.WspGAFlagUrl = wspGAFlagUrl;
-            this.HardwareAccelerationHelpUrl = hardwareAccelerationHelpUrl;
-            this.ClientCustomizationEndpoint = clientCustomizationEndpoint;
-            this.LogUploaderHelpUrl = logUploaderHelpUrl;
-            this.IsLogUploadEnabled = isLogUploadEnabled;
+            this.Name = Name;
+            this.WsBrokerEndpoint = BrokerService;
+            this.DrpEndpoint = DrpService;
+            this.EndpointRegion = Environment;
+            this.Realm = Stage;
+            this.CoBrandingCloudFrontEndpoint = BrandingUrl;
+            this.WsPropertiesCloudFrontEndpoint = WspUrl;
+            this.MetricsEndpoint = SkylightUrl;
+            this.InternetIndicatorEndpoint = InternetIndicatorUrl;
+            this.LoginPageCssEndpoint = LoginPageCssUrl;
+            this.LegalTextViewerEndpoint = LegalTextViewerEndpoint;
+            this.ClientDownloadEndpoint = ClientDownloadUrl;
+            this.ClientTermsAndConditionsEndpoint = ClientTermsAndConditionsUrl;
+            this.ClientServiceEndpoint = ConfigurationEndpoint;
+            this.HighDpiHelpUrl = HighDpiHelpUrl;
+            this.MarketplaceId = MarketplaceId;
+            this.CrashReportServiceEndpoint = CrashReportServiceEndpoint;
+            this.BellatiaServiceTermsUrl = AwsServiceTermsUrl;
+            this.WspGAFlagUrl = WspGAFlagUrl;
+            this.HardwareAccelerationHelpUrl = SetDcvHardwareAccelerationHelpLinkUrl;
+            this.ClientCustomizationEndpoint = BrokerCustomizationsService;
+            this.LogUploaderHelpUrl = AutoLogUploadHelpUrl;
+            this.IsLogUploadEnabled = LogUploadEnabledStatus;
         }
 
         /// <summary>
-        /// Short form for regions using the shared default URLs; configurationEndpoint becomes
+        /// Short form for regions using the shared default URLs; InternetIndicatorUrl (the configuration endpoint) becomes
         /// ClientServiceEndpoint.
         /// </summary>
         public Region(
-           string name,
-           IpFallbackEndpoint wsBrokerEndpoint,
-           IpFallbackEndpoint drpEndpoint,
-           string realm,
-           string endpointRegion,
-           IpFallbackEndpoint metricsEndpoint,
-           IpFallbackEndpoint configurationEndpoint,
-           string marketplaceId,
+           string Name,
+           IpFallbackEndpoint BrokerService,
+           IpFallbackEndpoint DrpService,
+           string Stage,
+           string Environment,
+           IpFallbackEndpoint SkylightUrl,
+           IpFallbackEndpoint InternetIndicatorUrl,
+           string MarketplaceId,
            IpFallbackEndpoint clientCustomizationEndpoint,
            bool isLogUploadEnabled)
             : this(
-                  name,
-                  wsBrokerEndpoint,
-                  drpEndpoint,
-                  realm,
-                  endpointRegion,
+                  Name,
+                  BrokerService,
+                  DrpService,
+                  Stage,
+                  Environment,
                   "https://cobranding.cdn.example/",  // coBrandingCloudFrontEndpoint
                   "https://properties.cdn.example/", // wsPropertiesCloudFrontEndpoint
-                  metricsEndpoint,
+                  SkylightUrl,
                   "https://connectivity.clients.example/", // internetIndicatorEndpoint
                   "https://legal.cdn.example/workspaces_v3.css", // loginPageCssEndpoint
                   "https://legal.cdn.example/", // legalTextViewerEndpoint
                   "https://clients.example", // clientDownloadEndpoint
                   "https://clients.example/app-terms.html", // clientTermsAndConditionsEndpoint
-                  configurationEndpoint,
+                  InternetIndicatorUrl,
                   "https://docs.example/workspaces/latest/userguide/high_dpi_support.html", // highDpiHelpUrl
-                  marketplaceId,
+                  MarketplaceId,
                   "https://crashreports.example", // crashReportServiceEndpoint
                   "https://terms.example/service-terms/", // bellatiaServiceTermsUrl
                   "https://properties.cdn.example/prod/WspGA", // WspGAFlagUrl

@@ -58,7 +58,7 @@ namespace WorkSpacesClient.Common.InSession
 
         void CloseWindow(IStreamingWindow streamingWindow);
 
-        void CloseInSession(DisconnectReason disconnectReason, string reasonDetails);
+        void CloseInSession(DisconnectReason disconnectReason, string reasonDetails = null);
 
         void BeginReconnectSession();
 

@@ -49,7 +49,7 @@ namespace WorkSpacesClient.Common.WindowManager
 
         public bool ShouldDisablePopUp { get; set; } = false;
 
-        private DisconnectReason _cachedClientDisconnectReason = DisconnectReason.ClosedByUser;
+        private DisconnectReason _cachedClientDisconnectReason = DisconnectReason.UserInitiated;
 
         private ISessionFactory _sessionFactory;
         
@@ -114,7 +114,7 @@ namespace WorkSpacesClient.Common.WindowManager
                 switch (state)
                 {
                     case ProtocolState.Connected:
-                    case ProtocolState.InSession:
+                    case ProtocolState.Streaming:
                         EndTransitionView(); 
                         break;
                     case ProtocolState.Disconnecting:
@@ -176,7 +176,7 @@ namespace WorkSpacesClient.Common.WindowManager
             _topologyChangedHandler = topologyChangedHandler;
             // The cached client reason is reset to ClosedByUser on each new session, so a reason
             // from the previous session does not leak into this one.
-            _cachedClientDisconnectReason = DisconnectReason.ClosedByUser;
+            _cachedClientDisconnectReason = DisconnectReason.UserInitiated;
 
             // The settings flags are checked in priority order. Full screen on all displays wins
             // if more than one flag is set.
@@ -214,7 +214,7 @@ namespace WorkSpacesClient.Common.WindowManager
         public void SetupInSessionForAutoReconnect(TopologyChangedHandler topologyChangedHandler)
         {
             _topologyChangedHandler = topologyChangedHandler;
-            _cachedClientDisconnectReason = DisconnectReason.ClosedByUser;
+            _cachedClientDisconnectReason = DisconnectReason.UserInitiated;
 
             OnInSessionWindowShown();
             _protocolManager.SetupAdapter.Initialize();
@@ -887,7 +887,7 @@ namespace WorkSpacesClient.Common.WindowManager
             }
             RemoveWindow(inSessionWindow);
 
-            CloseInSession(DisconnectReason.ClosedByUser, null);
+            CloseInSession(DisconnectReason.UserInitiated, null);
             AppDisconnectStatus.Instance.AddStatus(AppDisconnectAction.DisconnectByUser);
         }
 
@@ -896,7 +896,7 @@ namespace WorkSpacesClient.Common.WindowManager
             Metric.Emit(Operation.Session, MetricName.Disconnect, 1,
                 new KeyValuePair<Dimension, string>(Dimension.Reason, disconnectReason.ToString()));
 
-            if (disconnectReason == DisconnectReason.ClosedByUser)
+            if (disconnectReason == DisconnectReason.UserInitiated)
             {
                 Metric.Emit(Operation.Session, MetricName.UserDisconnect, 1,
                     new KeyValuePair<Dimension, string>(Dimension.Reason, disconnectReason.ToString()));
@@ -959,7 +959,7 @@ namespace WorkSpacesClient.Common.WindowManager
         /// </summary>
         private bool CancellationTokenToBeSet(DisconnectReason disconnectReason)
         {
-            return disconnectReason == DisconnectReason.ClosedByUser && _wspAutoReconnectInProgress && _cancellationTokenSource != null;
+            return disconnectReason == DisconnectReason.UserInitiated && _wspAutoReconnectInProgress && _cancellationTokenSource != null;
         }
 
         /// <summary>
@@ -1030,7 +1030,7 @@ namespace WorkSpacesClient.Common.WindowManager
             ExecuteOnMainThread(() =>
             {
                 RemoveSessionWindows();
-                _inSessionRouter.SessionClosed(DisconnectReason.Unknown, "");
+                _inSessionRouter.SessionClosed(DisconnectReason.WSPDisconnectGeneric, "");
             });
         }
 
@@ -1244,12 +1244,12 @@ namespace WorkSpacesClient.Common.WindowManager
         {
             lock (_selfServiceActionLock)
             {
-                if (_cachedClientDisconnectReason != DisconnectReason.ClosedByUser)
+                if (_cachedClientDisconnectReason != DisconnectReason.UserInitiated)
                 {
                     currentDisconnectReason = _cachedClientDisconnectReason;
                     Log.Debug("Setting disconnect reason to {0}.", currentDisconnectReason);
                 }
-                else if (currentDisconnectReason != DisconnectReason.ClosedByUser)
+                else if (currentDisconnectReason != DisconnectReason.UserInitiated)
                 {
                     _cachedClientDisconnectReason = currentDisconnectReason;
                     Log.Debug("Caching disconnect reason {0} for callback.", _cachedClientDisconnectReason);
@@ -1290,7 +1290,7 @@ namespace WorkSpacesClient.Common.WindowManager
             UpdateAppState(WorkspaceAppState.SafeTerminate, false);
 
             // This call is not awaited, so ShutDown can run before the disconnect completes.
-            CloseInSessionInternal(DisconnectReason.ClosedByUser, "quit");
+            CloseInSessionInternal(DisconnectReason.UserInitiated, "quit");
             _protocolManager.ShutDown();
 
             return safeTerminateAfterExit;
@@ -1338,7 +1338,7 @@ namespace WorkSpacesClient.Common.WindowManager
             foreach (var screen in screens)
             {
                 var intersect = Rectangle.Intersect(screen, position);
-                var titleBarPosition = new Point(position.Left,
+                var titleBarPosition = new System.Drawing.Point(position.Left,
                     position.Top + (coordinatesStartsInBottomLeftCorner ? position.Height : 0));
                 if (screen.Contains(titleBarPosition) && intersect.Width >= 50 && intersect.Height >= 50)
                 {
@@ -1361,7 +1361,7 @@ namespace WorkSpacesClient.Common.WindowManager
         public void DisconnectWorkspace()
         {
             Log.Info("DisconnectWorkspace called.");
-            CloseInSession(DisconnectReason.ClosedByUser, null);
+            CloseInSession(DisconnectReason.UserInitiated, null);
             AppDisconnectStatus.Instance.AddStatus(AppDisconnectAction.DisconnectByUser);
         }
 

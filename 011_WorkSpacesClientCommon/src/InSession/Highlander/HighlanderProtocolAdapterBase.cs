@@ -330,7 +330,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
 
         public void BeginWsAuthFailureDisconnect()
         {
-            _windowManager.CloseInSession(DisconnectReason.WS_AUTH_FAILURE);
+            _windowManager.CloseInSession(DisconnectReason.WsAuthFailure);
         }
 
         public void SendDisconnectToSdk()
@@ -395,11 +395,11 @@ namespace WorkSpacesClient.Common.InSession.Highlander
 
             // The overlay flag makes repeated reconnecting or connected reports show or hide the
             // overlay only once per change of state.
-            if (networkState == (int)WspNetworkStates.WSP_NETWORK_STATE_RECONNECTING && !ShowingOverlay)
+            if (networkState == (int)WspNetworkStates.NETWORK_STATE_CONNECTING && !ShowingOverlay)
             {
                 ShowOverlayScreen();
             }
-            else if (networkState == (int)WspNetworkStates.WSP_NETWORK_STATE_CONNECTED && ShowingOverlay)
+            else if (networkState == (int)WspNetworkStates.NETWORK_STATE_CONNECTED && ShowingOverlay)
             {
                 HideOverlayScreen();
             }

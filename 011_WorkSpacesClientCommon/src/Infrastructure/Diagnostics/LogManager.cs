@@ -360,7 +360,7 @@ namespace WorkSpacesClient.Common.Infrastructure.Diagnostics
         public void ChangeLevel(LogLevel logLevel)
         {
             _clientLogLevel = logLevel;
-            _loggingLevelSwitch.MinimumLevel = logLevel;
+            _loggingLevelSwitch.MinimumLevel = (Serilog.Events.LogEventLevel)logLevel;
         }
 
         public void SetUpDCVLogging()

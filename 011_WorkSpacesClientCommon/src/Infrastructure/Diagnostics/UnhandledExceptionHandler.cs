@@ -36,7 +36,7 @@ namespace WorkSpacesClient.Common.Infrastructure.Diagnostics
                     return;
                 }
 
-                MetricName metricName = isAppDomain ? MetricName.UnhandledAppDomainException : MetricName.UnhandledException;
+                MetricName metricName = isAppDomain ? MetricName.UnhandledException : MetricName.UnhandledExceptionNoCrash;
                 ExceptionInfo exInfo = GetExceptionInfo(exception);
 
                 Common.Services.Metrics.Metric.Emit(Operation.Application, metricName, 1,

@@ -247,7 +247,7 @@ namespace WorkSpacesClient.Common.Services.Metrics
                 dimensions.Add(Dimension.ResourceId, resourceId);
             }
 
-            var loginType = _sessionManager?.CurrentSession?.SessionLoginType()?.ToString();
+            var loginType = _sessionManager?.CurrentSession?.SessionLoginType().ToString();
             if (!dimensions.ContainsKey(Dimension.LoginType) && loginType != null)
             {
                 dimensions.Add(Dimension.LoginType, loginType);
@@ -352,7 +352,7 @@ namespace WorkSpacesClient.Common.Services.Metrics
                 return null;
             }
 
-            DcvResourceType? dcvResourceType = currentSession.StreamableResource?.ResourceType;
+            string dcvResourceType = currentSession.StreamableResource?.ResourceType;
             var resourceType = dcvResourceType?.ToString();
             return resourceType;
         }

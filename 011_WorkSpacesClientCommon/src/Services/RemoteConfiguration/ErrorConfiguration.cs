@@ -79,7 +79,7 @@ namespace WorkSpacesClient.Common.Services.RemoteConfiguration
    try
    {
     var (response, postEndpointUrl) = await _endpointFallbackHelper.PostAsyncWithFallback<ErrorDefinitionRequest, ErrorDefinitionResponse>(Operation.ErrorUpdate,
-     EndpointService.CLIENT_SERVICE, request, endpoints: endpoints, useExponentialBackoffAfterSuccess: false)
+     EndpointService.CLIENT_SERVICE, request, endpoints: endpoints)
      .ConfigureAwait(false);
     Log.Debug("Received Http ErrorDefinitionResponse(Url: " + postEndpointUrl + ") with " +
       "(ErrorCode: " + response?.ErrorCode + ")");

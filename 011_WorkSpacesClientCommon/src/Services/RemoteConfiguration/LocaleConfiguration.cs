@@ -81,7 +81,7 @@ namespace WorkSpacesClient.Common.Services.RemoteConfiguration
    try
    {
     var (response, url) = await _endpointFallbackHelper.PostAsyncWithFallback<LocalizationRequest, LocalizationResponse>(Operation.LocaleUpdate,
-     EndpointService.CLIENT_SERVICE, request, endpoints: endpoints, useExponentialBackoffAfterSuccess: false)
+     EndpointService.CLIENT_SERVICE, request, endpoints: endpoints)
      .ConfigureAwait(false);
 
     Log.Debug("Received Http LocalizationResponse(Url: " + url + ") with " +

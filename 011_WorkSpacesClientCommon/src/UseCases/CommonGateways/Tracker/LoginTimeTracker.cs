@@ -117,15 +117,15 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.Tracker
             }
 
             // tracker can track full time if it registers start and stop time. In such case, set it
-            // to [LoginTime, SmartCardLoginTime]. For only stop time, set it to [LoginTimeStopTime,
-            // SmartCardLoginTimeStopTime]
+            // to [LoginWithStartTime, LoginWithStartTimeSmartCard]. For only stop time, set it to
+            // [LoginTime, LoginTimeSmartCard]
             if (loginType == LoginType.SmartCard)
             {
-                CurrentTracker.MetricName = includeStartTime ? MetricName.SmartCardLoginTime : MetricName.SmartCardLoginTimeStopTime;
+                CurrentTracker.MetricName = includeStartTime ? MetricName.LoginWithStartTimeSmartCard : MetricName.LoginTimeSmartCard;
             }
             else
             {
-                CurrentTracker.MetricName = includeStartTime ? MetricName.LoginTime : MetricName.LoginTimeStopTime;
+                CurrentTracker.MetricName = includeStartTime ? MetricName.LoginWithStartTime : MetricName.LoginTime;
             }
         }
     }

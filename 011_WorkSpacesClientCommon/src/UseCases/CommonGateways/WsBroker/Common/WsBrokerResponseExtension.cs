@@ -106,8 +106,8 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.Common
                             // unchecked.
                             return allocateResourceResponse.Message.Contains(
                                 WsBrokerExceptions.PARTIAL_HOST_VERSION_MISMATCHED_MSG)
-                                ? ErrorCode.AllocateResourceConfigInvalid
-                                : ErrorCode.AllocateResourceInvalidInput;
+                                ? ErrorCode.AllocateResourceHostVersionMismatched
+                                : ErrorCode.AllocateResourceInvalidArgument;
                         case "WORKSPACE_INVALID_STATE":
                             return ErrorCode.AllocateResourceInvalidState;
                         case "RESOURCE_NOT_FOUND":

@@ -82,7 +82,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.GetHeartbeatI
             // blocking could deadlock.
             var (getHeartbeatInfoResponse, url) = _endpointFallbackHelper.PostAsyncWithFallback<WsBrokerGetHeartbeatInfoRequest, 
                 WsBrokerGetHeartbeatInfoResponse>(
-                    Metrics.Operation.GetHeartbeatInfo,
+                    Operation.GetHeartbeatInfo,
                     EndpointService.BROKER,
                     getHeartbeatInfoRequest,
                     endpointUrls,

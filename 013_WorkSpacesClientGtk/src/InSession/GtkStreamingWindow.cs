@@ -368,7 +368,7 @@ namespace WorkSpacesClient.Gtk.InSession
             ((IWindowManager)_gtkWindowManager).SaveWindowPosition();
             // The flag lets OnDeleteEvent skip the quit confirmation for a close started by code.
             ProgrammaticClose = true;
-            Close();
+            this.Close();
         }
 
         public void EnterFullScreen(LocalScreen screen)
@@ -653,6 +653,11 @@ namespace WorkSpacesClient.Gtk.InSession
         public void SetTrasitionViewVisbility(bool visibility)
         {
             // No implementation for GtkStreamingWindow.
+        }
+
+        public void SetTransitionViewText(string text)
+        {
+            // No transition view in GtkStreamingWindow.
         }
 
         /// <summary>

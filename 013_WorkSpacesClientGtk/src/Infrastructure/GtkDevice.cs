@@ -192,6 +192,9 @@ namespace WorkSpacesClient.Gtk.Infrastructure
         public static string AssetsDirectory
             => Path.Combine(BaseDirectory, ASSETS_DIR);
 
+        /// <inheritdoc cref="IDevice.LogFolder"/>
+        public string LogFolder => Path.Combine(AppDataFolder, "logs");
+
         /// <inheritdoc cref="IDevice.AppDataFolder"/>
         public string AppDataFolder =>
             Path.Combine(

@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using WorkSpacesClient.Common.Authentication;
 using WorkSpacesClient.Common.Constants;
 using WorkSpacesClient.Common.Entity;
-using WorkSpacesClient.Common.Infrastructure.Router;
 using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.UseCases.Authenticate.DeviceAuthentication;
 using WorkSpacesClient.Common.UseCases.Authenticate.Reconnect;

@@ -1,3 +1,4 @@
+using System;
 using WorkSpacesClient.Common.Infrastructure;
 
 namespace WorkSpacesClient.Gtk.Infrastructure;

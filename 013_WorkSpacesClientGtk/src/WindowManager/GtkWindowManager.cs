@@ -17,6 +17,7 @@ using WorkSpacesClient.Common.UseCases.MenuUseCase.MenuActions;
 using WorkSpacesClient.Common.UseCases.CommonGateways.Tracker;
 using Gdk;
 using Rectangle = System.Drawing.Rectangle;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.WindowManager;
 
@@ -47,9 +48,10 @@ public class GtkWindowManager : WindowManagerBase<GtkStreamingWindow>, IGtkWindo
         FocusEvent focusEvent,
         ISessionManager sessionManager,
         InSessionInteractor inSessionInteractor,
-        ConnectAttemptTracker connectAttempt
+        ConnectAttemptTracker connectAttempt,
+        IResourceManager resourceManager
         )
-        : base(stateManager, inSessionRouter, disconnectEvent, protocolManager, dialogService, settingsInteractor, menuInteractor, sessionManager, inSessionInteractor, connectAttempt)
+        : base(stateManager, inSessionRouter, disconnectEvent, protocolManager, dialogService, settingsInteractor, menuInteractor, sessionManager, inSessionInteractor, connectAttempt, resourceManager)
     {
         _menuCoordinator = menuCoordinator;
         _gtkDialogService = dialogService;
@@ -177,6 +179,35 @@ public class GtkWindowManager : WindowManagerBase<GtkStreamingWindow>, IGtkWindo
 
         sessionWindow.SetPosition(windowPosition);
         sessionWindow.Show();
+    }
+
+    /// <summary>
+    /// Linux has no monitor picker, so there is no form to show and no popup to clean up.
+    /// </summary>
+    public override void showForm()
+    {
+        Log.Info("No monitor selection form on Linux");
+    }
+
+    public override void cleanUpPopups()
+    {
+    }
+
+    /// <summary>
+    /// Without a stored monitor selection the session falls back to single-window mode.
+    /// </summary>
+    public override void recoverFullScreenOnSelectedMonitorsMode()
+    {
+        EnterSingleWindowMode();
+    }
+
+    protected override void updateSessionWindow()
+    {
+    }
+
+    public override void EnterFullScreenSingleMonitorMode()
+    {
+        throw new NotImplementedException("EnterFullScreenSingleMonitorMode");
     }
 
     public void SendCtrlAltDelete()

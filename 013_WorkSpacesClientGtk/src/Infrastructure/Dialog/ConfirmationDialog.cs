@@ -3,6 +3,7 @@ using Gtk;
 using WorkSpacesClient.Common.Services.Localization;
 using UI = Gtk.Builder.ObjectAttribute;
 using Image = Gtk.Image;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.Infrastructure.Dialog
 {

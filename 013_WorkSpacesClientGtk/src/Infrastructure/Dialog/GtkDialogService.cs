@@ -1,3 +1,4 @@
+using System;
 using Autofac;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;

@@ -1,3 +1,4 @@
+using System;
 namespace WorkSpacesClient.Gtk.Infrastructure.Dialog;
 
 public interface IDialogView

@@ -9,6 +9,7 @@ using WorkSpacesClient.Common.UseCases.BaseWorkspaceStatusUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.BaseStatusUseCase
 {
@@ -151,6 +152,13 @@ namespace WorkSpacesClient.Gtk.UseCases.BaseStatusUseCase
         public void ShowErrorIcon()
         {
             SetStatusIcon(ERROR_ICON);
+        }
+
+        public void StartProgressBar(string username, string registrationcode)
+        {
+            SetUsername(username);
+            SetRegistrationCode(registrationcode);
+            SetStatusIcon(SPINNER);
         }
 
         public void SetUsername(string username)

@@ -6,6 +6,7 @@ using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.ChangeLanguageUseCase;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.ChangeLanguageUseCase
 {

@@ -36,6 +36,7 @@ namespace WorkSpacesClient.Gtk.UseCases.HealthCheckUseCase
         public static string Region { get; private set; }
         public static bool IsStreaming { get; private set; }
         public string RoundTripTime { get; set; }
+        public string DcvConnectionGatewayType { get; set; }
 
         private Pango.AttrForeground TextColorKnown = new Pango.AttrForeground(22, 25, 31);
         private Pango.AttrForeground TextColorUnknown = new Pango.AttrForeground(135, 149, 150);

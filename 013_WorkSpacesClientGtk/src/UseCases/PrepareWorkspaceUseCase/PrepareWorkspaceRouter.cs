@@ -1,5 +1,7 @@
+using System;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
+using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
 
@@ -44,6 +46,29 @@ namespace WorkSpacesClient.Gtk.UseCases.PrepareWorkspaceUseCase
         public void NavigateToSessionEndedUseCase()
         {
             _gtkRouter.NavigateToSessionEndedUseCase();
+        }
+
+        public void NavigateToWarpDrive(WarpDriveAuthenticationMethod method)
+        {
+            _gtkRouter.NavigateToWarpDrive(method, null);
+        }
+
+        /// <summary>
+        /// Linux streams PCoIP only and has no smart-card page; these routes are not taken here.
+        /// </summary>
+        public void NavigateToHighlanderStreamingUseCase(PreparedHighlanderResource highlanderResourceResource)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void NavigateToDcvStreamingUseCase(PreparedDcvResource dcvResource)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void NavigateToSmartCardPinUseCase(BrokerAllocateResourceResponseDto brokerAllocateResource)
+        {
+            throw new NotImplementedException();
         }
     }
 }

@@ -1,5 +1,4 @@
 using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
-using WorkSpacesClient.Common.UseCases.StatusUseCase;
 using WorkSpacesClient.Gtk.UseCases.BaseStatusUseCase;
 
 namespace WorkSpacesClient.Gtk.UseCases.PrepareWorkspaceUseCase

@@ -4,7 +4,6 @@ using Gtk;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.ProxyUseCase;
-using WorkSpacesClient.Common.UseCases.ProxyUseCase.Dto;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
 using WorkSpacesClient.Gtk.Infrastructure;
 using Action = System.Action;
@@ -152,7 +151,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Proxy
 
         public void SetData(ProxySettings proxySettings)
         {
-            var isProxyEnabled = proxySettings.ProxyType == ProxyType.PRE_CONFIGURED;
+            var isProxyEnabled = proxySettings.ProxyType == ProxyType.CustomProxy;
             _initialState = new State
             {
                 isProxyEnabled = isProxyEnabled,
@@ -169,6 +168,17 @@ namespace WorkSpacesClient.Gtk.UseCases.Proxy
             EnableOrDisableActionButton();
         }
 
+        /// <summary>
+        /// The Linux proxy page has no IPv6 option, so these have nothing to switch.
+        /// </summary>
+        public void DisableIPv6Setting()
+        {
+        }
+
+        public void EnableIPv6Setting()
+        {
+        }
+
         public void ShowValidationErrors(ValidationResult result)
         {
             // Kept so Save can decide whether the dialog may close. The presenter has to call this
@@ -179,11 +189,11 @@ namespace WorkSpacesClient.Gtk.UseCases.Proxy
             // on the other field until a successful validation clears both.
             if (result != ValidationResult.Success)
             {
-                if (result.MemberNames.Contains(nameof(ProxyPresettingsDto.ProxyAddress)))
+                if (result.MemberNames.Contains(nameof(ProxySettings.ProxyAddress)))
                 {
                     _proxyAddressEntry.StyleContext.AddClass(INVALID_ENTRY_CSS_CLASS);
                 }
-                if (result.MemberNames.Contains(nameof(ProxyPresettingsDto.ProxyPort)))
+                if (result.MemberNames.Contains(nameof(ProxySettings.ProxyPort)))
                 {
                     _proxyPortEntry.StyleContext.AddClass(INVALID_ENTRY_CSS_CLASS);
                 }
@@ -201,7 +211,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Proxy
             {
                 ProxyAddress = _proxyAddressEntry.Text,
                 ProxyPort = _proxyPortEntry.Text,
-                ProxyType = _useProxyCheckBox.Active ? ProxyType.PRE_CONFIGURED : ProxyType.NONE
+                ProxyType = _useProxyCheckBox.Active ? ProxyType.CustomProxy : ProxyType.NoProxy
             };
             Presenter.SetData(settings);
 

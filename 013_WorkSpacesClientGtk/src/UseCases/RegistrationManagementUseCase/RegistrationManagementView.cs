@@ -8,7 +8,6 @@ using Gtk;
 using Action = System.Action;
 using WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
-using WorkSpacesClient.Gtk.ViewModel;
 
 namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
 {

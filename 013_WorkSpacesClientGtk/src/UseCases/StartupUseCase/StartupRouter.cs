@@ -10,7 +10,6 @@ using WorkSpacesClient.Common.UseCases.SettingUseCase;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
-using WorkSpacesClient.Gtk.UseCases.Integrated;
 using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 
 namespace WorkSpacesClient.Gtk.UseCases.StartupUseCase

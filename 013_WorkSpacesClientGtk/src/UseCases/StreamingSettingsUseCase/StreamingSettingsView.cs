@@ -2,12 +2,10 @@ using System;
 using Gtk;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
-using WorkSpacesClient.Gtk.Utilities;
-using WorkSpacesClient.Gtk.Widgets;
 using UI = Gtk.Builder.ObjectAttribute;
 using WorkSpacesClient.Common.UseCases.StreamingSettingsUseCase;
 using WorkSpacesClient.Common.Services.Localization;
-using WorkSpacesClient.Gtk.Dialog;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.StreamingSettingsUseCase
 {

@@ -146,6 +146,20 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
         {
         }
 
+        public Task<System.Security.SecureString> RetrievePasswordAsync(string js)
+        {
+            var password = new System.Security.SecureString();
+            foreach (var c in _passwordEntry.Text)
+            {
+                password.AppendChar(c);
+            }
+            return Task.FromResult(password);
+        }
+
+        public void ShowConnectionAliasRegion(string regionName)
+        {
+        }
+
         public void AuthFailed(string errorMessage)
         {
             _errorLabel.Text = errorMessage;

@@ -10,14 +10,12 @@ using Gtk;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.Constants;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
-using WorkSpacesClient.Common.Infrastructure.Workflow.Exceptions;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.GtkWebKitWebViewControl;
 using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
 using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
-using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.SessionService.Dtos;
 using Path = System.IO.Path;
 using System.Security.Cryptography.X509Certificates;
 
@@ -306,6 +304,20 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
         /// <summary>
         /// Touches widgets directly, so callers must already be on the GTK thread.
         /// </summary>
+        public async Task<System.Security.SecureString> RetrievePasswordAsync(string js)
+        {
+            var password = new System.Security.SecureString();
+            foreach (var c in await _webKitWebView.ExecuteJavascriptWithResult(js) ?? string.Empty)
+            {
+                password.AppendChar(c);
+            }
+            return password;
+        }
+
+        public void ShowConnectionAliasRegion(string regionName)
+        {
+        }
+
         public void AuthFailed(string errorMessage)
         {
             _errorLabel.Text = errorMessage;

@@ -5,6 +5,7 @@ using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.ChangeComputeTypeUseCa
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
 using WorkSpacesClient.Common.Services.Localization;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.ChangeComputeTypeUseCase
 {

@@ -1,5 +1,5 @@
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase;
-using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase.IncreaseVolumeSizePresenter;
+using static WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase.IncreaseVolumeSizePresenter;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
 
 namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase

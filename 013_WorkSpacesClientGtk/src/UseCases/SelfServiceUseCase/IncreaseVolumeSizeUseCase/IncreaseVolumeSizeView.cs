@@ -4,6 +4,7 @@ using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase
 {

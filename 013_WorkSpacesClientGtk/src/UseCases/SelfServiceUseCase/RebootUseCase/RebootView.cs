@@ -4,6 +4,7 @@ using WorkSpacesClient.Gtk.Infrastructure.Dialog;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.RebootPresenter;
 using Gtk;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.RebootUseCase
 {

@@ -4,6 +4,7 @@ using WorkSpacesClient.Gtk.Infrastructure.Dialog;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.RebuildPresenter;
 using Gtk;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.RebuildUseCase
 {
@@ -63,6 +64,11 @@ namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.RebuildUseCase
         public void Close()
         {
             Destroy();
+        }
+
+        public void CloseDialog()
+        {
+            Close();
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using Gtk;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.SwitchRunningModeUseCase;
-using WorkSpacesClient.Gtk.Utilities;
 using UI = Gtk.Builder.ObjectAttribute;
 
 namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.SwitchRunningModeUseCase

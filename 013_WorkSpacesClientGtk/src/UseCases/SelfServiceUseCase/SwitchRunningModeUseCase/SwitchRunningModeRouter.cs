@@ -20,7 +20,7 @@ namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.SwitchRunningModeUseC
         {
             // With no OK button, the only way out is the dialog's own close. The view and the
             // presenter both receive the target mode so that the text and the request match.
-            _dialogService.ShowDialog<SwitchRunningModeTransitionView, SwitchRunningModeTransitionPresenter, ISwitchRunningModeTransitionPresenterInput, ISwitchRunningModeTransitionPresenterOutput>(createOk: false, setViewModel: ((vc, p) =>
+            _dialogService.ShowDialog<SwitchRunningModeTransitionView, SwitchRunningModeTransitionPresenter, ISwitchRunningModeTransitionPresenterInput, ISwitchRunningModeTransitionPresenterOutput>(startupAction: ((vc, p) =>
             {
                 vc.SetNewRunningMode(newRunningMode);
                 p.SetNewRunningMode(newRunningMode);

@@ -4,11 +4,10 @@ using WorkSpacesClient.Common.Extensions;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResourceAction;
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.SwitchRunningModeUseCase;
-using WorkSpacesClient.Gtk.Dialog;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
-using WorkSpacesClient.Gtk.Utilities;
 using UI = Gtk.Builder.ObjectAttribute;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.SwitchRunningModeUseCase
 {
@@ -109,6 +108,11 @@ namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.SwitchRunningModeUseC
             _icon.Visible = true;
             // Pixbuf loading throws if the icon file is missing or unreadable.
             _icon.Pixbuf = new Gdk.Pixbuf(iconName, 24, 24);
+        }
+
+        public void CloseDialog()
+        {
+            Destroy();
         }
 
         public void ShowError()

@@ -3,12 +3,10 @@ using Gtk;
 using WorkSpacesClient.Gtk.Extensions;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.Infrastructure.Dialog;
-using WorkSpacesClient.Gtk.Utilities;
-using WorkSpacesClient.Gtk.Widgets;
 using UI = Gtk.Builder.ObjectAttribute;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.WorkspaceInfoUseCase;
-using WorkSpacesClient.Gtk.Dialog;
+using Action = System.Action;
 
 namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.WorkspaceInfoUseCase
 {

@@ -1323,5 +1323,46 @@ public static class Regions
 				AutoLogUploadHelpUrl: DefaultAutoLogUploadHelpUrl,
 				LogUploadEnabledStatus: false)
 		}
-	}.ToImmutableDictionary();
+	}.ToImmutableDictionary().AddRange(LocalServiceRegion());
+
+    /// <summary>
+    /// The one setting that points the client at a service on this machine: the environment variable
+    /// WSC_SERVICE_URL (e.g. http://127.0.0.1:8443/) adds the region "WSlocal" whose endpoints all lie under
+    /// that address, so a registration code WSlocal+XXXXXX reaches it. Unset, All holds only the regions above.
+    /// </summary>
+    public const string LocalServiceUrlSetting = "WSC_SERVICE_URL";
+    public const string LocalServiceRegionName = "WSlocal";
+    private static IEnumerable<KeyValuePair<string, Region>> LocalServiceRegion()
+    {
+        var url = System.Environment.GetEnvironmentVariable(LocalServiceUrlSetting);
+        if (string.IsNullOrWhiteSpace(url))
+        {
+            yield break;
+        }
+        url = url.TrimEnd('/') + "/";
+        yield return new KeyValuePair<string, Region>(LocalServiceRegionName, new Region(
+            LocalServiceRegionName,
+            new IpFallbackEndpoint(url),
+            new IpFallbackEndpoint(new System.Uri(url).Host),
+            "prod",
+            "local",
+            url + "branding/",
+            url + "properties/",
+            new IpFallbackEndpoint(url + "metrics"),
+            url + "connectivity",
+            url + "signin.css",
+            url + "legal/",
+            url + "download",
+            url + "terms.html",
+            new IpFallbackEndpoint(url),
+            url + "help",
+            DefaultMarketplaceId,
+            NoCrashReportServiceEndpoint,
+            url + "terms.html",
+            null,
+            url + "help",
+            new IpFallbackEndpoint(url + "customizations/"),
+            url + "help",
+            false));
+    }
 }

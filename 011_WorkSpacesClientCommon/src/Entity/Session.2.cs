@@ -146,7 +146,13 @@ namespace WorkSpacesClient.Common.Entity
         [EnumMember(Value = "TOKEN")]
         Token,
         [EnumMember(Value = "PROXYAUTHBLOB")]
-        ProxyAuthBlob
+        ProxyAuthBlob,
+        [EnumMember(Value = "WEBAUTHN")]
+        WebAuthn,
+        [EnumMember(Value = "BEARERTOKEN")]
+        BearerToken,
+        [EnumMember(Value = "PASSKEY")]
+        Passkey
     }
 
     public enum HighlanderSessionProtocol
@@ -186,13 +192,16 @@ namespace WorkSpacesClient.Common.Entity
         Quic_Reliable,
         Quic_Unreliable,
         Websocket,
+        Http,
     }
 
     public enum DcvRendererType
     {
         Default,
         Software,
-        Hardware
+        Hardware,
+        Canvas,
+        Webgl
     }
 
     public enum DcvDecoderType

@@ -36,7 +36,7 @@ namespace WorkSpacesClient.Common.Extensions
         ///  }"
         /// Passing in GetValueFromDescriptionWithDefault&lt;ProtocolType&gt;("WSALite") would return the type ProtocolType.isWSALite
         /// </summary>
-        public static T GetValueFromDescriptionWithDefault<T>(string description)
+        public static T GetValueFromDescriptionWithDefault<T>(this string description)
         {
             var type = typeof(T);
             var typeInfo = type.GetTypeInfo();

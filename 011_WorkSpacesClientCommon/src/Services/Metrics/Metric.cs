@@ -41,7 +41,7 @@ namespace WorkSpacesClient.Common.Services.Metrics
         /// Records one named value; when MetricsManager is not set the value is logged at debug
         /// level and then dropped.
         /// </summary>
-        public static void Emit(Operation operation, MetricName name, float value, params KeyValuePair<Dimension, string>[] dimensions)
+        public static void Emit(Operation operation, MetricName name, float value = 1, params KeyValuePair<Dimension, string>[] dimensions)
         {
             Log.Debug($"Recording Metric-> {operation}::{name}={value}");
             MetricsManager?.Record(operation, name, value, dimensions);

@@ -98,10 +98,10 @@ class Program
         ApplyStyles();
 
         _gtkBootstrap = new GtkBootstrap(mainWindow);
-        Log.SetUp(LogLevel.DEBUG);
+        Log.SetUp(LogLevel.Debug);
         // This appears to keep logs by age (30) and caps their size at 1024² × 1000 bytes, which
         // is about 1,000 MB.
-        Log.CleanUpLogs(30, (long)(Math.Pow(1024, 2) * 1000));
+        Log.CleanUpLogs(30, (int)(Math.Pow(1024, 2) * 1000));
         var settingsInteractor = _gtkBootstrap.GetContainer().Resolve<ISettingsInteractor>();
         // The locale has to be set before LocalizedStrings is read for the title.
         _gtkBootstrap.GetContainer().Resolve<ILocalizationManager>().Locale = settingsInteractor.GetUserSettings()
@@ -159,7 +159,7 @@ class Program
             }
         }
 
-        UnhandledExceptionHandler.Report(ex, DeviceType.WorkSpacesSingularityLinux, device, region);
+        UnhandledExceptionHandler.Report(ex, DeviceType.WorkSpacesSingularityLinux, device, region, false, true);
     }
         
     /// <summary>
@@ -170,7 +170,7 @@ class Program
     {
         Log.Info("Screens changed");
         IContainer container = _gtkBootstrap.GetContainer();
-        if (container.Resolve<IStateManager>().WorkspaceAppStates[WorkspaceAppState.SESSION_CONNECTION])
+        if (container.Resolve<IStateManager>().WorkspaceAppStates[WorkspaceAppState.Streaming])
         {
             var settingsInteractor = container.Resolve<ISettingsInteractor>();
             var windowManager = container.Resolve<IWindowManager>();

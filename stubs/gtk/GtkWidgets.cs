@@ -30,6 +30,7 @@ namespace Gtk
     {
         private const string Lib = "libgtk-3.so.0";
         [DllImport(Lib)] private static extern int gtk_list_box_row_get_index(IntPtr row);
+        [DllImport(Lib)] private static extern bool gtk_list_box_row_is_selected(IntPtr row);
         [DllImport(Lib)] private static extern IntPtr gtk_list_box_row_get_type();
 
         public ListBoxRow(IntPtr raw) : base(raw) { }
@@ -37,6 +38,8 @@ namespace Gtk
         public static new GLib.GType GType => new GLib.GType(gtk_list_box_row_get_type());
 
         public int Index => gtk_list_box_row_get_index(Handle);
+
+        public bool IsSelected => gtk_list_box_row_is_selected(Handle);
     }
 
     public class ListBox : Container

@@ -39,11 +39,11 @@ namespace WorkSpacesClient.Gtk.InSession
                 Log.Verbose("Invalid Cursor Data Received. Defaulting to Arrow Cursor");
                 resultCursor = DefaultCursor;
             }
-            else if (cursorShape.ShapeDataType == ShapeDataType.ShapeDataImage)
+            else if (cursorShape.ShapeDataType == ShapeDataType.Color)
             {
                 resultCursor = CreateImageCursor(cursorShape);
             }
-            else if (cursorShape.ShapeDataType != ShapeDataType.ShapeDataCursor)
+            else if (cursorShape.ShapeDataType != ShapeDataType.Alpha)
             {
                 Log.Verbose("Unsupported Cursor Data Received. Defaulting to Arrow Cursor");
                 resultCursor = DefaultCursor;

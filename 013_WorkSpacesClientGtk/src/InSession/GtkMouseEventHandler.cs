@@ -117,7 +117,7 @@ namespace WorkSpacesClient.Gtk.InSession
                 mouseLocation.Y,
                 agentPerceivedWindowDimensions,
                 mouse,
-                MouseButtonChanged.MouseButtonWheel);
+                MouseButtonChanged.Wheel);
         }
 
         private MouseButtonPressedState MouseButtonsFromModifier(ModifierType modifier)
@@ -147,7 +147,7 @@ namespace WorkSpacesClient.Gtk.InSession
         private MouseButtonChanged MouseButtonChangedFromEvent(uint eventButton)
         {
             // GTK buttons 1 to 5 are cast straight to the enum; higher numbers count as no change.
-            return eventButton > 5 ? MouseButtonChanged.MouseButtonNoChange : (MouseButtonChanged)eventButton;
+            return eventButton > 5 ? MouseButtonChanged.None : (MouseButtonChanged)eventButton;
         }
     }
 }

@@ -1,3 +1,4 @@
+using DeviceId;
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -104,7 +104,7 @@ public class GtkWindowManager : WindowManagerBase<GtkStreamingWindow>, IGtkWindo
             // monitor counts as ROTATION_0.
             LocalScreen screen = new LocalScreen(
                 new Rectangle(monitor.Geometry.X, monitor.Geometry.Y, monitor.Geometry.Width, monitor.Geometry.Height), i, monitor.IsPrimary,
-                monitor.Geometry.Width >= monitor.Geometry.Height ? ScreenRotation.ROTATION_0 : ScreenRotation.ROTATION_90);
+                monitor.Geometry.Width >= monitor.Geometry.Height ? ScreenRotation.Degree0 : ScreenRotation.Degree90);
             // The primary monitor is moved to index 0, so the list always starts with the primary
             // screen.
             if (monitor.IsPrimary)

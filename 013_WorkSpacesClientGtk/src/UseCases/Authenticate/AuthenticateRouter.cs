@@ -65,7 +65,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate
         public void NavigateToSSO(SSOAuthenticationMethod method, StartUpConfigDto startUpConfigDto)
         {
             // Throws rather than routing, so callers must handle the exception themselves.
-            throw new WorkspacesClientException(ErrorCode.SSOAuthenticationNotSupported);
+            throw new WorkspacesClientException(ErrorCode.SSONotSupportedError);
         }
     }
 }

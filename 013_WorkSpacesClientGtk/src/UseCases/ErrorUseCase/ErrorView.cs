@@ -37,7 +37,7 @@ namespace WorkSpacesClient.Gtk.UseCases.ErrorUseCase
                 _reconnectButton.Visible = false;
                 _cancelButton.Visible = false;
                 _contextActionButton.Visible = true;
-                if (context.ActionButtonType == ButtonType.Refresh) 
+                if (context.ActionButtonType == ButtonType.REFRESH) 
                 {
                     ((Label)_contextActionButton.Child).Text = LocalizedStrings.REFRESH_BUTTON;
                     // A handler is added on every call, so calling this again on the same view

@@ -338,8 +338,7 @@ namespace WorkSpacesClient.Gtk.UseCases.HealthCheckUseCase
             var statusString = "";
             var icon = "";
             AttrForeground textColor;
-            // SUCCESS_ON_AP_LIST is shown the same way as SUCCESS.
-            if (healthCheckResultType.Equals(HealthCheckResultType.SUCCESS) || healthCheckResultType.Equals(HealthCheckResultType.SUCCESS_ON_AP_LIST))
+            if (healthCheckResultType.Equals(HealthCheckResultType.Success))
             {
                 // The format strings may use {0} for the region and {1} for the round-trip time;
                 // strings that omit them simply ignore the extra arguments.
@@ -347,19 +346,19 @@ namespace WorkSpacesClient.Gtk.UseCases.HealthCheckUseCase
                 icon = GetPathToSuccessImage();
                 textColor = TextColorKnown;
             }
-            else if (healthCheckResultType.Equals(HealthCheckResultType.IN_PROGRESS))
+            else if (healthCheckResultType.Equals(HealthCheckResultType.Unknown))
             {
                 statusString = string.Format(_inProgressStrings[(int)healthCheckName], Region);
                 icon = GetPathToEmptyImage();
                 textColor = TextColorUnknown;
             }
-            else if (healthCheckResultType.Equals(HealthCheckResultType.WARNING))
+            else if (healthCheckResultType.Equals(HealthCheckResultType.Warning))
             {
                 statusString = string.Format(_warningStrings[(int)healthCheckName], Region, RoundTripTime);
                 icon = GetPathToWarningImage();
                 textColor = TextColorKnown;
             }
-            else if (healthCheckResultType.Equals(HealthCheckResultType.SKIPPED))
+            else if (healthCheckResultType.Equals(HealthCheckResultType.Unavailable))
             {
                 statusString = string.Format(_unavailableStrings[(int)healthCheckName], Region);
                 icon = GetPathToEmptyImage();

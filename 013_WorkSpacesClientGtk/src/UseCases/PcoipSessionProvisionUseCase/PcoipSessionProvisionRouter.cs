@@ -1,6 +1,5 @@
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
-using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.Gtk.Infrastructure;
@@ -43,6 +42,6 @@ namespace WorkSpacesClient.Gtk.UseCases.PcoipSessionProvisionUseCase
             _sessionFactory.ConstructPcoipSession(resource);
         }
 
-        public void NavigateToSessionEndedUseCase() => _gtkRouter.NavigateToSessionEndedUseCase(DisconnectReason.Quit, null);
+        public void NavigateToSessionEndedUseCase() => _gtkRouter.NavigateToSessionEndedUseCase();
     }
 }

@@ -17,7 +17,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Proxy
     /// </summary>
     public class ProxyUseCase
         : GtkViewBase<IProxyPresenterInput>,
-          IProxyPresenterOutput
+          IProxyPresenterOutput, IDialogView
     {
         /// <summary>
         /// Snapshot of the loaded settings, used to detect changes. Equals is overridden without

@@ -19,7 +19,7 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
     /// </summary>
     internal class RegistrationManagementView
         : GtkViewBase<IRegistrationManagementPersenterInput>,
-            IRegistrationManagementPresenterOutput
+            IRegistrationManagementPresenterOutput, IDialogView
     {
         [Builder.Object]
         private CheckButton _rememberRegistrationCodeCheckButton;

@@ -69,7 +69,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
             _webKitWebView.Context.CookieManager.EnablePersistenceOfCookies(CookieFilePath);
         }
 
-        private string CookieFilePath => Path.Combine(Program.GetDevice().AppDataFolder, "Cookies.txt");
+        private string CookieFilePath => System.IO.Path.Combine(Program.GetDevice().AppDataFolder, "Cookies.txt");
 
         private WarpDriveAuthenticationWebView(Builder builder) : base(builder.GetObject("WarpDriveAuthenticationView")
             .Handle)

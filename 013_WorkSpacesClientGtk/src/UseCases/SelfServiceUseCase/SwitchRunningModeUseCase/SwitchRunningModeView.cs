@@ -91,10 +91,10 @@ namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.SwitchRunningModeUseC
                 string _runningModeDescription = null;
                 switch (runningMode)
                 {
-                    case RunningMode.AlwaysOn:
+                    case RunningMode.ALWAYS_ON:
                         _runningModeDescription = LocalizedStrings.RUNNING_MODE_ALWAYS_ON_DESCRIPTION;
                         break;
-                    case RunningMode.AutoStop:
+                    case RunningMode.AUTO_STOP:
                         _runningModeDescription = LocalizedStrings.RUNNING_MODE_AUTO_STOP_DESCRIPTION;
                         break;
                 }

@@ -102,7 +102,7 @@ namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.WorkspaceInfoUseCase
                 case StatusColor.Green:
                     _status.SetStyle("GreenText");
                     break;
-                case StatusColor.Normal:
+                case StatusColor.Black:
                 default:
                     _status.SetStyle("NormalText");
                     break;

@@ -9,6 +9,8 @@ using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 
 using IAsyncResult = GLib.IAsyncResult;
 
+using Log = WorkSpacesClient.Common.Infrastructure.Diagnostics.Log;
+
 namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.GtkWebKitWebViewControl
 {
     /// <summary>

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Valrolio.Pcoip.Vchan.Plugins
 {
 	[Register ("com/valrolio/pcoip/vchan/plugins/ClipboardListener", "", "Com.Valrolio.Pcoip.Vchan.Plugins.IClipboardListenerInvoker")]
-	interface IClipboardListener : IJavaObject {
+	public interface IClipboardListener : IJavaObject {
 
 		[Register ("onClipboardClear", "()V", "GetOnClipboardClearHandler:Com.Valrolio.Pcoip.Vchan.Plugins.IClipboardListenerInvoker, WorkSpacesClient.Binding.Droid.Vchan")]
 		void OnClipboardClear ();

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Valrolio.Pcoip.Vchan.Plugins
 {
 	[Register ("com/valrolio/pcoip/vchan/plugins/KeyboardStatusListener", "", "Com.Valrolio.Pcoip.Vchan.Plugins.IKeyboardStatusListenerInvoker")]
-	interface IKeyboardStatusListener : IJavaObject {
+	public interface IKeyboardStatusListener : IJavaObject {
 
 		[Register ("onKeyboardStatusChange", "(Lcom/valrolio/pcoip/vchan/plugins/KeyboardStatus;IIZ)V", "GetOnKeyboardStatusChange_Lcom_valrolio_pcoip_vchan_plugins_KeyboardStatus_IIZHandler:Com.Valrolio.Pcoip.Vchan.Plugins.IKeyboardStatusListenerInvoker, WorkSpacesClient.Binding.Droid.Vchan")]
 		void OnKeyboardStatusChange (global::Com.Valrolio.Pcoip.Vchan.Plugins.KeyboardStatus p0, int p1, int p2, bool p3);

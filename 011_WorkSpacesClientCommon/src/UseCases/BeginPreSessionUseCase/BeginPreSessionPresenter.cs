@@ -76,7 +76,7 @@ namespace WorkSpacesClient.Common.UseCases.BeginPreSessionUseCase {
                     this._beginPreSessionRouter.NavigateToRegisterUseCase();
                 }
                 else {
-                    var context = e.GetErrorContext(connectionStep: ConnectionStep.GetAuthInfo);
+                    var context = e.GetErrorContext(step: ConnectionStep.GetAuthInfo);
                     context.ShouldShowBackToLogin = false;
 
                     if(e is WorkspacesClientNetworkException) {

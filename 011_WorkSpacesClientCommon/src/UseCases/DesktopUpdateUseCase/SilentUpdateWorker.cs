@@ -287,7 +287,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 					if (!downloadResult.Success)
 					{
 						Log.Warning(string.Format("Download failed: {0} - {1}", downloadResult.FailureReason?.FailureType, downloadResult.ErrorMessage));
-						Metric.Emit(Operation.DownloadUpdate, MetricName.DownloadFailed, 1f, new KeyValuePair<Dimension, string>(Dimension.FailureType, downloadResult.FailureReason?.FailureType.ToString() ?? "Unknown"), new KeyValuePair<Dimension, string>(Dimension.ErrorCode, downloadResult.FailureReason?.GetErrorCode() ?? "UNEXPECTED"), new KeyValuePair<Dimension, string>(Dimension.TotalAttempts, downloadResult.TotalAttempts.ToString()));
+						Metric.Emit(Operation.DownloadUpdate, MetricName.DownloadUpdateError, 1f, new KeyValuePair<Dimension, string>(Dimension.FailureCategory, downloadResult.FailureReason?.FailureType.ToString() ?? "Unknown"), new KeyValuePair<Dimension, string>(Dimension.ErrorCode, downloadResult.FailureReason?.GetErrorCode() ?? "UNEXPECTED"), new KeyValuePair<Dimension, string>(Dimension.TotalAttempts, downloadResult.TotalAttempts.ToString()));
 						// Failures that call for an extended cooldown push the next feed check out
 						// to 24 hours. Other failures reset it to 60 minutes, so an earlier
 						// cooldown does not carry over.

@@ -319,12 +319,12 @@ namespace WorkSpacesClient.Common.UseCases.ErrorUseCase
                 _ => false
             };
 
-        // Whitelisted Error Code (7005, 7006)
+        // Whitelisted Error Code (7002, 7006)
         private bool ShouldShowInfoIcon(ErrorCode errorCode)
             => errorCode switch
             {
-                ErrorCode.ActiveResourceTerminatedError => true,
-                ErrorCode.ActiveResourceMaintenanceError => true,
+                ErrorCode.GetResourceTerminatedError => true,
+                ErrorCode.GetResourceMaintenanceError => true,
                 _ => false
             };
     }

@@ -119,12 +119,12 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
         }
 
         /// <summary>
-        /// Subscribes to in-session RTT once per session, on Open or Initialized, and unsubscribes
-        /// on Closing or Closed, so the handler is never added twice.
+        /// Subscribes to in-session RTT once per session, on Streaming or Connected, and unsubscribes
+        /// on Disconnecting or Disconnected, so the handler is never added twice.
         /// </summary>
         private void ProtocolStateChanged(object sender, ProtocolState state)
         {
-            if (state == ProtocolState.Open || state == ProtocolState.Initialized)
+            if (state == ProtocolState.Streaming || state == ProtocolState.Connected)
             {
                 if (!_subscribedToRTTUpdates)
                 {
@@ -136,7 +136,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
                     _subscribedToRTTUpdates = true;
                 }
             }
-            if (state == ProtocolState.Closed || state == ProtocolState.Closing)
+            if (state == ProtocolState.Disconnected || state == ProtocolState.Disconnecting)
             {
                 if (_subscribedToRTTUpdates)
                 {

@@ -196,7 +196,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             }
 
             // Exactly one port succeeded here; the result type names the port that worked.
-            return canTcpConnect ? HealthCheckResultType.TCPPortOnly : HealthCheckResultType.TCPWSPPortOnly;
+            return canTcpConnect ? HealthCheckResultType.PCoIPPortOnly : HealthCheckResultType.WSPPortOnly;
         }
 
         /// <summary>

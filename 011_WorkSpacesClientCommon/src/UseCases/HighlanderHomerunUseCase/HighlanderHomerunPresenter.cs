@@ -225,14 +225,14 @@ namespace WorkSpacesClient.Common.UseCases.HighlanderHomerunUseCase
                             "ClientMacAddress",
                             "Timezone"
                         },
-                    ActionUserInput = new ActionUserInput
+                    ActionUserInput = new CommonGateways.WsBroker.GetResources.ActionUserInput
                     {
                         Protocols = new ActionUserInputItem
                         {
                             Type = "ENUM",
                             Values = new List<string>
                             {
-                                nameof(DcvResourceType.DCV),
+                                nameof(Protocols.DCV),
                             }
                         }
                     }
@@ -470,9 +470,9 @@ namespace WorkSpacesClient.Common.UseCases.HighlanderHomerunUseCase
         /// </summary>
         private static Tuple<string, string> ReadFromFileAndEncryptContent(string filePath, string modulus, string exponent)
         {
-            AESEncryptionResult encryptionResult = CryptoUtil.EncryptAesCBC(File.ReadAllBytes(filePath), keyBitSize: 256, useCipherTextOnlyFormat: true);
+            AESEncryptionResult encryptionResult = CryptoUtil.EncryptAesCBC(File.ReadAllBytes(filePath), keySize: 256, zeroIV: true);
             string payload = Convert.ToBase64String(encryptionResult.CipherText);
-            string aesKey = Convert.ToBase64String(CryptoUtil.EncryptRsaOaepSHA1(data: encryptionResult.Key, modulus, exponent));
+            string aesKey = Convert.ToBase64String(CryptoUtil.EncryptRsaOaepSHA1(plainText: encryptionResult.Key, modulus, exponent));
 
             return Tuple.Create(payload, aesKey);
         }
@@ -483,9 +483,9 @@ namespace WorkSpacesClient.Common.UseCases.HighlanderHomerunUseCase
         /// </summary>
         private CertBlobContentForSeamless GetCertBlobExpiry(string authBlobExpiryTimeInSeconds, string modulus, string exponent)
         {
-            AESEncryptionResult encryptionResult = CryptoUtil.EncryptAesCBC(Encoding.ASCII.GetBytes(authBlobExpiryTimeInSeconds), keyBitSize: 256, useCipherTextOnlyFormat: true);
+            AESEncryptionResult encryptionResult = CryptoUtil.EncryptAesCBC(Encoding.ASCII.GetBytes(authBlobExpiryTimeInSeconds), keySize: 256, zeroIV: true);
             string payload = Convert.ToBase64String(encryptionResult.CipherText);
-            string aesKey = Convert.ToBase64String(CryptoUtil.EncryptRsaOaepSHA1(data: encryptionResult.Key, modulus, exponent));
+            string aesKey = Convert.ToBase64String(CryptoUtil.EncryptRsaOaepSHA1(plainText: encryptionResult.Key, modulus, exponent));
             return new CertBlobContentForSeamless()
             {
                 key = aesKey,

@@ -107,7 +107,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.Reauthenticate
             }
             else
             {
-                _authenticateManager.ProceedTo(result.NextAuthenticationMethods);
+                _authenticateManager.ProceedTo(result.NextAuthenticationMethods, null);
             }
         }
 

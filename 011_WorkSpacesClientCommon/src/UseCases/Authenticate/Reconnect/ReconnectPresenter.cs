@@ -87,7 +87,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.Reconnect
                 }
                 else
                 {
-                    _authenticateManager.ProceedTo(result.NextAuthenticationMethods);
+                    _authenticateManager.ProceedTo(result.NextAuthenticationMethods, null);
                 }
             }
             else

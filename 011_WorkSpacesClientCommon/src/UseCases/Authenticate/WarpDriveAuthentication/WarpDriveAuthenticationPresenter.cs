@@ -885,7 +885,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
             }
             
             var internetStatus = await _healthCheckWorker.CanInternetConnectAsync(region);
-            if (internetStatus == ConnectionStatus.Connected)
+            if (internetStatus == HealthCheckResultType.Success)
             {
                 return true;
             }
@@ -895,7 +895,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
             string logMessageSuffix;
 
             var networkStatus = _healthCheckWorker.CanNetworkConnect();
-            if (networkStatus == ConnectionStatus.Connected)
+            if (networkStatus == HealthCheckResultType.Success)
             {
                 failureReason = "NO_INTERNET";
                 logMessageSuffix = "Internet";

@@ -1,4 +1,5 @@
 using WorkSpacesClient.Common.Entity;
+using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Services.Localization;
 
 namespace WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase

@@ -1,5 +1,6 @@
 using System;
 using WorkSpacesClient.Common.Entity;
+using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 
 namespace WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase

@@ -100,3 +100,13 @@ namespace ViewerWPF
         }
     }
 }
+
+namespace DcvWpf
+{
+    /// <summary>
+    /// Thrown by a DCV component asked for a feature the session does not offer.
+    /// </summary>
+    public class FeatureUnavailableException : System.Exception
+    {
+    }
+}

@@ -35,7 +35,7 @@ namespace WorkSpacesClient.Windows
             var mainWindow = new MainWindow();
             MainWindow = mainWindow;
             var container = new WpfBootstrap(mainWindow).GetContainer();
-            Log.SetUp(LogLevel.DEBUG);
+            Log.SetUp(LogLevel.Debug);
             container.Resolve<ILocalizationManager>().Locale = container.Resolve<ISettingsInteractor>().GetUserSettings().Locale;
             mainWindow.Title = LocalizedStrings.WINDOW_TITLE;
             mainWindow.Show();

@@ -25,6 +25,7 @@ using WorkSpacesClient.Windows.Infrastructure;
 using WorkSpacesClient.Windows.Infrastructure.Dialog;
 using WorkSpacesClient.Windows.InSession;
 using WorkSpacesClient.Windows.InSession.Highlander;
+using WorkSpacesClient.Windows.InSession.Highlander.Audio;
 using WorkSpacesClient.Windows.UseCases.AddInsUseCase;
 using WorkSpacesClient.Windows.UseCases.Authenticate;
 using WorkSpacesClient.Windows.UseCases.BeginPreSessionUseCase;

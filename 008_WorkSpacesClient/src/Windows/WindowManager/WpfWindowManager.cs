@@ -189,7 +189,7 @@ namespace WorkSpacesClient.Windows.WindowManager
             _previousScreens = Screen.AllScreens;
 
             Log.Info("Screens changed");
-            if (!_stateManager.WorkspaceAppStates[WorkspaceAppState.InSession])
+            if (!_stateManager.WorkspaceAppStates[WorkspaceAppState.Streaming])
             {
                 return;
             }
@@ -214,11 +214,11 @@ namespace WorkSpacesClient.Windows.WindowManager
                 base.UpdateFullScreenMenuText();
                 if (Screen.AllScreens.Length > 1)
                 {
-                    _menuInteractor.UpdateMenuVisibility(MenuIdentifier.FullScreenOnSelectedMonitors, true);
+                    _menuInteractor.UpdateMenuVisibility(MenuIdentifier.ENTER_FULL_SCREEN_ON_SELECTED_MONITORS, true);
                 }
                 else
                 {
-                    _menuInteractor.UpdateMenuVisibility(MenuIdentifier.FullScreenOnSelectedMonitors, false);
+                    _menuInteractor.UpdateMenuVisibility(MenuIdentifier.ENTER_FULL_SCREEN_ON_SELECTED_MONITORS, false);
                     cleanUpPopups();
                 }
             }
@@ -863,7 +863,7 @@ namespace WorkSpacesClient.Windows.WindowManager
                 var screen = Screen.AllScreens[i];
                 // The index is the position in Screen.AllScreens. The primary screen is moved to
                 // the front of the list, while the other screens keep their order.
-                var localScreen = new LocalScreen(screen.Bounds, i, screen.Primary, screen.Bounds.Width >= screen.Bounds.Height ? ScreenRotation.LANDSCAPE : ScreenRotation.PORTRAIT);
+                var localScreen = new LocalScreen(screen.Bounds, i, screen.Primary, screen.Bounds.Width >= screen.Bounds.Height ? ScreenRotation.Degree0 : ScreenRotation.Degree90);
                 if (screen.Primary)
                 {
                     screens.Insert(0, localScreen);
@@ -888,7 +888,7 @@ namespace WorkSpacesClient.Windows.WindowManager
             foreach (var monitor in selectedMonitors)
             {
                 var screen = monitor.Monitor.LocalScreen;
-                var localScreen = new LocalScreen(screen.Bounds, monitor.Number, screen.Primary, screen.Bounds.Width >= screen.Bounds.Height ? ScreenRotation.LANDSCAPE : ScreenRotation.PORTRAIT);
+                var localScreen = new LocalScreen(screen.Bounds, monitor.Number, screen.Primary, screen.Bounds.Width >= screen.Bounds.Height ? ScreenRotation.Degree0 : ScreenRotation.Degree90);
                 if (screen.Primary)
                 {
                     screens.Insert(0, localScreen);
@@ -944,7 +944,7 @@ namespace WorkSpacesClient.Windows.WindowManager
                 Log.Error("Entering preparing full screen on selected monitors: " + exc.Message);
                 Metric.Emit(
                     Operation.FullScreenChangeRetrigger,
-                    MetricResult.Failure,
+                    MetricResult.Error,
                     new KeyValuePair<Dimension, string>(Dimension.MessageDescription, exc.Message)
                 );
             }

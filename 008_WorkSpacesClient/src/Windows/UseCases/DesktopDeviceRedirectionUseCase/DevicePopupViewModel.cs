@@ -322,17 +322,17 @@ namespace WorkSpacesClient.Windows.UseCases.DesktopDeviceRedirectionUseCase
         {
             switch (deviceType)
             {
-                case RedirectedDeviceType.AUDIO:
+                case RedirectedDeviceType.UsbMicrophone:
                     return "Assets/icon/device_audio.png";
-                case RedirectedDeviceType.WEBCAM:
+                case RedirectedDeviceType.UsbCamera:
                     return "Assets/icon/device_video.png";
-                case RedirectedDeviceType.STORAGE:
+                case RedirectedDeviceType.UsbMassStorage:
                     return "Assets/icon/device_storage.png";
-                case RedirectedDeviceType.SCANNER:
+                case RedirectedDeviceType.UsbScanner:
                     return "Assets/icon/device_scanner.png";
-                case RedirectedDeviceType.SMARTCARD:
+                case RedirectedDeviceType.UsbSmartCard:
                     return "Assets/icon/device_smartcard.png";
-                case RedirectedDeviceType.USBOTHER:
+                case RedirectedDeviceType.UsbOther:
                     return "Assets/icon/device_usb_other.png";
                 // Unlisted device types get no icon.
                 default:
@@ -467,7 +467,7 @@ namespace WorkSpacesClient.Windows.UseCases.DesktopDeviceRedirectionUseCase
 
                 // Only a webcam switched to Remote triggers exclusivity. Other device types may be
                 // redirected together.
-                if (value == DeviceLocation.Remote && Type == RedirectedDeviceType.WEBCAM)
+                if (value == DeviceLocation.Remote && Type == RedirectedDeviceType.UsbCamera)
                 {
                     _parentViewModel.UseExclusive(Type, DeviceId);                    
                 }

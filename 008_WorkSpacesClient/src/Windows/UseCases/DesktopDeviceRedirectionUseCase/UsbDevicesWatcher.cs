@@ -1,6 +1,7 @@
 using System;
 using System.Management;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.UseCases.DesktopDeviceRedirectionUseCase;

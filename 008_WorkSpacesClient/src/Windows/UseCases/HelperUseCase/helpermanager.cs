@@ -69,13 +69,13 @@ public class HelperManager : IHelperManager
                 Log.Info($"Successfully started autoupdate helper process with process id: {processInfo?.Id}");
                 // The dimension here is always the single-user context, since admin installs
                 // return earlier.
-                Metric.Emit(Operation.HelperStart, MetricResult.Succeeded, new[] { new KeyValuePair<Dimension, string>(Dimension.InstalledContext, isAdminInstalledInstance ? "AllUsersInstallContext" : "SingleUserInstallContext") });
+                Metric.Emit(Operation.LaunchUpdateHelper, MetricResult.Success, new[] { new KeyValuePair<Dimension, string>(Dimension.InstalledContext, isAdminInstalledInstance ? "AllUsersInstallContext" : "SingleUserInstallContext") });
             }
         }
         catch (Exception e)
         {
             Log.Error($"Exception while starting {"WorkSpacesHelper"} at {pathExe}. Exception: {e}");
-            Metric.Emit(Operation.HelperStart, MetricResult.Error, new[] { new KeyValuePair<Dimension, string>(Dimension.InstalledContext, isAdminInstalledInstance ? "AllUsersInstallContext" : "SingleUserInstallContext") });
+            Metric.Emit(Operation.LaunchUpdateHelper, MetricResult.Error, new[] { new KeyValuePair<Dimension, string>(Dimension.InstalledContext, isAdminInstalledInstance ? "AllUsersInstallContext" : "SingleUserInstallContext") });
         }
     }
 }

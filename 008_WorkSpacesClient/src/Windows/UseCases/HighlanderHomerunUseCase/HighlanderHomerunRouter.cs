@@ -33,17 +33,17 @@ namespace WorkSpacesClient.Windows.UseCases.HighlanderHomerunUseCase
                 (vm, p) => { p.SetErrorContext(context); });
         }
 
-        public void NavigateToHighlanderStreamingUseCase(PreparedHighlanderResource preparedHighlanderResource) => NoStreaming("Highlander");
+        public void NavigateToHighlanderStreamingUseCase(PreparedHighlanderResource preparedHighlanderResource) => NoStreaming(ErrorCode.WspUnsupported, "Highlander");
 
-        public void NavigateToHighlanderStreaming(HighlanderResourceSummary highlanderResourceSummary) => NoStreaming("Highlander");
+        public void NavigateToHighlanderStreaming(HighlanderResourceSummary highlanderResourceSummary) => NoStreaming(ErrorCode.WspUnsupported, "Highlander");
 
-        public void NavigateToDcvStreamingUseCase(PreparedDcvResource preparedDcvResource) => NoStreaming("DCV");
+        public void NavigateToDcvStreamingUseCase(PreparedDcvResource preparedDcvResource) => NoStreaming(ErrorCode.DCVConnectGenericError, "DCV");
 
-        public void NavigateToDcvStreaming(DcvResourceSummary dcvResourceSummary) => NoStreaming("DCV");
+        public void NavigateToDcvStreaming(DcvResourceSummary dcvResourceSummary) => NoStreaming(ErrorCode.DCVConnectGenericError, "DCV");
 
-        private void NoStreaming(string protocol)
+        private void NoStreaming(ErrorCode errorCode, string protocol)
         {
-            NavigateToErrorUseCase(new WorkspacesClientException(ErrorCode.Unknown, $"{protocol} streaming is not part of this Windows build").GetErrorContext());
+            NavigateToErrorUseCase(new WorkspacesClientException(errorCode, $"{protocol} streaming is not part of this Windows build").GetErrorContext());
         }
     }
 }

@@ -75,7 +75,7 @@ namespace WorkSpacesClient.Windows.UseCases.StartupUseCase
         public void NavigateToHighlanderTripleStreaming()
         {
             _navigationService.NavigateTo<ErrorViewModel, ErrorPresenter, IErrorPresenterInput, IErrorPresenterOutput>(
-                (vm, p) => { p.SetErrorContext(new WorkspacesClientException(ErrorCode.Unknown, "Login mode of Triple is not supported on this platform").GetErrorContext()); });
+                (vm, p) => { p.SetErrorContext(new WorkspacesClientException(ErrorCode.WspUnsupported, "Login mode of Triple is not supported on this platform").GetErrorContext()); });
         }
     }
 }

@@ -63,7 +63,7 @@ namespace WorkSpacesClient.Windows.InSession.Highlander.Audio
 
         public int BitDepth { get { return 32; } }
 
-        public PCMFormat Format { get { return PCMFormat.Float32; } }
+        public PCMFormat Format { get { return PCMFormat.Float; } }
 
         /// <summary>
         /// Frames are copied out of native memory before the free-space check, so the pointer must

@@ -43,6 +43,9 @@ using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Gtk.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.AddInsUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
+using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
+using WorkSpacesClient.Common.Helpers;
+using WorkSpacesClient.Gtk.UseCases.ExternalSettingsUseCase;
 
 namespace WorkSpacesClient.Gtk;
 
@@ -76,7 +79,8 @@ public class GtkBootstrap : BaseBootstrap
         // dispatcher and three menu actions, so all of them share the same session windows and
         // input handlers. Dropping SingleInstance would give each interface its own copy.
         builder.RegisterType<GtkWindowManager>().As<IGtkWindowManager>().As<IWindowManager>().As<IMainThread>()
-                    .As<IDisconnectWorkspaceMenuAction>().As<ISendCtrlAltDeleteMenuAction>().As<IToggleFullScreenMenuAction>().SingleInstance();
+                    .As<IDisconnectWorkspaceMenuAction>().As<ISendCtrlAltDeleteMenuAction>().As<IToggleFullScreenMenuAction>()
+                    .As<IToggleFullScreenOnSelectedMonitorsMenuAction>().SingleInstance();
 
 
         //Registration use case
@@ -140,6 +144,10 @@ public class GtkBootstrap : BaseBootstrap
         // GtkThinClient and the device-information interactor are kept as singletons.
         builder.RegisterType<GtkThinClient>().As<IThinClient>().SingleInstance();
         builder.RegisterType<GtkDeviceInformationInteractor>().As<IDeviceInformationInteractor>().SingleInstance();
+
+        // Administrator settings and secure storage of the saved user names.
+        builder.RegisterType<GtkExternalSettingsGateway>().As<IExternalSettingsGateway>();
+        builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
 
         // The add-ins manager is an empty implementation, shared once.
         builder.RegisterType<EmptyAddInsManager>().As<IAddInsManager>().SingleInstance();

@@ -26,7 +26,7 @@ namespace WorkSpacesClient.Gtk.WindowManager;
 /// streaming window per screen and serves as the target of the disconnect, Ctrl+Alt+Delete and
 /// full-screen menu actions.
 /// </summary>
-public class GtkWindowManager : WindowManagerBase<GtkStreamingWindow>, IGtkWindowManager, IDisconnectWorkspaceMenuAction, ISendCtrlAltDeleteMenuAction, IToggleFullScreenMenuAction
+public class GtkWindowManager : WindowManagerBase<GtkStreamingWindow>, IGtkWindowManager, IDisconnectWorkspaceMenuAction, ISendCtrlAltDeleteMenuAction, IToggleFullScreenMenuAction, IToggleFullScreenOnSelectedMonitorsMenuAction
 {
     private readonly IGtkMenuPresenterOutput _menuCoordinator;
     private readonly GtkDialogService _gtkDialogService;

@@ -201,7 +201,20 @@ namespace AndroidX.AppCompat.App
         AlertDialog(Context context) : base(context) { }
         public new class Builder : Android.App.AlertDialog.Builder
         {
-            public Builder(Context context) : base(context) { }
+            public Builder(Context context) : base(new AlertDialog(context)) { }
+            public new Builder SetTitle(int resId) { base.SetTitle(resId); return this; }
+            public new Builder SetTitle(string title) { base.SetTitle(title); return this; }
+            public new Builder SetMessage(int resId) { base.SetMessage(resId); return this; }
+            public new Builder SetMessage(string message) { base.SetMessage(message); return this; }
+            public new Builder SetCancelable(bool cancelable) { base.SetCancelable(cancelable); return this; }
+            public new Builder SetIcon(int iconId) { base.SetIcon(iconId); return this; }
+            public new Builder SetPositiveButton(int resId, EventHandler<DialogClickEventArgs> handler) { base.SetPositiveButton(resId, handler); return this; }
+            public new Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { base.SetPositiveButton(text, handler); return this; }
+            public new Builder SetNegativeButton(int resId, EventHandler<DialogClickEventArgs> handler) { base.SetNegativeButton(resId, handler); return this; }
+            public new Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { base.SetNegativeButton(text, handler); return this; }
+            public new Builder SetNegativeButton(int resId, IDialogInterfaceOnClickListener listener) { base.SetNegativeButton(resId, listener); return this; }
+            public new AlertDialog Create() => (AlertDialog)base.Create();
+            public new AlertDialog Show() => (AlertDialog)base.Show();
         }
     }
 }

@@ -200,6 +200,7 @@ namespace Android.Content
     {
         internal static readonly ContentResolver Instance = new ContentResolver();
         /// <summary>A content URI here is a file path (file:// or plain).</summary>
+        public Stream OpenOutputStream(Android.Net.Uri uri, string mode) => OpenOutputStream(uri);
         public Stream OpenOutputStream(Android.Net.Uri uri) => File.Create(uri.ToString().StartsWith("file://") ? uri.ToString().Substring(7) : uri.ToString());
     }
 
@@ -439,7 +440,7 @@ namespace Android.App
 
     public class AlertDialog : Dialog
     {
-        internal AlertDialog(Context context) : base(context) { }
+        protected internal AlertDialog(Context context) : base(context) { }
         public string Title { get; internal set; }
         public string Message { get; internal set; }
         internal EventHandler<DialogClickEventArgs> Positive, Negative;
@@ -452,11 +453,13 @@ namespace Android.App
         {
             readonly AlertDialog dialog;
             public Builder(Context context) { dialog = new AlertDialog(context); }
+            protected Builder(AlertDialog dialog) { this.dialog = dialog; }
             public Builder SetTitle(int resId) { dialog.Title = dialog.Context.GetString(resId); return this; }
             public Builder SetTitle(string title) { dialog.Title = title; return this; }
             public Builder SetMessage(int resId) { dialog.Message = dialog.Context.GetString(resId); return this; }
             public Builder SetMessage(string message) { dialog.Message = message; return this; }
             public Builder SetCancelable(bool cancelable) => this;
+            public Builder SetIcon(int iconId) => this;
             public Builder SetPositiveButton(int resId, EventHandler<DialogClickEventArgs> handler) { dialog.Positive = handler; return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.Positive = handler; return this; }
             public Builder SetNegativeButton(int resId, EventHandler<DialogClickEventArgs> handler) { dialog.Negative = handler; return this; }

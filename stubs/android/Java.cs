@@ -36,6 +36,7 @@ namespace Java.Lang
         protected virtual void Dispose(bool disposing) { }
 
         public static implicit operator Object(string value) => value == null ? null : new String(value);
+        public static implicit operator Object(int value) => new Integer(value);
     }
 
     [Register("java/lang/Class", DoNotGenerateAcw = true)]
@@ -118,6 +119,15 @@ namespace Java.Lang
 
     public sealed class Integer : Object
     {
+        readonly int value;
+        public Integer(int value) { this.value = value; }
+        public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static int ParseInt(string s, int radix)
+        {
+            try { return Convert.ToInt32(s, radix); }
+            catch (FormatException) { throw new NumberFormatException("For input string: \"" + s + "\""); }
+        }
+
         public static int ParseInt(string s)
         {
             if (!int.TryParse(s, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out var value))
@@ -274,6 +284,7 @@ namespace Java.IO
     {
         readonly System.IO.Stream stream;
         public BufferedInputStream(System.IO.Stream stream) { this.stream = stream; }
+        public BufferedInputStream(System.IO.Stream stream, int size) { this.stream = stream; }
         public int Read(byte[] buffer) { int n = stream.Read(buffer, 0, buffer.Length); return n == 0 ? -1 : n; }
         public int Read(byte[] buffer, int offset, int length) { int n = stream.Read(buffer, offset, length); return n == 0 ? -1 : n; }
         public void Close() => stream.Dispose();
@@ -314,4 +325,17 @@ namespace Java.Security.Cert
     }
 
     public abstract class X509Certificate : Certificate { }
+}
+
+namespace Java.Net
+{
+    public class URLEncoder : Java.Lang.Object
+    {
+        public static string Encode(string s, string enc) => System.Net.WebUtility.UrlEncode(s);
+    }
+}
+
+namespace Java.Util.Jar
+{
+    public class Attributes : Java.Lang.Object { }
 }

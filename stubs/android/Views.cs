@@ -89,6 +89,14 @@ namespace Android.Views
             return e;
         }
 
+        public static MotionEvent Obtain(MotionEvent other)
+        {
+            var e = new MotionEvent { DownTime = other.DownTime, EventTime = other.EventTime, Action = other.Action, ButtonState = other.ButtonState, Source = other.Source, ToolType = other.ToolType };
+            foreach (var p in other.pointers) e.pointers.Add(new PointerCoords { X = p.X, Y = p.Y });
+            foreach (var a in other.axes) e.axes[a.Key] = a.Value;
+            return e;
+        }
+
         public MotionEventActions Action { get; set; }
         public MotionEventActions ActionMasked => Action & MotionEventActions.Mask;
         public long DownTime { get; private set; }
@@ -197,9 +205,11 @@ namespace Android.Views
         public int Height { get; set; }
         public int Left { get; set; }
         public int Top { get; set; }
+        public int Right => Left + Width;
+        public int Bottom => Top + Height;
         public string ContentDescription { get; set; }
         public ImportantForAccessibility ImportantForAccessibility { get; set; }
-        public int SystemUiVisibility { get; set; }
+        public StatusBarVisibility SystemUiVisibility { get; set; }
         public bool HorizontalScrollBarEnabled { get; set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; } = new ViewGroup.LayoutParams(-1, -2);
         public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
@@ -251,7 +261,7 @@ namespace Android.Views
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
         protected virtual int[] OnCreateDrawableState(int extraSpace) => new int[extraSpace];
         protected static int[] MergeDrawableStates(int[] baseState, int[] additionalState) => baseState.Concat(additionalState).ToArray();
-        public virtual void DispatchSetSelected(bool selected) => Selected = selected;
+        protected virtual void DispatchSetSelected(bool selected) => Selected = selected;
         protected virtual void OnAttachedToWindow() { }
         protected virtual void OnDetachedFromWindow() { }
         internal void Attached(bool attached) { if (attached) OnAttachedToWindow(); else OnDetachedFromWindow(); }

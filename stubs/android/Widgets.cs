@@ -27,6 +27,7 @@ namespace Android.Widget
         public LinearLayout(Context context) : base(context) { }
         public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr) { }
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Orientation Orientation { get; set; } = Orientation.Vertical;
     }
@@ -47,6 +48,7 @@ namespace Android.Widget
     {
         public HorizontalScrollView(Context context) : base(context) { }
         public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public HorizontalScrollView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs) { }
         public int ScrollX { get; private set; }
         public void ScrollTo(int x, int y) => ScrollX = x;
         public void SmoothScrollTo(int x, int y) => ScrollX = x;
@@ -93,6 +95,7 @@ namespace Android.Widget
         public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
         public Android.Text.InputTypes InputType { get; set; }
         public void SetText(int resid) => Text = Resources.GetString(resid);
+        public void SetText(string text) => Text = text;
         public void SetText(string text, BufferType type) => Text = text;
         public void SetText(Java.Lang.ICharSequence text, BufferType type) => Text = text?.ToString();
         public void SetTextColor(Color color) => CurrentTextColor = color;
@@ -242,6 +245,7 @@ namespace Android.Widget
     {
         protected readonly List<object> items = new List<object>();
         public ArrayAdapter(Context context, int resource) { Context = context; }
+        public ArrayAdapter(Context context, int resource, System.Collections.IList objects) : this(context, resource) { foreach (var o in objects) items.Add(o); }
         public Context Context { get; }
         public override int Count => items.Count;
         public void Add(Java.Lang.Object item) { items.Add(item); NotifyDataSetChanged(); }

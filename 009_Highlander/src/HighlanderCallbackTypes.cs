@@ -114,7 +114,7 @@ public delegate IntPtr CsCallback_PluginInit(IntPtr callbacks, byte channel_id);
 public delegate void CsCallback_PluginLog(IntPtr callback_data, byte log_level, string log_msg);
 
 [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-public delegate void CsCallback_PluginOutboundReliable(IntPtr callback_data, byte channel_id, uint length, IntPtr data);
+public delegate void CsCallback_PluginOutboundReliable(IntPtr callback_data, int channel_id, int length, IntPtr data);
 
 [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-public delegate void CsCallback_PluginOutboundUnreliable(IntPtr callback_data, byte channel_id, uint sequence, uint length, IntPtr data);
+public delegate void CsCallback_PluginOutboundUnreliable(IntPtr callback_data, int channel_id, int sequence, int length, IntPtr data);

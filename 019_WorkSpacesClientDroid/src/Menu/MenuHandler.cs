@@ -116,9 +116,9 @@ namespace WorkSpacesClient.Droid.Menu
 
             foreach (var menu in menus)
             {
-                // Anything other than EnhancedBool.Yes counts as hidden, including an unknown
+                // Anything other than EnhancedBool.True counts as hidden, including an unknown
                 // value.
-                if (menu.Visible != EnhancedBool.Yes) continue;
+                if (menu.Visible != EnhancedBool.True) continue;
                 if (menu.IsSeparator)
                 {
                     entries.Add(new DividerMenuEntry());

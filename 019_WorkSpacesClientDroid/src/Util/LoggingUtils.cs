@@ -266,7 +266,7 @@ namespace WorkSpacesClient.Droid.Util
         /// </summary>
         public static void SetupLogging(bool l3LoggingEnabled)
         {
-            Log.SetProtocolLogLevel(l3LoggingEnabled ? Common.Infrastructure.Diagnostics.ProtocolLogLevel.Information : Common.Infrastructure.Diagnostics.ProtocolLogLevel.Error);
+            Log.SetProtocolLogLevel(l3LoggingEnabled ? Common.Infrastructure.Diagnostics.ProtocolLogLevel.Info : Common.Infrastructure.Diagnostics.ProtocolLogLevel.Error);
             Log.SetUp(l3LoggingEnabled ? Common.Infrastructure.Diagnostics.LogLevel.Debug : Common.Infrastructure.Diagnostics.LogLevel.Information,
                 new global::Serilog.LoggerConfiguration().WriteTo.AndroidLog().Enrich.WithProperty("SourceContext", LOG_TAG), l3LoggingEnabled);
         }

@@ -92,7 +92,7 @@ namespace WorkSpacesClient.Droid.WindowManager
             _keyboardSyncHandler = keyboardSyncHandler;
             EnterFullScreenSingleMonitorMode();
             _protocolManager.SetupAdapter.Initialize();
-            _stateManager.UpdateState(WorkspaceAppState.inSession, restoreWindow: true);
+            _stateManager.UpdateState(WorkspaceAppState.Streaming, restoreWindow: true);
         }
 
         public void SetCursor(Android.Graphics.Bitmap bitmap, PointerIconCompat cursor)
@@ -193,7 +193,7 @@ namespace WorkSpacesClient.Droid.WindowManager
             var currentTopology = new Common.Protocol.Topology();
             currentTopology.IsPrimary = true;
             currentTopology.ScreenArea = new Rectangle(0, 0, screenResolution.DpX, screenResolution.DpY);
-            currentTopology.Rotation = ScreenRotation.ScreenRotation0;
+            currentTopology.Rotation = ScreenRotation.Degree0;
 
             List<Common.Protocol.Topology> topologies = new List<Common.Protocol.Topology>();
             topologies.Add(currentTopology);

@@ -521,7 +521,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
         public void SendMouseMoveEvent(int x, int y, Rectangle agentPerceivedRect,
             MouseAdapter.MouseButtonPressedState mouseButtonPressedState)
         {
-            SendMouseEvent(x, y, agentPerceivedRect, mouseButtonPressedState, MouseAdapter.MouseButtonChanged.NoneChanged);
+            SendMouseEvent(x, y, agentPerceivedRect, mouseButtonPressedState, MouseAdapter.MouseButtonChanged.None);
         }
 
         public void DisconnectSession()
@@ -558,7 +558,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
                 // At Detail level the SDK logs with no file name or folder. At other levels it
                 // writes an INFO-level log file named with a new GUID, so each session gets its
                 // own file.
-                if (Log.GetProtocolLogLevel() == ProtocolLogLevel.Detail)
+                if (Log.GetProtocolLogLevel() == ProtocolLogLevel.Verbose)
                 {
                     PcoipCoreWrapper.pcoip_client_log_init(null, null, PCoIPEventLevel.PCOIP_EVENT_LEVEL_LOG);
                 }

@@ -282,7 +282,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
             {
                 return true;
             }
-            return KeyboardHandler.KeyDown(Context, mKeyboardUtils.IsSoftKeyboard() ? ConnectedKeyboardType.Virtual : ConnectedKeyboardType.Physical, keyEvent, getKeyboardLocale());
+            return KeyboardHandler.KeyDown(Context, mKeyboardUtils.IsSoftKeyboard() ? ConnectedKeyboardType.SOFT : ConnectedKeyboardType.EXTERNAL, keyEvent, getKeyboardLocale());
         }
 
         public bool OnKeyUp(Android.Views.Keycode keyCode, KeyEvent keyEvent)
@@ -292,7 +292,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
             {
                 return true;
             }
-            var intercept = KeyboardHandler.KeyUp(Context, mKeyboardUtils.IsSoftKeyboard() ? ConnectedKeyboardType.Virtual : ConnectedKeyboardType.Physical, keyEvent, getKeyboardLocale());
+            var intercept = KeyboardHandler.KeyUp(Context, mKeyboardUtils.IsSoftKeyboard() ? ConnectedKeyboardType.SOFT : ConnectedKeyboardType.EXTERNAL, keyEvent, getKeyboardLocale());
             if (intercept)
             {
                 // After a key-up goes to the host, the Alt/Ctrl toggles on the shortcut bar are

@@ -16,7 +16,7 @@ namespace WorkSpacesClient.Droid.UseCases.ProtocolAvailability
                 return false;
             }
 
-            return prepareResourceResult.Protocol == Protocols.PCOIP;
+            return prepareResourceResult.Protocol == Protocols.Pcoip;
         }
     }
 }

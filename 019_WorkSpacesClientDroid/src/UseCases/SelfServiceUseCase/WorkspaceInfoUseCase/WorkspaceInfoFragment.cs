@@ -61,7 +61,7 @@ namespace WorkSpacesClient.Droid.UseCases.SelfServiceUseCase.WorkspaceInfoUseCas
                 case StatusColor.Green:
                     _statusText.SetTextColor(new Color(ContextCompat.GetColor(RequireContext(), Resource.Color.colorGreen)));
                     break;
-                case StatusColor.Normal:
+                case StatusColor.Black:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -69,7 +69,7 @@ namespace WorkSpacesClient.Droid.UseCases.SelfServiceUseCase.WorkspaceInfoUseCas
 
             // Session IDs appear only for PCoIP, one per line. For example, IDs a and b show as
             // "a" above "b". A null SessionIds would make string.Join throw.
-            if (wsInfoDto.protocol == Common.Entity.Protocols.PCoIP)
+            if (wsInfoDto.protocol == Common.Entity.Protocols.Pcoip)
             {
                 _sessionIdsLabel.Visibility = ViewStates.Visible;
                 _sessionIdsText.Visibility = ViewStates.Visible;

@@ -48,10 +48,10 @@ namespace WorkSpacesClient.Binding.Droid.PCoIP {
         /// </summary>
         public static PCoIPClientDisplayRotation MapRotationToPcoipRotation(WorkSpacesClient.Common.Protocol.ScreenRotation rotation) {
             switch(rotation) {
-                case Common.Protocol.ScreenRotation.ScreenRotation0: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_0_DEG;
-                case Common.Protocol.ScreenRotation.ScreenRotation90: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_90_DEG;
-                case Common.Protocol.ScreenRotation.ScreenRotation180: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_180_DEG;
-                case Common.Protocol.ScreenRotation.ScreenRotation270: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_270_DEG;
+                case Common.Protocol.ScreenRotation.Degree0: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_0_DEG;
+                case Common.Protocol.ScreenRotation.Degree90: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_90_DEG;
+                case Common.Protocol.ScreenRotation.Degree180: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_180_DEG;
+                case Common.Protocol.ScreenRotation.Degree270: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_270_DEG;
                 default: return PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_0_DEG;
             }
         }

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using Autofac;
+using Autofac.Core;
+using Gtk;
+using WorkSpacesClient.Gtk;
+using WorkSpacesClient.Gtk.Infrastructure;
+using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
+using Xunit;
+
+namespace Gtk.Tests
+{
+    public class BootstrapContainerTests
+    {
+        /// <summary>
+        /// The Linux program's bootstrap, built as Program builds it, resolves every service it
+        /// registers. The main window is the only piece that needs a display, so it is handed in.
+        /// The core also registers use cases that have no Linux screen (Highlander homerun, smart-card
+        /// PIN, switch-back survey, USB device redirection); only those may fail, and only because
+        /// the Linux front-end gives them no router or gateway.
+        /// </summary>
+        [Fact]
+        public void EveryRegisteredServiceResolves()
+        {
+            var container = new GtkBootstrap(new WindowWithoutDisplay()).GetContainer();
+            var failures = new List<string>();
+            foreach (var registration in container.ComponentRegistry.Registrations)
+            {
+                foreach (var service in registration.Services)
+                {
+                    try
+                    {
+                        if (service is KeyedService keyed)
+                        {
+                            container.ResolveKeyed(keyed.ServiceKey, keyed.ServiceType);
+                        }
+                        else if (service is TypedService typed)
+                        {
+                            container.Resolve(typed.ServiceType);
+                        }
+                    }
+                    catch (DependencyResolutionException e) when (HasNoLinuxScreen(e))
+                    {
+                    }
+                    catch (Exception e)
+                    {
+                        failures.Add($"{service.Description}: {e.Message}");
+                    }
+                }
+            }
+            Assert.Empty(failures);
+        }
+
+        private static readonly string[] UseCasesWithoutLinuxScreen =
+        {
+            "IHighlanderHomerunRouter", "ISmartCardPinRouter", "ISwitchBackSurveyRouter",
+            "IDesktopDeviceRedirectionGateway", "IUsbDevicesWatcher",
+        };
+
+        private static bool HasNoLinuxScreen(Exception e)
+        {
+            for (; e != null; e = e.InnerException)
+            {
+                foreach (var missing in UseCasesWithoutLinuxScreen)
+                {
+                    if (e.Message.Contains($".{missing} "))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        private class WindowWithoutDisplay : IGtkMainWindow
+        {
+            public MenuBar[] Menus => Array.Empty<MenuBar>();
+            public void SetContent(Widget userControl) { }
+            public void HideWindow() { }
+            public void ShowWindow() { }
+            public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
+        }
+    }
+}

@@ -11,8 +11,15 @@ namespace WorkSpacesClient.Windows.UI.WebControl
     /// </summary>
     public class ExtendedWebView2 : WebView2
     {
+        /// <summary>
+        /// A browser that is already up stays as it is.
+        /// </summary>
         public async Task InitializeAsync(ProxySettings proxySettings, string appDataFolder)
         {
+            if (CoreWebView2 != null)
+            {
+                return;
+            }
             var options = new CoreWebView2EnvironmentOptions();
             if (proxySettings != null && proxySettings.ProxyType == ProxyType.CustomProxy)
             {

@@ -23,6 +23,8 @@ public partial class HealthCheckPopupItem : UserControl, IDisposable, IHealthChe
     public async Task InitializeAsync(ProxySettings proxySettings, string appDataFolder)
     {
         await TextViewer.InitializeAsync(proxySettings, appDataFolder).ConfigureAwait(true);
+        TextViewer.CoreWebView2.NavigationStarting += CoreWebView2_NavigationStarting;
+        TextViewer.CoreWebView2.NewWindowRequested += CoreWebView2_NewWindowRequested;
     }
 
     public void HealthCheckPopUpView_OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)

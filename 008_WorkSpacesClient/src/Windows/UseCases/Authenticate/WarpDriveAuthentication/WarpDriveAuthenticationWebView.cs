@@ -32,13 +32,16 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
             panel.Children.Add(_webView);
             Content = panel;
             _rememberMe.Click += async (sender, args) => await (ViewModel?.SetRememberMeFromUiAsync(_rememberMe.IsChecked == true) ?? Task.CompletedTask).ConfigureAwait(true);
-            DataContextChanged += async (sender, args) =>
+            DataContextChanged += (sender, args) => (args.NewValue as WarpDriveAuthenticationWebViewModel)?.SetView(this);
+            _webView.CoreWebView2InitializationCompleted += (sender, args) =>
             {
-                if (args.NewValue is WarpDriveAuthenticationWebViewModel viewModel)
+                if (!args.IsSuccess)
                 {
-                    viewModel.SetView(this);
-                    await viewModel.InitializeAsync(false).ConfigureAwait(true);
+                    return;
                 }
+                _webView.CoreWebView2.NavigationStarting += (s, e) => ViewModel?.WebPageNavigating(e.Uri, e);
+                _webView.CoreWebView2.NavigationCompleted += async (s, e) => await (ViewModel?.PageLoadedAsync() ?? Task.CompletedTask).ConfigureAwait(true);
+                _webView.CoreWebView2.WebMessageReceived += (s, e) => ViewModel?.JavaScriptMessageReceived(e.TryGetWebMessageAsString());
             };
         }
 
@@ -53,9 +56,6 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
             {
                 DeleteAllCookies();
             }
-            _webView.CoreWebView2.NavigationStarting += (sender, args) => ViewModel?.WebPageNavigating(args.Uri, args);
-            _webView.CoreWebView2.NavigationCompleted += async (sender, args) => await (ViewModel?.PageLoadedAsync() ?? Task.CompletedTask).ConfigureAwait(true);
-            _webView.CoreWebView2.WebMessageReceived += (sender, args) => ViewModel?.JavaScriptMessageReceived(args.TryGetWebMessageAsString());
         }
 
         public void Navigate(Uri uri)

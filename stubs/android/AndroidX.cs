@@ -258,7 +258,7 @@ namespace AndroidX.Core.Content
     {
         internal static readonly HashSet<string> Granted = new HashSet<string>();
         public static Permission CheckSelfPermission(Context context, string permission) => Granted.Contains(permission) ? Permission.Granted : Permission.Denied;
-        public static int GetColor(Context context, int id) => context.Resources.GetColor(id);
+        public static int GetColor(Context context, int id) => context.Resources.GetColor(id).ToArgb();
         public static Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
     }
 }

@@ -239,6 +239,7 @@ namespace Android.Views
             return true;
         }
         public virtual bool OnTouchEvent(MotionEvent e) => false;
+        public virtual bool OnGenericMotionEvent(MotionEvent e) => false;
         public virtual bool DispatchTouchEvent(MotionEvent e)
         {
             if (touchListener != null && touchListener.OnTouch(this, e)) return true;
@@ -476,11 +477,6 @@ namespace Android.Views.Animations
     public class RotateAnimation : Animation
     {
         public RotateAnimation(float fromDegrees, float toDegrees, Dimension pivotXType, float pivotXValue, Dimension pivotYType, float pivotYValue) { }
-    }
-
-    public static class AnimationUtils
-    {
-        public static Animation LoadAnimation(Context context, int id) => new Animation();
     }
 }
 

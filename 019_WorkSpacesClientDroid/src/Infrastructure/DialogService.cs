@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Views;
 using AndroidX.AppCompat.App;
 using WorkSpacesClient.Common.Infrastructure;
-using WorkSpacesClient.Droid.Extensions;
 
 namespace WorkSpacesClient.Droid.Infrastructure
 {

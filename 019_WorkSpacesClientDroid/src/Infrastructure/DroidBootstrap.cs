@@ -1,7 +1,6 @@
 using Android.Content;
 using Autofac;
 using Xamarin.Essentials;
-using WorkSpacesClient.Common.Experience;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.UseCases;
 using WorkSpacesClient.Common.UseCases.AddInsUseCase;
@@ -13,7 +12,6 @@ using WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase;
 using WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
-using WorkSpacesClient.Common.UseCases.LoggingSettingUseCase;
 using WorkSpacesClient.Common.UseCases.MenuUseCase;
 using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
@@ -25,6 +23,7 @@ using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
 using WorkSpacesClient.Common.UseCases.UriSchemeUseCase;
 using WorkSpacesClient.Droid.InSession;
+using IDroidWindowManagerInterface = WorkSpacesClient.Droid.InSession.IDroidWindowManagerInterface;
 using WorkSpacesClient.Droid.InSession.ProtocolAdapter;
 using WorkSpacesClient.Droid.InSession.Router;
 using WorkSpacesClient.Droid.WindowManager;
@@ -47,15 +46,10 @@ using WorkSpacesClient.Droid.UseCases.SelfServiceUseCase.SwitchRunningModeUseCas
 using WorkSpacesClient.Droid.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Droid.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.Droid.UseCases.StartupUseCase;
-using WorkSpacesClient.Common.Worker;
 using WorkSpacesClient.Droid.Util;
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase;
 using WorkSpacesClient.Droid.UseCases.SelfServiceUseCase;
-using WorkSpacesClient.Droid.UseCases.SelfServiceUseCase.ExcludeFoldersUseCase;
-using WorkSpacesClient.Common.UseCases.ResetUseCase;
-using WorkSpacesClient.Droid.UseCases.ResetUseCase;
 using WorkSpacesClient.Droid.InSession.Mouse;
-using WorkSpacesClient.Common.Metric;
 using SharedCommon = WorkSpacesClient.Common.Infrastructure.Diagnostics;
 
 namespace WorkSpacesClient.Droid.Infrastructure

@@ -115,6 +115,10 @@ namespace WorkSpacesClient.Droid.Infrastructure
                 return Path.Combine(companyDataDirectory, "Amazon WorkSpaces") + Path.DirectorySeparatorChar;
             }
         }
+        /// <summary>
+        /// The folder the logs are written to, as LoggingUtils names it.
+        /// </summary>
+        public string LogFolder => AppDataFolder + "logs";
         public string PlatformAppName => "Android";
         public string PlatformForCoBranding => "Android";
         public string HostOS => "Android";

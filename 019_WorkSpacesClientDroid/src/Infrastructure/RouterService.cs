@@ -40,7 +40,7 @@ namespace WorkSpacesClient.Droid.Infrastructure
         /// <typeparam name="TPresenterInput">The interface the fragment implements</typeparam>
         /// <typeparam name="TPresenterOutput">The ineterface the presenter implements</typeparam>
         /// <param name="action">Optional action that is passed a reference to the created fragment and presenter</param>
-        public void NavigateTo<TFragment, TPresenter, TPresenterInput, TPresenterOutput>(Action<TFragment, TPresenter> action)
+        public void NavigateTo<TFragment, TPresenter, TPresenterInput, TPresenterOutput>(Action<TFragment, TPresenter> action = null)
             where TFragment : BaseFragment<TPresenterInput>, TPresenterOutput
             where TPresenter : PresenterBase<TPresenterOutput>, TPresenterInput
             where TPresenterInput : IPresenterInputBase

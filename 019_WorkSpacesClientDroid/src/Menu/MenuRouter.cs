@@ -197,5 +197,27 @@ namespace WorkSpacesClient.Droid.Menu
             var openIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://docs.example/workspaces/latest/userguide/workspaces-clients.html"));
             _mainActivity.StartActivity(openIntent);
         }
+
+        /// <summary>
+        /// Android has no page for these menu entries, so a call only logs that it was asked for.
+        /// </summary>
+        private static void NoPageOnAndroid(string page) => Log.Info($"Menu asked for {page}, which Android has no page for");
+
+        public void NavigateToEndPoolsSessionUseCase(bool shouldQuit) => NoPageOnAndroid(nameof(NavigateToEndPoolsSessionUseCase));
+        public void NavigateToDeviceRedirectionUseCase(ActionContext actionContext) => NoPageOnAndroid(nameof(NavigateToDeviceRedirectionUseCase));
+        public void NavigateToProxySettingsUseCase() => NoPageOnAndroid(nameof(NavigateToProxySettingsUseCase));
+        public void NavigateToChangeLanguageUseCase() => NoPageOnAndroid(nameof(NavigateToChangeLanguageUseCase));
+        public void FileTransferPage() => NoPageOnAndroid(nameof(FileTransferPage));
+        public void ShowAboutWorkspaceDialog() => NoPageOnAndroid(nameof(ShowAboutWorkspaceDialog));
+        public void NavigateToStreamingSettingsUseCase() => NoPageOnAndroid(nameof(NavigateToStreamingSettingsUseCase));
+        public void NavigateToKeySettingsUseCase() => NoPageOnAndroid(nameof(NavigateToKeySettingsUseCase));
+        public void NavigateToHardwareAccelerationUseCase() => NoPageOnAndroid(nameof(NavigateToHardwareAccelerationUseCase));
+        public void NavigateToAutoLogUploadUseCase() => NoPageOnAndroid(nameof(NavigateToAutoLogUploadUseCase));
+        public void NavigateToSwitchToNewUI(bool isAdminMandated = false) => NoPageOnAndroid(nameof(NavigateToSwitchToNewUI));
+
+        /// <summary>
+        /// Quitting closes the activity, as the Back key does with no session shown.
+        /// </summary>
+        public void QuitWorkspace() => _mainActivity.Finish();
     }
 }

@@ -16,6 +16,7 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using Log = WorkSpacesClient.Common.Infrastructure.Diagnostics.Log;
 using WorkSpacesClient.Droid.Infrastructure;
 using WorkSpacesClient.Common.Services;
+using CrashReporter = WorkSpacesClient.Common.Services.CrashReporter;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
 
 namespace WorkSpacesClient.Droid.Util
@@ -67,7 +68,7 @@ namespace WorkSpacesClient.Droid.Util
                 {
                     Android.Util.Log.Error(LOG_TAG, $"Failed to get crash components {ex}");
                 }
-                UnhandledExceptionHandler.Report(throwable, CrashReporter.DeviceType.WorkSpacesSingularityAndroid, device, region, false);
+                UnhandledExceptionHandler.Report(throwable, CrashReporter.DeviceType.WorkSpacesSingularityAndroid, device, region, false, true);
                 // Rethrowing after reporting lets the process terminate as a normal uncaught crash
                 // instead of continuing in a broken state.
                 throw throwable;

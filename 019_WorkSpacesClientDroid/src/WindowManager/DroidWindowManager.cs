@@ -16,16 +16,14 @@ using WorkSpacesClient.Droid.InSession.UI;
 using WorkSpacesClient.Common;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.InSession;
-using WorkSpacesClient.Common.Input;
 using WorkSpacesClient.Common.Infrastructure;
-using WorkSpacesClient.Common.Infrastructure.PCoIP;
-using WorkSpacesClient.Common.UseCases.InSession;
 using WorkSpacesClient.Common.UseCases.MenuUseCase;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.CommonGateways.Tracker;
 using WorkSpacesClient.Droid.Infrastructure;
 using WorkSpacesClient.Droid.InSession;
+using IDroidWindowManagerInterface = WorkSpacesClient.Droid.InSession.IDroidWindowManagerInterface;
 using ProtocolManager = WorkSpacesClient.Common.Protocol.ProtocolManager;
 using WorkSpacesClient.Common.WindowManager;
 
@@ -64,8 +62,9 @@ namespace WorkSpacesClient.Droid.WindowManager
             MenuInteractor menuInteractor,
             ISessionManager sessionManager,
             InSessionInteractor inSessionInteractor,
-            ConnectAttemptTracker connectAttempt)
-            : base(stateManager, inSessionRouter, disconnectEvent, protocolManager, dialogService, settingsInteractor, menuInteractor, sessionManager, inSessionInteractor, connectAttempt)
+            ConnectAttemptTracker connectAttempt,
+            IResourceManager resourceManager)
+            : base(stateManager, inSessionRouter, disconnectEvent, protocolManager, dialogService, settingsInteractor, menuInteractor, sessionManager, inSessionInteractor, connectAttempt, resourceManager)
         {
             _lifetimeScope = lifetimeScope;
             _disconnectEvent = disconnectEvent;
@@ -92,7 +91,7 @@ namespace WorkSpacesClient.Droid.WindowManager
             _keyboardSyncHandler = keyboardSyncHandler;
             EnterFullScreenSingleMonitorMode();
             _protocolManager.SetupAdapter.Initialize();
-            _stateManager.UpdateState(WorkspaceAppState.Streaming, restoreWindow: true);
+            _stateManager.UpdateState(WorkspaceAppState.Streaming, true);
         }
 
         public void SetCursor(Android.Graphics.Bitmap bitmap, PointerIconCompat cursor)
@@ -179,6 +178,37 @@ namespace WorkSpacesClient.Droid.WindowManager
         public override void EnterFullScreenSingleMonitorMode()
         {
             CreateSessionWindow(null);
+        }
+
+        /// <summary>
+        /// The device's display is the one screen: primary, at 0,0, in pixels.
+        /// </summary>
+        public override List<LocalScreen> GetScreens()
+        {
+            var metrics = activity.Resources.DisplayMetrics;
+            return new List<LocalScreen> { new LocalScreen(new Rectangle(0, 0, metrics.WidthPixels, metrics.HeightPixels), 0, true,
+                metrics.WidthPixels >= metrics.HeightPixels ? ScreenRotation.Degree0 : ScreenRotation.Degree90) };
+        }
+
+        public override void showForm()
+        {
+            Log.Info("No monitor selection form on Android");
+        }
+
+        /// <summary>
+        /// One screen only, so the selected-monitors mode is the full-screen session.
+        /// </summary>
+        public override void recoverFullScreenOnSelectedMonitorsMode()
+        {
+            EnterFullScreenSingleMonitorMode();
+        }
+
+        protected override void updateSessionWindow()
+        {
+        }
+
+        public override void cleanUpPopups()
+        {
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.Protocol.ProtocolAdapter;
+using MouseAdapter = WorkSpacesClient.Common.Protocol.ProtocolAdapter.MouseAdapter;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Droid.InSession.Clipboard;
 using WorkSpacesClient.Droid.InSession.IDroidWindowManagerInterface;

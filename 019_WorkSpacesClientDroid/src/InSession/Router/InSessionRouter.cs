@@ -8,6 +8,7 @@ using WorkSpacesClient.Droid.UseCases.SessionEndedUseCase;
 
 using WorkSpacesClient.Common.Constants;
 using WorkSpacesClient.Common.InSession;
+using Diagnostics = WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase;
 using WorkSpacesClient.Common.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;

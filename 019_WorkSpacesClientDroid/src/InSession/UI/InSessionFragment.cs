@@ -12,7 +12,6 @@ using AndroidX.Fragment.App;
 using System.Drawing;
 using WorkSpacesClient.Common;
 using WorkSpacesClient.Common.Entity;
-using WorkSpacesClient.Common.Exceptions;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Protocol;
@@ -753,6 +752,13 @@ namespace WorkSpacesClient.Droid.InSession.UI
 
             imageBufferPtr = byteBuffer.GetDirectBufferAddress();
             inSessionView.ProjectedBitmap = Android.Graphics.Bitmap.CreateBitmap(width, height, Android.Graphics.Bitmap.Config.Argb8888);
+        }
+
+        /// <summary>
+        /// The session fragment has no transition view of its own; the transition page shows the text.
+        /// </summary>
+        public void SetTransitionViewText(string text)
+        {
         }
 
         public void UpdateDirtyArea(Rectangle? drawingRectangle)

@@ -147,6 +147,12 @@ namespace WorkSpacesClient.Droid.UseCases.BaseStatusUseCase
             Title.Text = title;
         }
 
+        public void StartProgressBar(string username, string registrationcode)
+        {
+            SetUsername(username);
+            SetRegistrationCode(registrationcode);
+        }
+
         public void SetUsername(string username)
         {
             Log.Debug($"setting user name  {username}");

@@ -34,7 +34,7 @@ namespace WorkSpacesClient.Droid.UseCases.DesktopUpdateUseCase
         /// <summary>
         /// Returns a fixed name that the shown code never turns into a file.
         /// </summary>
-        public string GetAppcastFileName()
+        public string GetAppcastFileName(string endPointRegion)
         {
             return "foobar";
         }

@@ -125,6 +125,7 @@ namespace WorkSpacesClient.Droid.UseCases.HealthCheckUseCase
         public static string Region { get; private set; }
         public static bool IsStreaming { get; private set; }
         public string RoundTripTime { get; set; }
+        public string DcvConnectionGatewayType { get; set; }
 
         public Task InitializeAsync(ProxySettings proxySettings)
         {

@@ -22,7 +22,6 @@ using Android.Content.Res;
 using AndroidX.DrawerLayout.Widget;
 using static AndroidX.DrawerLayout.Widget.DrawerLayout;
 using AndroidX.AppCompat.App;
-using WorkSpacesClient.Common.Protocol.DeviceSettings;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Droid.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;

@@ -11,7 +11,6 @@ using Android.Views.InputMethods;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Droid.Infrastructure;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
-using WorkSpacesClient.Common.Util;
 using WorkSpacesClient.Droid.Util;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;

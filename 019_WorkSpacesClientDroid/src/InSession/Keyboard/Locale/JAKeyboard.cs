@@ -2,7 +2,6 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Locale
 {
     using Android.Util;
     using Android.Views;
-    using WorkSpacesClient.Droid.InSession.Keyboard.Locale.Impl;
 
     /// <summary>
     /// Maps Japanese-only keys to fixed scan codes and leaves every other key with the scan code

@@ -2,7 +2,6 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Locale
 {
     using Android.Util;
     using Android.Views;
-    using WorkSpacesClient.Droid.InSession.Keyboard.Locale.Impl;
     /**
      * Re-maps Unicode characters coming from android to scancodes for PT-BR, Brazil (ABNT2).
      */

@@ -2,7 +2,6 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Locale
 {
     using Android.Util;
     using Android.Views;
-    using WorkSpacesClient.Droid.InSession.Keyboard.Locale.Impl;
     /// <summary>
     /// Maps Spanish-layout characters at three levels (plain, Shift and AltGr) to the physical
     /// key's scan code, with numeric keypad overrides.

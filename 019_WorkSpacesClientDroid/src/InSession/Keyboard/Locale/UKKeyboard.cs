@@ -2,7 +2,6 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Locale
 {
     using Android.Util;
     using Android.Views;
-    using WorkSpacesClient.Droid.InSession.Keyboard.Locale.Impl;
 
     /// <summary>
     /// Maps the characters a UK layout produces, both unshifted and shifted, back to the physical

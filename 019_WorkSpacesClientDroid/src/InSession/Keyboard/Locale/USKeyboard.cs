@@ -2,7 +2,6 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Locale
 {
     using Android.Util;
     using Android.Views;
-    using WorkSpacesClient.Droid.InSession.Keyboard.Locale.Impl;
 
     /// <summary>
     /// Maps US-layout characters, unshifted and shifted, to scan codes, and gives numeric keypad

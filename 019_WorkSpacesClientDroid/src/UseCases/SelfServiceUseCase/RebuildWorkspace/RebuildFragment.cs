@@ -38,7 +38,7 @@ namespace WorkSpacesClient.Droid.UseCases.SelfServiceUseCase.RebuildWorkspace
                 .Show();
         }
 
-        public void Close()
+        public void CloseDialog()
         {
             Dismiss();
         }

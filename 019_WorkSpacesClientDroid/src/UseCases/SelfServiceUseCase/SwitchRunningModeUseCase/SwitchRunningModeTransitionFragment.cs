@@ -59,6 +59,11 @@ namespace WorkSpacesClient.Droid.UseCases.SelfServiceUseCase.SwitchRunningModeUs
             base.OnDestroyView();
         }
 
+        public void CloseDialog()
+        {
+            Dismiss();
+        }
+
         public void ShowSuccess()
         {
             _icon.ClearAnimation();

@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Protocol;
+using ProtocolAdapter = WorkSpacesClient.Common.Protocol.ProtocolAdapter;
 
 namespace WorkSpacesClient.Binding.Droid.PCoIP
 {

@@ -9,7 +9,6 @@ using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
-using WorkSpacesClient.Common.UseCases.HelpUseCase;
 using WorkSpacesClient.Common.UseCases.LegacySettingsMigration;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
@@ -140,7 +139,7 @@ namespace WorkSpacesClient.macOS
 		{
 			_bootstrap = new macOSBootstrap();
 
-			Log.SetUp(LogLevel.INFO);
+			Log.SetUp(LogLevel.Information);
 			// Keeps logs within an age of 30 and a size cap of 1048576000 bytes, which is 1000
 			// MiB.
 			Log.CleanUpLogs(30, 1048576000);
@@ -246,7 +245,7 @@ namespace WorkSpacesClient.macOS
 
 			var stateManager = container.Resolve<IStateManager>();
 			// Full-screen mode is re-applied only after authentication has succeeded.
-			if (!stateManager.WorkspaceAppStates[WorkspaceAppState.AuthenticationSuccess])
+			if (!stateManager.WorkspaceAppStates[WorkspaceAppState.Authenticated])
 			{
 				// not in session yet; do nothing
 				return;

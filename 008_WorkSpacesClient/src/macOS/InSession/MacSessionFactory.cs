@@ -1,10 +1,8 @@
 using System;
 using Autofac;
-using AuthenticationServices;
 using Foundation;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.InSession;
-using WorkSpacesClient.Common.InSession.Topology;
 using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.macOS.InSession.Keyboard;

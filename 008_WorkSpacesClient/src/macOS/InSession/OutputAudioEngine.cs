@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using AudioToolbox;
-using AudioUnit;
 using WorkSpacesClient.Common.InSession.Audio;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 #nullable disable
@@ -26,7 +25,7 @@ namespace WorkSpacesClient.macOS.InSession
         public double SampleRate => 44100;
         public int Channels => 2;
         public int BitDepth => 32;
-        public PCMFormat Format => PCMFormat.Pcm32BitFloat;
+        public PCMFormat Format => PCMFormat.Float;
 
         public OutputAudioEngine()
         {

@@ -138,7 +138,7 @@ namespace WorkSpacesClient.macOS.Menu
                 };
             }
             // Command-Q shortcut for the quit entry.
-            if (menuItemObj.MenuId == MenuIdentifier.Quit)
+            if (menuItemObj.MenuId == MenuIdentifier.QUIT_WORKSPACE)
             {
                 menuItem.KeyEquivalent = "q";
             }

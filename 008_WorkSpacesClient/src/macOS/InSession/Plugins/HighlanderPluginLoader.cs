@@ -199,10 +199,10 @@ public class HighlanderPluginLoader : HighlanderPluginLoaderBase
     HighlanderWrapper.plugin_deregister(channelId);
   }
 
-  public IPluginDetails VideoInPlugin => AvailablePlugins.FirstOrDefault(p => p.PluginType == PluginType.VIDEO_IN);
-  public IPluginDetails AudioInPlugin => AvailablePlugins.FirstOrDefault(p => p.PluginType == PluginType.AUDIO_IN);
+  public IPluginDetails VideoInPlugin => AvailablePlugins.FirstOrDefault(p => p.PluginType == PluginType.VideoIn);
+  public IPluginDetails AudioInPlugin => AvailablePlugins.FirstOrDefault(p => p.PluginType == PluginType.AudioIn);
   /// <summary>
   /// The cast gives null for an entry of another IPluginDetails type.
   /// </summary>
-  public PluginDetails SmartCardPlugin => AvailablePlugins.FirstOrDefault(p => p.PluginType == PluginType.SMART_CARD) as PluginDetails;
+  public PluginDetails SmartCardPlugin => AvailablePlugins.FirstOrDefault(p => p.PluginType == PluginType.SmartCard) as PluginDetails;
 }

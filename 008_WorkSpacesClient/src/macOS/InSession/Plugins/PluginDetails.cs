@@ -97,7 +97,7 @@ public class PluginDetails : IPluginDetails, IDisposable
 
     public Task<IEnumerable<PluginDevice>> GetDevices()
     {
-        if (PluginType != PluginType.AUDIO_IN && PluginType != PluginType.VIDEO_IN)
+        if (PluginType != PluginType.AudioIn && PluginType != PluginType.VideoIn)
         {
             throw new ArgumentException($"Plugin {PluginType} does not support device enumeration");
         }

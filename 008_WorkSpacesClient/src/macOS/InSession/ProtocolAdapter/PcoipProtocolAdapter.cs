@@ -15,6 +15,7 @@ using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.macOS.InSession.IMacOsWindowManagerInterface;
 using WorkSpacesClient.macOS.InSession.Keyboard;
 using WorkSpacesClient.macOS.InSession.Mouse;
+using MouseAdapter = WorkSpacesClient.Common.Protocol.ProtocolAdapter.MouseAdapter;
 namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
 {
     public class PcoipProtocolAdapter : IProtocolAdapter, IKeyboardEventProtocolAdapter, IMouseEventProtocolAdapter, IProtocolSettingsAdapter, ISetupProtocolAdapter, ITopologyUpdateProtocolAdapter, IKeyboardLockKeySyncAdapter, ISessionMetricsAdapter
@@ -31,6 +32,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
         private bool _isDisconnected;
         private bool _streamingSuccess;
         private Action<LockKeyStates> _updateWorkspaceLockKeyStatesAction;
+        private readonly ProtocolMetricsCalculator _protocolMetricCalculator = new ProtocolMetricsCalculator();
 
         private CsCallback_pcoip_client_connection_state_callback connectionStateCallback;
         private CsCallback_pcoip_client_display_topology_callback2 topologyCallback;
@@ -44,6 +46,10 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
         public int MaxNumberOfScreens => 4;
         public IAVPlugin AVPlugin => null;
         public String Name => "Pcoip";
+        public string ConnectionType => "";
+
+        public event EventHandler<ProtocolState> ProtocolStateChanged;
+        public event EventHandler<int> RTTUpdated;
 
         public bool ShuttingDown
         {
@@ -172,7 +178,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
                 else if (state == PCoIPClientConnectState.PCOIP_CLIENT_CONNECT_DISCONNECTED)
                 {
                     _isConnected = false;
-                    _windowManager.CloseInSession(cause.toDisconnectReson(), cause.ToString());
+                    _windowManager.CloseInSession(DisconnectReason.ProtocolInitiated, cause.ToString());
                 }
             });
         }
@@ -182,6 +188,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             List<Topology> topologies = macTopologyCallbackMapper.MapPointerToTopologies(numDisplays, topologyPointer);
 
             Log.Info($"TopologyCallback Called with [{numDisplays}] displays");
+            _protocolMetricCalculator.LatestTopology = topologies;
 
             _windowManager.ExecuteOnMainThread(() =>
             {
@@ -205,6 +212,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
                 Metric.Emit(Operation.AgentWorkspaceStreamingSuccess, MetricResult.Success);
                 _streamingSuccess = true;
             }
+            _protocolMetricCalculator.NewFrameRefresh(display_id);
 
             _windowManager.ExecuteOnMainThread(() =>
             {
@@ -241,7 +249,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             if (!cursorShape.IsValid())
             {
                 Log.Verbose("Invalid Cursor Data Received. Defaulting to Arrow Cursor");
-                cursorShape.LogCursor();
+                ShapeDataExtensions.LogCursor(cursorShape);
                 _windowManager.ExecuteOnMainThread(() => { _windowManager.SetDefaultCursor(); });
             }
             else if (cursorShape.ShapeDataType == ShapeDataType.Color)
@@ -383,7 +391,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             SendMouseEvent(x, y, agentPerceivedRect, mouseButtonPressedState, MouseAdapter.MouseButtonChanged.None);
         }
 
-        public void DisconnectSession()
+        public System.Threading.Tasks.Task DisconnectSession()
         {
             _isDisconnected = true;
             if (_isInitialized)
@@ -393,6 +401,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
                 _inSessionMetricTracker.Stop();
                 PcoipCoreWrapper.pcoip_client_disconnect();
             }
+            return System.Threading.Tasks.Task.CompletedTask;
         }
 
         private void SetupPcoipLogging()
@@ -491,6 +500,16 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
         public Boolean IsStreaming(out long latency)
         {
             return RetrievePcoipMetric(PCoIPClientStatU32DataEnum.PCOIP_CLIENT_STAT_ENDPOINT_IMAGE_STAGE_2, out latency);
+        }
+
+        public long GetToplogySize()
+        {
+            return _protocolMetricCalculator.TopologiesSize;
+        }
+
+        public long GetFPS()
+        {
+            return _protocolMetricCalculator.CalculateFPS();
         }
 
         public long RoundTripTimeLatency()

@@ -17,9 +17,9 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Audio
     {
         public bool AutoStart => true;
 
-        public PluginType PluginType => PluginType.AudioInPluginType;
+        public PluginType PluginType => PluginType.AudioIn;
         public string Name => "audio_in";
-        public int ChannelId => (int)PluginType.AudioInPluginType;
+        public int ChannelId => (int)PluginType.AudioIn;
 
         private AVCaptureSession session;
         private AVCaptureDeviceInput micInput;

@@ -19,9 +19,9 @@ public class VideoInProtocolPlugin : NSObject, IPluginDetails, IAVCaptureVideoDa
 {
     public bool AutoStart => true;
 
-    public PluginType PluginType => PluginType.VideoInPluginType;
+    public PluginType PluginType => PluginType.VideoIn;
     public string Name => "video_in";
-    public int ChannelId => (int)PluginType.VideoInPluginType;
+    public int ChannelId => (int)PluginType.VideoIn;
 
     private AVCaptureSession session;
     private AVCaptureDeviceInput _videoInput;

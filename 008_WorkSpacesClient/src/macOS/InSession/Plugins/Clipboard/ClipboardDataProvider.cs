@@ -11,9 +11,7 @@ using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.InSession.Plugins;
 using WorkSpacesClient.Common.InSession;
 using System.Buffers;
-using WorkSpacesClient.Common.Exceptions;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
-using WorkSpacesClient.Common.Settings;
 using Autofac.Core;
 
 namespace WorkSpacesClient.macOS.InSession.Plugins.Clipboard

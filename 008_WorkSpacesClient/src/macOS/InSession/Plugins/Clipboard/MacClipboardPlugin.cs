@@ -14,7 +14,6 @@ using WorkSpacesClient.Common.InSession.Plugins.Clipboard;
 using WorkSpacesClient.Common.Extensions;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Helpers;
-using WorkSpacesClient.Common.Infrastructure.Configuration;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Protocol;
 

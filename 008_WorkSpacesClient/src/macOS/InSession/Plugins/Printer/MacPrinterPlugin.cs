@@ -179,12 +179,12 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Printer
         {
             switch (_header.MessageType)
             {
-                case MessageType.PrinterListRequest: SendPrinterList(); break;
-                // Document data accumulates in _pdf across messages until EndOfDocument; _buffer
+                case MessageType.ServerReady: SendPrinterList(); break;
+                // Document data accumulates in _pdf across messages until PrintJobEnd; _buffer
                 // is cleared after each message.
-                case MessageType.DocumentData: _buffer.WriteTo(_pdf); break;
-                case MessageType.EndOfPage: break;
-                case MessageType.EndOfDocument: Print(); break;
+                case MessageType.PrintJobData: _buffer.WriteTo(_pdf); break;
+                case MessageType.PrintJobBegin: break;
+                case MessageType.PrintJobEnd: Print(); break;
             }
         }
 
@@ -221,7 +221,7 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Printer
 
         private void Print()
         {
-            // An EndOfDocument with no preceding data prints nothing.
+            // A PrintJobEnd with no preceding data prints nothing.
             if (_pdf.Length == 0)
                 return;
             // NSData.FromStream reads from the current position, so the stream is rewound after

@@ -1,0 +1,99 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using Foundation;
+using WorkSpacesClient.Common.Entity;
+using WorkSpacesClient.Common.Infrastructure;
+using WorkSpacesClient.Common.Infrastructure.Diagnostics;
+
+namespace WorkSpacesClient.macOS.Infrastructure
+{
+    /// <summary>
+    /// The Mac this client runs on: its version comes from the app bundle's Info.plist, its folders
+    /// from the user's Library.
+    /// </summary>
+    public class MacDevice : IDevice
+    {
+        private string _deviceId;
+
+        public string ProductVersion => NSBundle.MainBundle.ObjectForInfoDictionary("CFBundleShortVersionString")?.ToString();
+        public string ClientReleaseDate => NSBundle.MainBundle.ObjectForInfoDictionary("CFBundleVersion")?.ToString();
+        public string Platform => "MacOS";
+        public string PlatformAppName => "MacOS";
+        public string PlatformForCoBranding => "MacOS";
+
+        public string GetIp()
+        {
+            try
+            {
+                var ip = NetworkInterface.GetAllNetworkInterfaces()
+                    .Where(nic => nic.OperationalStatus == OperationalStatus.Up)
+                    .Select(nic => nic.GetIPProperties()?.UnicastAddresses?.FirstOrDefault(a => a.Address.AddressFamily == AddressFamily.InterNetwork)?.Address.ToString())
+                    .FirstOrDefault(a => a != null);
+                return string.IsNullOrWhiteSpace(ip) ? "Unknown" : ip;
+            }
+            catch (NetworkInformationException exception)
+            {
+                Log.Debug($"GetAllNetworkInterfaces fails: {exception}");
+                return "Unknown";
+            }
+        }
+
+        public string GetSerialNumber()
+        {
+            try
+            {
+                var mac = NetworkInterface.GetAllNetworkInterfaces()
+                    .Where(nic => nic.OperationalStatus == OperationalStatus.Up && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                    .Select(nic => nic.GetPhysicalAddress().ToString())
+                    .FirstOrDefault(a => !string.IsNullOrWhiteSpace(a));
+                return string.IsNullOrWhiteSpace(mac) ? "Unknown" : mac;
+            }
+            catch (NetworkInformationException exception)
+            {
+                Log.Debug($"GetAllNetworkInterfaces fails: {exception}");
+                return "Unknown";
+            }
+        }
+
+        public string GetDeviceUUID() => _deviceId ??= GetSerialNumber();
+
+        public string GetUpdateUrl(Region region) => throw new NotSupportedException();
+
+        public string GetCustomUpdateUrl(Region region) => throw new NotSupportedException();
+
+        public string BaseDirectory => AppContext.BaseDirectory;
+
+        public string AssetsDirectory => Path.Combine(BaseDirectory, "Assets") + Path.DirectorySeparatorChar;
+
+        public string AppDataFolder =>
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Amazon Web Services", "Amazon WorkSpaces")
+            + Path.DirectorySeparatorChar;
+
+        public string LogFolder => Path.Combine(AppDataFolder, "logs") + Path.DirectorySeparatorChar;
+
+        public void LaunchUrl(string url)
+        {
+            Log.Debug("about to launch url " + url);
+            var startInfo = new ProcessStartInfo("open");
+            if (url != null)
+            {
+                startInfo.ArgumentList.Add(url);
+            }
+            Process.Start(startInfo);
+        }
+
+        public string HostOS => Environment.OSVersion.Platform.ToString();
+
+        public string HostOSVersion => Environment.OSVersion.Version.ToString();
+
+        public Proxy Proxy => Proxy.Empty;
+
+        public string GetVendorName() => "Apple";
+
+        public string GetModelNumber() => "Mac";
+    }
+}

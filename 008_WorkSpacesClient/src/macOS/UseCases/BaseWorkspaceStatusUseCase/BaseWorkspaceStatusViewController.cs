@@ -1,0 +1,96 @@
+using AppKit;
+using CoreGraphics;
+using WorkSpacesClient.Common.Services.Localization;
+using WorkSpacesClient.Common.UseCases.BaseWorkspaceStatusUseCase;
+using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
+using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
+using WorkSpacesClient.macOS.Infrastructure;
+using WorkSpacesClient.macOS.UI;
+
+namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
+{
+    /// <summary>
+    /// A page that tells the state of the user's WorkSpace: title, message, user and registration,
+    /// and the one action the presenter offers (reconnect, change registration, log in or cancel).
+    /// </summary>
+    public class BaseWorkspaceStatusViewController<TPresenterInput> : BaseViewController<TPresenterInput>
+        where TPresenterInput : class, IBaseWorkspaceStatusPresenterInput
+    {
+        public NSTextField TitleLabel { get; private set; }
+        public NSTextField MessageLabel { get; private set; }
+        public NSTextField UsernameLabel { get; private set; }
+        public NSTextField RegistrationCodeLabel { get; private set; }
+        public NSButton ActionButton { get; private set; }
+        public NSButton LinkButton { get; private set; }
+        public bool ShowsErrorIcon { get; private set; }
+        public bool ShowsProgress { get; private set; }
+
+        public override void LoadView()
+        {
+            View = new NSView(new CGRect(0, 0, 360, 480));
+            TitleLabel = UIHelper.CreateLabel(View, "", 400);
+            MessageLabel = UIHelper.CreateLabel(View, "", 360);
+            UsernameLabel = UIHelper.CreateLabel(View, "", 320);
+            RegistrationCodeLabel = UIHelper.CreateLabel(View, "", 290);
+            ActionButton = UIHelper.CreateButton(View, "", 120);
+            LinkButton = UIHelper.CreateButton(View, "", 80);
+            ActionButton.Hidden = true;
+            LinkButton.Hidden = true;
+        }
+
+        protected virtual void OnCancel() { }
+
+        public void SetMessage(string message) => Labels().MessageLabel.StringValue = message ?? "";
+
+        public void SetTitle(string title) => Labels().TitleLabel.StringValue = title ?? "";
+
+        public void ShowErrorIcon() => ShowsErrorIcon = true;
+
+        public void SetUsername(string username) => Labels().UsernameLabel.StringValue = username ?? "";
+
+        public void SetRegistrationCode(string registrationCode) => Labels().RegistrationCodeLabel.StringValue = registrationCode ?? "";
+
+        public void SetReconnectButton() => SetAction(ActionButton, LocalizedStrings.RECONNECT, () => Presenter.NavigateToReconnectUseCase());
+
+        public void SetChangeRegistrationLink() => SetAction(LinkButton, LocalizedStrings.CHANGE_REGISTRATION_CODE, () => Presenter.NavigateToRegistrationUseCase());
+
+        public void SetLoginLink() => SetAction(LinkButton, LocalizedStrings.BACK_TO_LOGIN_PAGE, () => Presenter.NavigateToBeginPreSessionUseCase());
+
+        public void SetCancelButton() => SetAction(ActionButton, LocalizedStrings.CANCEL_BUTTON, OnCancel);
+
+        public void HideActionButtonsAndLinks()
+        {
+            HideActionButton();
+            Labels().LinkButton.Hidden = true;
+        }
+
+        public void HideActionButton() => Labels().ActionButton.Hidden = true;
+
+        public void StartProgressBar(string username, string registrationcode)
+        {
+            SetUsername(username);
+            SetRegistrationCode(registrationcode);
+            ShowsProgress = true;
+        }
+
+        public void SetWsAssets(PlatformWsAssetsDto platformAssets, ClientBrandingDto cobrandingDto) { }
+
+        public void ShowErrorWithRetry(string localizedMessage) => SetMessage(localizedMessage);
+
+        public void ShowErrorWithoutRetry(string localizedMessage) => SetMessage(localizedMessage);
+
+        private BaseWorkspaceStatusViewController<TPresenterInput> Labels()
+        {
+            _ = View;
+            return this;
+        }
+
+        private void SetAction(NSButton button, string title, System.Action action)
+        {
+            _ = View;
+            button.Title = title ?? "";
+            button.Hidden = false;
+            button.Activated += (sender, e) => action();
+        }
+    }
+}

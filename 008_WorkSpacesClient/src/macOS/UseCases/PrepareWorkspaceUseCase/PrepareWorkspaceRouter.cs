@@ -1,0 +1,50 @@
+using System;
+using WorkSpacesClient.Common.Entity;
+using WorkSpacesClient.Common.UseCases.CommonGateways;
+using WorkSpacesClient.Common.UseCases.Authenticate;
+using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
+using WorkSpacesClient.Common.UseCases.ErrorUseCase;
+using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
+using WorkSpacesClient.macOS.InSession;
+
+namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
+{
+    /// <summary>
+    /// From the prepared WorkSpace to its streaming session, or back to a sign-in page.
+    /// </summary>
+    public class PrepareWorkspaceRouter : IPrepareWorkspaceRouter
+    {
+        private readonly IAuthenticateRouter _authenticateRouter;
+        private readonly MacSessionFactory _macSessionFactory;
+
+        public PrepareWorkspaceRouter(IAuthenticateRouter authenticateRouter, MacSessionFactory macSessionFactory)
+        {
+            _authenticateRouter = authenticateRouter;
+            _macSessionFactory = macSessionFactory;
+        }
+
+        public void NavigateToBeginPreSessionUseCase() => _authenticateRouter.NavigateToBeginPreSessionUseCase();
+
+        public void NavigateToRegisterUseCase() => _authenticateRouter.NavigateToRegisterUseCase();
+
+        public void NavigateToReconnectUseCase() => _authenticateRouter.NavigateToReauthenticate();
+
+        public void NavigateToErrorUseCase(ErrorContextDto context) => _authenticateRouter.NavigateToErrorUseCase(context);
+
+        public void NavigateToWarpDrive(WarpDriveAuthenticationMethod method) => _authenticateRouter.NavigateToWarpDrive(method, null);
+
+        public void NavigateToHighlanderStreamingUseCase(PreparedHighlanderResource highlanderResourceResource) =>
+            _macSessionFactory.ConstructHighlanderSession(highlanderResourceResource);
+
+        public void NavigateToDcvStreamingUseCase(PreparedDcvResource dcvResource) => _macSessionFactory.ConstructDcvSession(dcvResource);
+
+        /// <summary>The macOS client has no PCoIP session-provision page.</summary>
+        public void NavigateToPcoipSessionProvisionUseCase(PcoipAllocatedResource pcoipAllocatedResource) => throw new NotSupportedException();
+
+        /// <summary>The macOS client has no session-ended page.</summary>
+        public void NavigateToSessionEndedUseCase() => throw new NotSupportedException();
+
+        /// <summary>The macOS client has no smart-card PIN page.</summary>
+        public void NavigateToSmartCardPinUseCase(BrokerAllocateResourceResponseDto brokerAllocateResource) => throw new NotSupportedException();
+    }
+}

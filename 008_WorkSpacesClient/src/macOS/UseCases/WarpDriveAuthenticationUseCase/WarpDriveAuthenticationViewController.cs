@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Security;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading.Tasks;
+using AppKit;
+using CoreGraphics;
+using Foundation;
+using WebKit;
+using WorkSpacesClient.Common.Constants;
+using WorkSpacesClient.Common.Infrastructure;
+using WorkSpacesClient.Common.Infrastructure.Diagnostics;
+using WorkSpacesClient.Common.Services.Localization;
+using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
+using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
+using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
+using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
+using WorkSpacesClient.macOS.Infrastructure;
+using WorkSpacesClient.macOS.UI;
+using WorkSpacesClient.macOS.UseCases.SmartCardPinUseCase;
+
+namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
+{
+    /// <summary>
+    /// The sign-in page: the service's web page in a web view, which stays hidden until the
+    /// presenter uncloaks it. A smart-card sign-in asks the smart card service for the certificate.
+    /// </summary>
+    [Register("WarpDriveAuthenticationViewController")]
+    public class WarpDriveAuthenticationViewController : BaseViewController<IWarpDriveAuthenticationPresenterInput>, IWarpDriveAuthenticationPresenterOutput
+    {
+        private SmartCardService _smartCardService;
+        private IDevice _device;
+
+        public WKWebView WebView { get; private set; }
+        public NSTextField ErrorLabel { get; private set; }
+        public NSButton RememberMeCheckBox { get; private set; }
+        public NSButton ChangeRegistrationCodeButton { get; private set; }
+
+        public override void LoadView()
+        {
+            View = new NSView(new CGRect(0, 0, 360, 480));
+            WebView = new WKWebView { Frame = new CGRect(0, 80, 360, 400), Hidden = true };
+            View.AddSubview(WebView);
+            ErrorLabel = UIHelper.CreateLabel(View, "", 60);
+            RememberMeCheckBox = UIHelper.CreateButton(View, LocalizedStrings.REMEMBER_REGISTRATION_CODE, 40);
+            RememberMeCheckBox.Hidden = true;
+            RememberMeCheckBox.Activated += async (sender, e) =>
+                await Presenter.SetRememberMeFromUiAsync(RememberMeCheckBox.State == NSCellStateValue.On).ConfigureAwait(true);
+            ChangeRegistrationCodeButton = UIHelper.CreateButton(View, LocalizedStrings.CHANGE_REGISTRATION_CODE, 0);
+            ChangeRegistrationCodeButton.Activated += (sender, e) => Presenter.SelectRegistrationCode();
+        }
+
+        internal void SetSmartCardService(SmartCardService smartCardService)
+        {
+            _smartCardService = smartCardService;
+        }
+
+        internal void setDevice(IDevice device)
+        {
+            _device = device;
+        }
+
+        public string JSNativeCallFunction => "window.webkit.messageHandlers.nativeBridge.postMessage";
+
+        public Task InitializeAsync(bool deleteAllCookiesWhenInitialize)
+        {
+            _ = View;
+            if (deleteAllCookiesWhenInitialize)
+            {
+                DeleteCookies();
+            }
+            return Task.CompletedTask;
+        }
+
+        public void LoadUrl(string url)
+        {
+            _ = View;
+            Log.Debug("Loading sign-in page");
+            WebView.LoadRequest(new NSUrlRequest(new NSUrl(url)));
+        }
+
+        public async Task<string> EvaluateJavaScriptAsync(string js)
+        {
+            var result = await WebView.EvaluateJavaScriptAsync(js).ConfigureAwait(true);
+            return result?.ToString();
+        }
+
+        public async Task<SecureString> RetrievePasswordAsync(string js)
+        {
+            var password = new SecureString();
+            foreach (var c in await EvaluateJavaScriptAsync(js).ConfigureAwait(true) ?? string.Empty)
+            {
+                password.AppendChar(c);
+            }
+            return password;
+        }
+
+        public Task<string> RetrievePageContentAsync() => EvaluateJavaScriptAsync(JavascriptInjector.RetrievePageContent);
+
+        public void UncloakPage()
+        {
+            _ = View;
+            WebView.Hidden = false;
+        }
+
+        public void AuthFailed(string errorMessage)
+        {
+            _ = View;
+            WebView.Hidden = true;
+            ErrorLabel.StringValue = errorMessage ?? "";
+        }
+
+        public void SetRememberMeOnUi(bool adminEnabled, bool userEnabled)
+        {
+            _ = View;
+            RememberMeCheckBox.Hidden = !adminEnabled;
+            RememberMeCheckBox.State = userEnabled ? NSCellStateValue.On : NSCellStateValue.Off;
+        }
+
+        public void SetCobrandingAssets(PlatformWsAssetsDto platformWsAssets, ClientBrandingDto cobrandingDto, string legalTextViewer) { }
+
+        public IEnumerable<Cookie> Cookies =>
+            NSHttpCookieStorage.SharedStorage.Cookies.Select(cookie => new Cookie { Name = cookie.Name, Value = cookie.Value }).ToList();
+
+        public void ShowTimeOutError()
+        {
+            Log.Warning("Time out during sign-in page load.");
+            Presenter?.NavigateToPageLoadedTimeOutErrorPage();
+        }
+
+        public void LanguageChanged(object sender, EventArgs args)
+        {
+            RememberMeCheckBox.Title = LocalizedStrings.REMEMBER_REGISTRATION_CODE;
+            ChangeRegistrationCodeButton.Title = LocalizedStrings.CHANGE_REGISTRATION_CODE;
+        }
+
+        public void DeleteCookies()
+        {
+            var storage = NSHttpCookieStorage.SharedStorage;
+            foreach (var cookie in storage.Cookies)
+            {
+                storage.DeleteCookie(cookie);
+            }
+        }
+
+        public X509Certificate2 RetrieveSmartCardCert() => _smartCardService?.SelectCertificate();
+
+        public void SetProxy(ProxySettings proxySettings)
+        {
+            if (proxySettings != null)
+            {
+                Log.Info("received proxy address: {@address}:{@port}", proxySettings.ProxyAddress, proxySettings.ProxyPort);
+            }
+        }
+
+        public void ShowConnectionAliasRegion(string regionName) { }
+    }
+}

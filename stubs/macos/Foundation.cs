@@ -1,0 +1,226 @@
+// Stand-in for the macOS host (Xamarin.Mac Foundation): plain managed objects in place of the
+// Objective-C ones. There is one thread of the host here, so main-thread calls run at once.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using ObjCRuntime;
+
+namespace Foundation
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class RegisterAttribute : Attribute
+    {
+        public RegisterAttribute(string name) { Name = name; }
+        public string Name { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property)]
+    public sealed class ExportAttribute : Attribute
+    {
+        public ExportAttribute(string selector) { Selector = selector; }
+        public string Selector { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class OutletAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class ActionAttribute : Attribute
+    {
+        public ActionAttribute(string selector) { Selector = selector; }
+        public string Selector { get; }
+    }
+
+    public class NSObject : IDisposable
+    {
+        private static long _lastHandle;
+        private static readonly ConcurrentDictionary<IntPtr, WeakReference<NSObject>> Objects = new();
+
+        public NSObject() : this(NewHandle()) { }
+
+        /// <summary>A handle no object holds yet.</summary>
+        public static NativeHandle NewHandle() => new NativeHandle(new IntPtr(Interlocked.Increment(ref _lastHandle)));
+
+        public NSObject(NativeHandle handle)
+        {
+            Handle = handle;
+            Objects[handle] = new WeakReference<NSObject>(this);
+        }
+
+        public NSObject(NSCoder coder) : this() { }
+
+        public NativeHandle Handle { get; }
+
+        internal static NSObject FromHandle(IntPtr handle) =>
+            Objects.TryGetValue(handle, out var reference) && reference.TryGetTarget(out var target) ? target : null;
+
+        /// <summary>The host's main thread is the caller's thread here.</summary>
+        public void InvokeOnMainThread(Action action) => action();
+
+        public void BeginInvokeOnMainThread(Action action) => action();
+
+        public virtual void AwakeFromNib() { }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            Objects.TryRemove(Handle, out _);
+        }
+    }
+
+    public class NSCoder : NSObject { }
+
+    public class NSString : NSObject
+    {
+        private readonly string _value;
+        public NSString(string value) { _value = value; }
+        public override string ToString() => _value;
+        public static implicit operator string(NSString value) => value?._value;
+    }
+
+    public class NSAttributedString : NSObject
+    {
+        public NSAttributedString(string value, AppKit.NSFont font = null, AppKit.NSColor foregroundColor = null)
+        {
+            Value = value;
+            Font = font;
+            ForegroundColor = foregroundColor;
+        }
+        public string Value { get; }
+        public AppKit.NSFont Font { get; }
+        public AppKit.NSColor ForegroundColor { get; }
+    }
+
+    public class NSUrl : NSObject
+    {
+        public NSUrl(string url) { AbsoluteString = url; }
+        public string AbsoluteString { get; }
+        public static implicit operator NSUrl(Uri uri) => uri == null ? null : new NSUrl(uri.AbsoluteUri);
+    }
+
+    public class NSUrlRequest : NSObject
+    {
+        public NSUrlRequest(NSUrl url) { Url = url; }
+        public NSUrl Url { get; }
+    }
+
+    public class NSNotification : NSObject
+    {
+        public NSNotification(string name, NSObject obj = null) { Name = name; Object = obj; }
+        public string Name { get; }
+        public NSObject Object { get; }
+    }
+
+    public class NSNotificationEventArgs : EventArgs
+    {
+        public NSNotificationEventArgs(NSNotification notification) { Notification = notification; }
+        public NSNotification Notification { get; }
+    }
+
+    public class NSData : NSObject
+    {
+        private readonly byte[] _bytes;
+        public NSData(byte[] bytes) { _bytes = bytes ?? Array.Empty<byte>(); }
+        public nuint Length => (nuint)_bytes.Length;
+        public byte[] ToArray() => (byte[])_bytes.Clone();
+        public static NSData FromArray(byte[] bytes) => new NSData(bytes);
+
+        public static NSData FromStream(Stream stream)
+        {
+            var copy = new MemoryStream();
+            stream.CopyTo(copy);
+            return new NSData(copy.ToArray());
+        }
+    }
+
+    public class NSDictionary : NSObject
+    {
+        public NSDictionary(object[] objects, object[] keys)
+        {
+            for (var i = 0; i < keys.Length; i++) Values[keys[i]] = objects[i];
+        }
+        public Dictionary<object, object> Values { get; } = new();
+        public static NSDictionary FromObjectsAndKeys(object[] objects, object[] keys) => new NSDictionary(objects, keys);
+    }
+
+    public class NSMutableArray : NSObject
+    {
+        public List<NSObject> Items { get; } = new();
+        public nuint Count => (nuint)Items.Count;
+        public IntPtr ValueAt(nuint index) => Items[(int)index].Handle;
+        public void Add(NSObject item) => Items.Add(item);
+    }
+
+    /// <summary>The app's bundle is the program's folder; its Info.plist sits beside the program.</summary>
+    public class NSBundle : NSObject
+    {
+        public static NSBundle MainBundle { get; } = new NSBundle();
+
+        public NSObject ObjectForInfoDictionary(string key)
+        {
+            var path = Path.Combine(AppContext.BaseDirectory, "Info.plist");
+            if (!File.Exists(path)) return null;
+            var entries = System.Xml.Linq.XDocument.Load(path).Root?.Element("dict")?.Elements().ToList() ?? new();
+            var index = entries.FindIndex(e => e.Name == "key" && e.Value == key);
+            return index >= 0 && index + 1 < entries.Count ? new NSString(entries[index + 1].Value) : null;
+        }
+    }
+
+    public class NSProcessInfo : NSObject
+    {
+        public static NSProcessInfo ProcessInfo { get; } = new NSProcessInfo();
+        /// <summary>The process's command line: the program path first, then its arguments.</summary>
+        public string[] Arguments => Environment.GetCommandLineArgs();
+    }
+
+    public enum AEEventClass : uint { Internet = 0x4755524c }
+
+    public enum AEEventID : uint { GetUrl = 0x4755524c }
+
+    public class NSAppleEventDescriptor : NSObject
+    {
+        private readonly List<NSAppleEventDescriptor> _items = new();
+        public NSAppleEventDescriptor(string stringValue = null) { StringValue = stringValue; }
+        public string StringValue { get; }
+        public nint NumberOfItems => _items.Count;
+        /// <summary>Indices start at 1.</summary>
+        public NSAppleEventDescriptor DescriptorAtIndex(nint index) => _items[(int)index - 1];
+        public void Add(NSAppleEventDescriptor item) => _items.Add(item);
+    }
+
+    /// <summary>Keeps the handler registered for each event class and id.</summary>
+    public class NSAppleEventManager : NSObject
+    {
+        public static NSAppleEventManager SharedAppleEventManager { get; } = new NSAppleEventManager();
+        public Dictionary<(AEEventClass, AEEventID), (NSObject Target, Selector Selector)> Handlers { get; } = new();
+
+        public void SetEventHandler(NSObject handler, Selector handleEventSelector, AEEventClass eventClass, AEEventID eventID)
+        {
+            Handlers[(eventClass, eventID)] = (handler, handleEventSelector);
+        }
+    }
+
+    public class NSHttpCookie : NSObject
+    {
+        public NSHttpCookie(string name, string value) { Name = name; Value = value; }
+        public string Name { get; }
+        public string Value { get; }
+    }
+
+    public class NSHttpCookieStorage : NSObject
+    {
+        private readonly List<NSHttpCookie> _cookies = new();
+        public static NSHttpCookieStorage SharedStorage { get; } = new NSHttpCookieStorage();
+        public NSHttpCookie[] Cookies => _cookies.ToArray();
+        public void SetCookie(NSHttpCookie cookie) => _cookies.Add(cookie);
+        public void DeleteCookie(NSHttpCookie cookie) => _cookies.Remove(cookie);
+    }
+}

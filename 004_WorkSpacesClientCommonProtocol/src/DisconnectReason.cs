@@ -205,6 +205,25 @@ namespace WorkSpacesClient.Common.Protocol
         /// <summary>
         /// Failed to get concrete reason from host
         /// </summary>
-        PCoIPDisconnectUnknown
+        PCoIPDisconnectUnknown,
+
+        /// <summary>
+        /// Disconnect reasons the Android PCoIP client reports.
+        /// </summary>
+        SERVER_ERROR,
+        SERVER_REBOOTING,
+        SERVER_INIT_SESSION_ERROR,
+        SERVER_NOT_LICENSED,
+        SERVER_NO_AVAILABLE_SESSIONS,
+        AUTHENTICATION_ACTIVE_DIRECTORY_ERROR,
+        NETWORK_EXCEEDED_BW_SUSTAINED,
+        NETWORK_EXCEEDED_BW_INITIAL,
+        NETWORK_EXCEEDED_BW_BURST,
+        NETWORK_EXCEEDED_PACKET_RATE,
+        NETWORK_SERVER_DNS,
+        NETWORK_UNREACHABLE,
+        NETWORK_ERROR,
+        CLIENT_HOST_NETWORK_DISCONNECT,
+        UNSPECIFIED_DISCONNECT_REASON
     }
 }

@@ -165,6 +165,16 @@ namespace WorkSpacesClient.Common.Infrastructure.ExceptionHandler
         // User-initiated cancellation
         WebView2InitializationCanceled = 12102,
 
+        // Windows full-screen change blocked by the system
+        CLIENT_PRECONDITIONS_NOT_MET = 12200,
+
+        // Android device authentication and sign-in errors
+        InvalidCertificateAliasSelected = 12300,
+        InvalidPrivateKeyFromAlias,
+        InvalidCertChainFromAlias,
+        NonceSigningFailure,
+        SsoNavigationFromLoginPageWithWrongPresenter,
+
         // Custom
         CustomCode = 100000
     }

@@ -230,6 +230,10 @@ namespace WorkSpacesClient.Common.Services.Metrics
         /// RetryDelayMs are formatted as text before they are recorded.
         /// </summary>
         [Display(Description = "ExitCode")]
-        ExitCode
+        ExitCode,
+        [Display(Description = "InstalledContext")]
+        InstalledContext,
+        [Display(Description = "MessageDescription")]
+        MessageDescription
     }
 }

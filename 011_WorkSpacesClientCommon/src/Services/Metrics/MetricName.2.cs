@@ -243,6 +243,22 @@ public enum Operation
     // Experience Switch Related
     [Display(Description="ExperienceSwitch")]
     ExperienceSwitch,
+
+    // Operations the Windows and Android front-ends report
+    [Display(Description="COUNT")]
+    COUNT,
+    [Display(Description="LogCustomerBrandingUsage")]
+    LogCustomerBrandingUsage,
+    [Display(Description="LogCobrandingUsage")]
+    LogCobrandingUsage,
+    [Display(Description="AuthClientLogoUpdate")]
+    AuthClientLogoUpdate,
+    [Display(Description="FullScreenChangeRetrigger")]
+    FullScreenChangeRetrigger,
+    [Display(Description="IncrementByValue")]
+    IncrementByValue,
+    [Display(Description="Debug")]
+    Debug,
 }
 
 /// <summary>

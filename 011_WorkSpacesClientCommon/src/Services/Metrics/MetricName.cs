@@ -348,6 +348,44 @@ namespace WorkSpacesClient.Common.Services.Metrics
         // Prepopulated username metric
         [Display(Description = "PrepopulatedUsernameLength")]
         PrepopulatedUsernameLength,
+
+        // Names the Windows and Android front-ends report
+        [Display(Description = "CustomerBrandingUsageCount")]
+        CustomerBrandingUsageCount,
+        [Display(Description = "CobrandingUsageCount")]
+        CobrandingUsageCount,
+        [Display(Description = "COBRANDING_API_USED")]
+        COBRANDING_API_USED,
+        [Display(Description = "PLATFORM_COBRANDING_USED")]
+        PLATFORM_COBRANDING_USED,
+        [Display(Description = "REGISTRATION_DIALOG_COBRANDING_FROM_CUSTOMIZATION_SERVICE")]
+        REGISTRATION_DIALOG_COBRANDING_FROM_CUSTOMIZATION_SERVICE,
+        [Display(Description = "REGISTRATION_DIALOG_COBRANDING_FROM_BROKER")]
+        REGISTRATION_DIALOG_COBRANDING_FROM_BROKER,
+        [Display(Description = "REGISTRATION_VIEW_REGISTER_BUTTON")]
+        REGISTRATION_VIEW_REGISTER_BUTTON,
+        [Display(Description = "Menu_ChangeCompute")]
+        Menu_ChangeCompute,
+        [Display(Description = "Menu_ChangeWorkspaceType")]
+        Menu_ChangeWorkspaceType,
+        [Display(Description = "Menu_DeviceRegistration")]
+        Menu_DeviceRegistration,
+        [Display(Description = "Menu_HealthCheckDialog")]
+        Menu_HealthCheckDialog,
+        [Display(Description = "Menu_IncreaseStorage")]
+        Menu_IncreaseStorage,
+        [Display(Description = "Menu_Reboot")]
+        Menu_Reboot,
+        [Display(Description = "Menu_Rebuild")]
+        Menu_Rebuild,
+        [Display(Description = "Menu_SupportService")]
+        Menu_SupportService,
+        [Display(Description = "Menu_WorkspaceInfo")]
+        Menu_WorkspaceInfo,
+        [Display(Description = "REGISTER_WITH_ALIAS")]
+        REGISTER_WITH_ALIAS,
+        [Display(Description = "XORCursorError")]
+        XORCursorError,
     }
 
     /// <summary>

@@ -982,6 +982,7 @@ namespace WorkSpacesClient.Common.Services.Localization
         public static string AUTO_LOG_UPLOAD_LINK_TEXT => Get();
 
         public static string MOBILE_MENU_BACK_TEXT => Get();
+
         public static string MOBILE_MENU_SEND_SUPPORT_EMAIL_SUBJECT => Get();
 
         public static string MOBILE_REVERSE_SCROLLING_TOGGLE_TEXT => Get();

@@ -6,6 +6,7 @@ namespace WorkSpacesClient.Common.Protocol
         /// Values are explicit and fixed at 0 and 1.
         /// </summary>
         Alpha = 0,
-        Color = 1
+        Color = 1,
+        Monochrome = 2
     }
 }

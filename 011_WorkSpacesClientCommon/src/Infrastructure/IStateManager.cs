@@ -16,7 +16,8 @@ namespace WorkSpacesClient.Common.Infrastructure
         Streaming,
         Disconnecting,
         Disconnected,
-        SafeTerminate
+        SafeTerminate,
+        ExitPending
     }
 
     public interface IStateManager

@@ -175,6 +175,9 @@ namespace WorkSpacesClient.Common.Infrastructure.ExceptionHandler
         NonceSigningFailure,
         SsoNavigationFromLoginPageWithWrongPresenter,
 
+        // macOS test framework plugin
+        TEST_FRAMEWORK_PLUGIN_FAILURE = 12400,
+
         // Custom
         CustomCode = 100000
     }

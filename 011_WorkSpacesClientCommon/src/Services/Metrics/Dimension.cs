@@ -234,6 +234,8 @@ namespace WorkSpacesClient.Common.Services.Metrics
         [Display(Description = "InstalledContext")]
         InstalledContext,
         [Display(Description = "MessageDescription")]
-        MessageDescription
+        MessageDescription,
+        [Display(Description = "MetricName")]
+        MetricName
     }
 }

@@ -259,6 +259,10 @@ public enum Operation
     IncrementByValue,
     [Display(Description="Debug")]
     Debug,
+    [Display(Description="ClientState")]
+    ClientState,
+    [Display(Description="SSOPageUpdateBannerVisibility")]
+    SSOPageUpdateBannerVisibility,
 }
 
 /// <summary>

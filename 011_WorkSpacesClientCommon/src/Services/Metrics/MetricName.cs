@@ -386,6 +386,8 @@ namespace WorkSpacesClient.Common.Services.Metrics
         REGISTER_WITH_ALIAS,
         [Display(Description = "XORCursorError")]
         XORCursorError,
+        [Display(Description = "GPUCapability")]
+        GPUCapability,
     }
 
     /// <summary>

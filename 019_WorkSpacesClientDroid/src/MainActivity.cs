@@ -253,7 +253,7 @@ namespace WorkSpacesClient.Droid
 
         private void HandleDisconnect(object sender, EventArgs e)
         {
-            Metric.Emit(Operation.Session, MetricName.TerminatePressed);
+            Metric.Emit(Operation.Session, MetricName.TerminateWorkSpace);
             _disconnectAction.DisconnectWorkspace();
         }
     }

@@ -122,7 +122,7 @@ namespace WorkSpacesClient.Droid.Menu
 
             // Any empty or whitespace-only target falls back to the feedback e-mail string built
             // with the localized subject.
-            var sFeedbackEmail = String.IsNullOrWhiteSpace(emailAddress) ? _sendFeedback.GetEmailLaunchString(LocalizedStrings.Get(LocalizedStrings.MOBILE_MENU_SEND_SUPPORT_EMAIL_SUBJECT)) : emailAddress;
+            var sFeedbackEmail = String.IsNullOrWhiteSpace(emailAddress) ? _sendFeedback.GetEmailLaunchString(LocalizedStrings.MOBILE_MENU_SEND_SUPPORT_EMAIL_SUBJECT) : emailAddress;
             // The pattern only accepts a bare address with upper-case letters and no "mailto:"
             // prefix, so most targets reach the mail path through the flag rather than the match.
             if (Pattern.Matches(@"^[A-Z0-9_!#$%&'*+/=?`{|}~^.-]+@[A-Z0-9.-]+$", sFeedbackEmail) || bIsValidMailToLink)

@@ -67,6 +67,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
         public bool SafeTerminateAfterExit => true;
 
         public event EventHandler<ProtocolState> ProtocolStateChanged;
+        public event EventHandler<int> RTTUpdated;
 
         public PcoipProtocolAdapter(IDroidWindowManager wManager, IDevice device, MainActivity activity,
             FocusEvent focusEvent)
@@ -237,9 +238,9 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
                 return;
             }
 
-            // XOR shapes are drawn as alpha cursors. Shapes that are neither XOR nor AND are drawn
+            // Alpha shapes are drawn as alpha cursors. Shapes that are neither Alpha nor Color (mask) are drawn
             // as colour cursors.
-            if (cursorShape.ShapeDataType == ShapeDataType.XOR)
+            if (cursorShape.ShapeDataType == ShapeDataType.Alpha)
             {
                 _windowManager.ExecuteOnMainThread(() =>
                 {
@@ -252,14 +253,14 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
                     catch (Exception e)
                     {
                         Log.Debug($"Error occur when creating cursor {e.Message}");
-                        Metric.Emit(Operation.Debug, MetricName.XORCursorError, 1, new KeyValuePair<Dimension, string>(Dimension.Message, e.Message),
-                            new KeyValuePair<Dimension, string>(Dimension.StackTrace, e.StackTrace));
+                        Metric.Emit(Operation.Debug, MetricName.XORCursorError, 1, new KeyValuePair<Dimension, string>(Dimension.ExceptionMessage, e.Message),
+                            new KeyValuePair<Dimension, string>(Dimension.ExceptionStackTrace, e.StackTrace));
                     }
                 });
             }
-            else if (cursorShape.ShapeDataType == ShapeDataType.AND)
+            else if (cursorShape.ShapeDataType == ShapeDataType.Color)
             {
-                // For AND shapes, the depth picks the renderer. A depth of 1 gives a colour cursor
+                // For Color (AND and XOR mask) shapes, the depth picks the renderer. A depth of 1 gives a colour cursor
                 // and a depth of 32 gives an alpha cursor. Any other depth falls back to the
                 // default arrow.
                 if (cursorShape.AndDepth == 1)
@@ -273,8 +274,8 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
                         catch (Exception e)
                         {
                             Log.Debug($"Error occur when creating cursor {e.Message}");
-                            Metric.Emit(Operation.Debug, MetricName.XORCursorError, 1, new KeyValuePair<Dimension, string>(Dimension.Message, e.Message),
-                                new KeyValuePair<Dimension, string>(Dimension.StackTrace, e.StackTrace));
+                            Metric.Emit(Operation.Debug, MetricName.XORCursorError, 1, new KeyValuePair<Dimension, string>(Dimension.ExceptionMessage, e.Message),
+                                new KeyValuePair<Dimension, string>(Dimension.ExceptionStackTrace, e.StackTrace));
                         }
                     });
                 }
@@ -312,8 +313,8 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
                     catch (Exception e)
                     {
                         Log.Debug($"Error occur when creating cursor {e.Message}");
-                        Metric.Emit(Operation.Debug, MetricName.XORCursorError, 1, new KeyValuePair<Dimension, string>(Dimension.Message, e.Message),
-                            new KeyValuePair<Dimension, string>(Dimension.StackTrace, e.StackTrace));
+                        Metric.Emit(Operation.Debug, MetricName.XORCursorError, 1, new KeyValuePair<Dimension, string>(Dimension.ExceptionMessage, e.Message),
+                            new KeyValuePair<Dimension, string>(Dimension.ExceptionStackTrace, e.StackTrace));
                     }
                 });
             }
@@ -396,7 +397,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
             if (!_streamingSuccess)
             {
                 Log.Info("PCoIP Workspace StreamingSuccess");
-                Metric.Emit(Operation.WorkSpaceStreamingSuccess, MetricResult.PcoipStreamingSuccess);
+                Metric.Emit(Operation.Streaming, MetricResult.Success);
                 _streamingSuccess = true;
                 _windowManager.OnStreamingStarted();
             }
@@ -525,7 +526,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
             SendMouseEvent(x, y, agentPerceivedRect, mouseButtonPressedState, MouseAdapter.MouseButtonChanged.None);
         }
 
-        public void DisconnectSession()
+        public System.Threading.Tasks.Task DisconnectSession()
         {
             // This is set before the initialization check, so a DISCONNECTED callback is ignored
             // even when the session was never initialized.
@@ -541,7 +542,20 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
                 _inSessionMetricTracker.Stop();
                 _pcoipClipboardManager.RemoveClipboardListener();
             }
+            return System.Threading.Tasks.Task.CompletedTask;
         }
+
+        /// <summary>
+        /// Nothing is left to shut down: DisconnectSession already tore the session down.
+        /// </summary>
+        public void ShutDown()
+        {
+        }
+
+        /// <summary>
+        /// The one Android screen is sent as it is, so its location needs no adjustment.
+        /// </summary>
+        public List<Topology> AdjustScreenLocationsBasedOnProtocol(List<Topology> topologies) => topologies;
         #endregion
 
         #region pcoip setup
@@ -656,6 +670,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
                 return 0;
             }
 
+            RTTUpdated?.Invoke(this, (int)latency);
             return latency;
         }
 

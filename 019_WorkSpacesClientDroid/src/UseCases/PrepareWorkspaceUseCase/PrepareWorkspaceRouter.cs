@@ -83,7 +83,7 @@ namespace WorkSpacesClient.Droid.UseCases.PrepareWorkspaceUseCase
                 {
                     // Reaching session-ended from here always reports Quit as the disconnect
                     // reason.
-                    p.SetDisconnectReason(Common.Protocol.DisconnectReason.Quit);
+                    p.SetDisconnectReason(Common.Protocol.DisconnectReason.UserInitiated);
                 });
         }
 

@@ -152,11 +152,11 @@ namespace WorkSpacesClient.Droid.UseCases.RegistrationUseCase
             {
                 // The same metric records 1 for a submission from a saved entry and 0 for a typed
                 // code.
-                Metric.Emit(Operation.REGISTER, MetricName.REGISTER_WITH_ALIAS, 1f);
+                Metric.Emit(Operation.Registration, MetricName.REGISTER_WITH_ALIAS, 1f);
             }
             else
             {
-                Metric.Emit(Operation.REGISTER, MetricName.REGISTER_WITH_ALIAS, 0f);
+                Metric.Emit(Operation.Registration, MetricName.REGISTER_WITH_ALIAS, 0f);
             }
 
             await Presenter.SubmitRegistration(regCode);

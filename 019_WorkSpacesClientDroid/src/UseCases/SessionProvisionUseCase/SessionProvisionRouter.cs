@@ -78,7 +78,7 @@ namespace WorkSpacesClient.Droid.UseCases.SessionProvisionUseCase
                 {
                     // Reaching session-ended from here always reports Quit as the disconnect
                     // reason.
-                    p.SetDisconnectReason(Common.Protocol.DisconnectReason.Quit);
+                    p.SetDisconnectReason(Common.Protocol.DisconnectReason.UserInitiated);
                 });
         }
     }

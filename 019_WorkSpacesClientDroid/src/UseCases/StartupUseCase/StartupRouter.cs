@@ -86,7 +86,7 @@ namespace WorkSpacesClient.Droid.UseCases.StartupUseCase
             // under the chosen setting.
             var enableLogging = _externalSettingsGateway.ReadExternalSetting<bool>(ExternalSettingsNamespace.WorkSpacesClient, DroidExternalSettingsGateway.L3_LOGGING_KEY);
             LoggingUtils.SetupLogging(enableLogging);
-            Metric.Emit(Operation.ApplicationLaunch, MetricName.ApplicationLaunch, 1);
+            Metric.Emit(Operation.Application, MetricName.Launch, 1);
 
             ((MenuPresenter) _menuPresenter).SetMenuInteractor(_menuInteractor);
             ((MenuPresenter) _menuPresenter).SetPresenterOutput(_droidMenu);

@@ -94,7 +94,7 @@ namespace WorkSpacesClient.Droid.UseCases.Authenticate.DeviceAuthentication
 
             // Disposing the metric at the end of the method records the operation whether it
             // returns, returns null or throws.
-            using var metric = Metric.Embark(Operation.DroidDeviceAuth, IDeviceAuthenticationInteractor.KnownErrors);
+            using var metric = Metric.Embark(Operation.DeviceAuth, IDeviceAuthenticationInteractor.KnownErrors);
             try
             {
                 // Captured before the picker opens, so the session in use when authentication

@@ -74,7 +74,7 @@ public class OverlayView : Box
         {
             Log.Error("Unexpected Disconnect Error : windowManager object is null");
 
-            Metric.Emit(Operation.ExceptionOccurred, MetricName.SessionErrorState, 1, new KeyValuePair<Dimension, string>(Dimension.ErrorReason, "windowManager is null"));
+            Metric.Emit(Operation.Session, MetricName.Error, 1, new KeyValuePair<Dimension, string>(Dimension.Reason, "windowManager is null"));
             return;
         }
 

@@ -52,9 +52,9 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate
 
         public void NavigateToDeviceAuth(DeviceAuthenticationMethod method, StartUpConfigDto startUpConfigDto)
         {
-            // Method and config are ignored; this always reports the Entra OAuth feature flag as
-            // disabled.
-            _gtkRouter.NavigateToErrorUseCase(new WorkspacesClientException(ErrorCode.FeatureFlagMSEntraOAuthDisabled).GetErrorContext());
+            // Method and config are ignored; device authentication is not offered on Linux, so this
+            // always reports that no sign-in method is available.
+            _gtkRouter.NavigateToErrorUseCase(new WorkspacesClientException(ErrorCode.NoAuthMethodsFound).GetErrorContext());
         }
 
         public void NavigateToErrorUseCase(ErrorContextDto context)

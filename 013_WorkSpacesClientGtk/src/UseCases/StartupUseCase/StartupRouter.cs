@@ -58,7 +58,7 @@ namespace WorkSpacesClient.Gtk.UseCases.StartupUseCase
             Metric.Region = _settingsInteractor.GetCurrentRegion() ?? region;
             // The region is set before the run-started metric is emitted, so that metric carries
             // it.
-            Metric.Emit(Operation.WSC_RunStarted, MetricName.WSC_RunStarted, 1);
+            Metric.Emit(Operation.Application, MetricName.Launch, 1);
 
             ((MenuPresenter)_menuPresenter).SetMenuInteractor(_menuInteractor);
             ((MenuPresenter)_menuPresenter).SetPresenterOutput(_workSpacesMenu);
@@ -76,7 +76,7 @@ namespace WorkSpacesClient.Gtk.UseCases.StartupUseCase
         public void NavigateToHighlanderHomerunConnection(HomerunConfig dto)
         {
             _gtkRouter.NavigateToErrorUseCase(WorkSapcesClientExceptionExtension
-                .GetErrorContext(new WorkspacesClientException(ErrorCode.Unknown, "Linux does not support Highlander yet")));
+                .GetErrorContext(new WorkspacesClientException(ErrorCode.WspUnsupported, "Linux does not support Highlander yet")));
         }
 
         /// <summary>

@@ -8,7 +8,16 @@ namespace WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase
         /// <summary>
         /// The default scope.
         /// </summary>
-        Default
+        Default,
+        // Scopes the Android front-end keeps its own settings under.
+        Common,
+        Defaults,
+        Drawer,
+        General,
+        Global,
+        Logging,
+        Settings,
+        WorkSpacesClient
     }
 
     /// <summary>

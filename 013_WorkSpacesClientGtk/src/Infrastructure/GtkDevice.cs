@@ -199,7 +199,7 @@ namespace WorkSpacesClient.Gtk.Infrastructure
         /// <inheritdoc cref="IDevice.AppDataFolder"/>
         public string AppDataFolder =>
             Path.Combine(
-                Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+                Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify),
                 "Amazon Web Services",
                 "Amazon WorkSpaces")
             + Path.DirectorySeparatorChar.ToString();

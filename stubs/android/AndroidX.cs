@@ -305,7 +305,11 @@ namespace AndroidX.Core.View
     }
 }
 
-namespace AndroidX.Core.Widget { }
+namespace AndroidX.Core.Widget
+{
+    /// <summary>The code imports this namespace; nothing of it is called.</summary>
+    public static class TextViewCompat { }
+}
 
 namespace AndroidX.Core.Graphics.Drawable
 {

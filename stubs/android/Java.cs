@@ -30,6 +30,7 @@ namespace Java.Lang
         }
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => JniHandles.Get(handle) as T;
+        public static IntPtr GetHandle(IJavaObject value, JniHandleOwnership transfer) => value?.Handle ?? IntPtr.Zero;
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => JniHandles.Get(handle) as T;
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
@@ -338,4 +339,54 @@ namespace Java.Net
 namespace Java.Util.Jar
 {
     public class Attributes : Java.Lang.Object { }
+}
+
+namespace Java.Util
+{
+    public class Date : Java.Lang.Object
+    {
+        public Date() { Time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); }
+        public Date(long time) { Time = time; }
+        public long Time { get; set; }
+    }
+
+    public interface IIterator : Android.Runtime.IJavaObject
+    {
+        bool HasNext { get; }
+        Java.Lang.Object Next();
+    }
+}
+
+namespace Java.Math
+{
+    public class BigInteger : Java.Lang.Object
+    {
+        readonly System.Numerics.BigInteger value;
+        public BigInteger(string val) { value = System.Numerics.BigInteger.Parse(val); }
+        public override string ToString() => value.ToString();
+    }
+}
+
+namespace Java.IO
+{
+    public interface ISerializable : Android.Runtime.IJavaObject { }
+}
+
+namespace Java.Security
+{
+    public class SecureRandom : Java.Lang.Object { }
+
+    public abstract class Provider : Java.Lang.Object
+    {
+        public string Name { get; protected set; }
+    }
+}
+
+namespace Javax.Security.Auth.X500
+{
+    public sealed class X500Principal : Java.Lang.Object, Java.Security.IPrincipal
+    {
+        public X500Principal(string name) { Name = name; }
+        public string Name { get; }
+    }
 }

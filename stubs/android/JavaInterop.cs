@@ -262,8 +262,65 @@ namespace Android.Runtime
         public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => IntPtr.Zero;
         public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { }
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
         public static IntPtr StartCreateInstance(string jniClassName, string signature, params JValue[] parms) => JniHandles.Next();
         public static IntPtr StartCreateInstance(Type type, string signature, params JValue[] parms) => JniHandles.Next();
         public static void FinishCreateInstance(IntPtr instance, string signature, params JValue[] parms) { }
+    }
+}
+
+namespace Android.Runtime
+{
+    using System.Collections;
+    using Java.Interop;
+
+    /// <summary>Java collections handed across: a handle stands for the managed collection.</summary>
+    public static class JavaCollection
+    {
+        public static ICollection FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JniHandles.Get(handle) as ICollection;
+        public static IntPtr ToLocalJniHandle(ICollection items) => JniHandles.Add(items);
+    }
+
+    public static class JavaCollection<T>
+    {
+        public static ICollection<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JniHandles.Get(handle) as ICollection<T>;
+        public static IntPtr ToLocalJniHandle(ICollection<T> items) => JniHandles.Add(items);
+    }
+
+    public static class JavaList
+    {
+        public static IList FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JniHandles.Get(handle) as IList;
+        public static IntPtr ToLocalJniHandle(IList items) => JniHandles.Add(items);
+    }
+
+    public static class JavaSet
+    {
+        public static ICollection FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JniHandles.Get(handle) as ICollection;
+        public static IntPtr ToLocalJniHandle(ICollection items) => JniHandles.Add(items);
+    }
+
+    public static class JavaDictionary
+    {
+        public static IDictionary FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JniHandles.Get(handle) as IDictionary;
+        public static IntPtr ToLocalJniHandle(IDictionary items) => JniHandles.Add(items);
+    }
+
+    public static class OutputStreamInvoker
+    {
+        public static System.IO.Stream FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JniHandles.Get(handle) as System.IO.Stream;
+    }
+
+    public static class OutputStreamAdapter
+    {
+        public static IntPtr ToLocalJniHandle(System.IO.Stream stream) => JniHandles.Add(stream);
+    }
+}
+
+namespace Android.Runtime
+{
+    public static class Extensions
+    {
+        public static IntPtr ToLocalJniHandle(this IJavaObject value) => value?.Handle ?? IntPtr.Zero;
+        public static TResult JavaCast<TResult>(this IJavaObject instance) where TResult : class, IJavaObject => instance as TResult;
     }
 }

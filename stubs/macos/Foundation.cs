@@ -208,6 +208,16 @@ namespace Foundation
         }
     }
 
+    /// <summary>The app's preferences domain, kept in memory for the process.</summary>
+    public class NSUserDefaults : NSObject
+    {
+        private readonly ConcurrentDictionary<string, string> _values = new();
+        public static NSUserDefaults StandardUserDefaults { get; } = new NSUserDefaults();
+        public string StringForKey(string defaultName) => _values.TryGetValue(defaultName, out var value) ? value : null;
+        public void SetString(string value, string defaultName) => _values[defaultName] = value;
+        public void RemoveObject(string defaultName) => _values.TryRemove(defaultName, out _);
+    }
+
     public class NSHttpCookie : NSObject
     {
         public NSHttpCookie(string name, string value) { Name = name; Value = value; }

@@ -1,4 +1,5 @@
 using Autofac;
+using WorkSpacesClient.Common.Helpers;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
@@ -12,6 +13,7 @@ using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
+using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.Common.UseCases.HighlanderHomerunUseCase;
 using WorkSpacesClient.Common.UseCases.MenuUseCase;
 using WorkSpacesClient.Common.UseCases.MenuUseCase.MenuActions;
@@ -29,6 +31,7 @@ using WorkSpacesClient.macOS.Menu;
 using WorkSpacesClient.macOS.UseCases;
 using WorkSpacesClient.macOS.UseCases.BeginPreSessionUseCase;
 using WorkSpacesClient.macOS.UseCases.ErrorUseCase;
+using WorkSpacesClient.macOS.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.macOS.UseCases.HighlanderHomerunUseCase;
 using WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.macOS.UseCases.Authenticate;
@@ -55,6 +58,8 @@ namespace WorkSpacesClient.macOS
             builder.RegisterType<DefaultCertStoreGateway>().As<ICertStoreGateway>();
             builder.RegisterType<EmptyAddInsManager>().As<IAddInsManager>().SingleInstance();
             builder.RegisterType<BaseDialogService>().As<IDialogService>().SingleInstance();
+            builder.RegisterType<MacExternalSettingsGateway>().As<IExternalSettingsGateway>();
+            builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
 
             builder.RegisterType<RouterService>().SingleInstance();
             builder.RegisterType<StartupRouter>().As<IStartupRouter>();

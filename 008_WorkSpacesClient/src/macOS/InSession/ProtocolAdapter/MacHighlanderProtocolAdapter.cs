@@ -169,7 +169,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
         }
 
         protected override Rectangle GetFinalRect(IntPtr dirtyRectanglesPtr, int numberOfRectangles) =>
-            HighlanderMappers.DirtyRectanglesFromHighlander(dirtyRectanglesPtr, numberOfRectangles).GetCompleteDirtyRectangle();
+            HighlanderMappers.GetCompleteDirtyRectangle(HighlanderMappers.DirtyRectanglesFromHighlander(dirtyRectanglesPtr, numberOfRectangles));
 
         /// <summary>The library's frame buffer becomes the window's image; the changed area is redrawn.</summary>
         protected override void UpdateDisplayInDirtyRect(int index, IntPtr data, Rectangle? dirtyRect)

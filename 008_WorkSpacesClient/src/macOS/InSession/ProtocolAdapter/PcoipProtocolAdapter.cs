@@ -209,7 +209,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             if (!_streamingSuccess)
             {
                 Log.Info($"PCoIP Workspace StreamingSuccess");
-                Metric.Emit(Operation.AgentWorkspaceStreamingSuccess, MetricResult.Success);
+                Metric.Emit(Operation.Streaming, MetricResult.Success);
                 _streamingSuccess = true;
             }
             _protocolMetricCalculator.NewFrameRefresh(display_id);

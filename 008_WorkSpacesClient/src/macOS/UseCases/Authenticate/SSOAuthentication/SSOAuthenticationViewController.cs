@@ -354,7 +354,7 @@ public class SSOAuthenticationViewController : BaseViewController<ISSOAuthentica
                 else
                 {
                     Log.Error("Failed to create banner view controller");
-                    Metric.Emit(Operation.SSOPageUpdateBannerVisibility, MetricResult.Fail);
+                    Metric.Emit(Operation.SSOPageUpdateBannerVisibility, MetricResult.Error);
                     return;
                 }
             }
@@ -363,7 +363,7 @@ public class SSOAuthenticationViewController : BaseViewController<ISSOAuthentica
             if (bannerViewController?.View == null)
             {
                 Log.Error("Banner view controller or its view is null, cannot proceed with animation");
-                Metric.Emit(Operation.SSOPageUpdateBannerVisibility, MetricResult.Fail);
+                Metric.Emit(Operation.SSOPageUpdateBannerVisibility, MetricResult.Error);
                 return;
             }
             
@@ -395,7 +395,7 @@ public class SSOAuthenticationViewController : BaseViewController<ISSOAuthentica
         catch (Exception ex)
         {
             Log.Error($"Error in SetClientUpdateBannerVisibility: {ex.Message}", ex);
-            Metric.Emit(Operation.SSOPageUpdateBannerVisibility, MetricResult.Fail);
+            Metric.Emit(Operation.SSOPageUpdateBannerVisibility, MetricResult.Error);
         }
     }
 }

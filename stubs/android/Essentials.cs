@@ -1,5 +1,6 @@
-// Stand-in for the Android members of Xamarin.Essentials (the served 1.8.1 package's netstandard
-// build lacks them) and for Serilog's Android log sink (not served): a plain host for them.
+// Stand-in for the Xamarin.Essentials members the Android front-end calls (the served 1.8.1
+// package's netstandard build lacks Platform.Init and throws in MainThread, so it is not used) and
+// for Serilog's Android log sink (not served): a plain host for them.
 using System;
 using Android.App;
 using Android.Content.PM;

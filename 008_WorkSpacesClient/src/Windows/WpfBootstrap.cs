@@ -1,5 +1,6 @@
 using System.Reflection;
 using Autofac;
+using WorkSpacesClient.Common.Helpers;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
@@ -12,13 +13,16 @@ using WorkSpacesClient.Common.UseCases.BeginPreSessionUseCase;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.DesktopDeviceRedirectionUseCase;
 using WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase;
+using WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.Common.UseCases.HelperUseCase;
 using WorkSpacesClient.Common.UseCases.HighlanderHomerunUseCase;
 using WorkSpacesClient.Common.UseCases.MenuUseCase;
 using WorkSpacesClient.Common.UseCases.MenuUseCase.MenuActions;
+using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
+using WorkSpacesClient.Common.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Common.UseCases.ShellUseCase;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
 using WorkSpacesClient.Windows.Infrastructure;
@@ -30,11 +34,14 @@ using WorkSpacesClient.Windows.UseCases.AddInsUseCase;
 using WorkSpacesClient.Windows.UseCases.Authenticate;
 using WorkSpacesClient.Windows.UseCases.BeginPreSessionUseCase;
 using WorkSpacesClient.Windows.UseCases.DesktopDeviceRedirectionUseCase;
+using WorkSpacesClient.Windows.UseCases.DisplayWorkspaceStatusUseCase;
 using WorkSpacesClient.Windows.UseCases.ErrorUseCase;
 using WorkSpacesClient.Windows.UseCases.HelperUseCase;
 using WorkSpacesClient.Windows.UseCases.HighlanderHomerunUseCase;
 using WorkSpacesClient.Windows.UseCases.MenuUseCase;
+using WorkSpacesClient.Windows.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Windows.UseCases.RegistrationUseCase;
+using WorkSpacesClient.Windows.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Windows.UseCases.ShellUseCase;
 using WorkSpacesClient.Windows.UseCases.StartupUseCase;
 using WorkSpacesClient.Windows.WindowManager;
@@ -79,6 +86,7 @@ namespace WorkSpacesClient.Windows
             builder.RegisterType<WindowsTimeZoneService>().As<ITimeZoneService>().SingleInstance();
             builder.RegisterType<WindowsPerformanceCounter>().As<IPerformanceCounter>().SingleInstance();
             builder.RegisterType<DefaultCertStoreGateway>().As<ICertStoreGateway>();
+            builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
             builder.RegisterType<EmptyDesktopUpdateInteractor>().As<IDesktopUpdateInteractor>();
             builder.RegisterType<EmptyAddInsManager>().As<IAddInsManager>().SingleInstance();
             builder.RegisterType<HelperManager>().As<IHelperManager>().SingleInstance();
@@ -94,6 +102,9 @@ namespace WorkSpacesClient.Windows
             builder.RegisterType<HighlanderHomerunRouter>().As<IHighlanderHomerunRouter>();
             builder.RegisterType<AddInRouter>().As<IAddInRouter>();
             builder.RegisterType<InSessionRouter>().As<IInSessionRouter>();
+            builder.RegisterType<PrepareWorkspaceRouter>().As<IPrepareWorkspaceRouter>();
+            builder.RegisterType<SessionEndedRouter>().As<ISessionEndedRouter>();
+            builder.RegisterType<DisplayWorkspaceStatusRouter>().As<IDisplayWorkspaceStatusRouter>();
 
             // One window manager serves as the main-thread dispatcher and the in-session menu
             // actions, so they all act on the same session windows.

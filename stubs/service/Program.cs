@@ -3,7 +3,7 @@
 // rebuilt: this small program answers the calls that the client's core makes (its gateways under
 // 011_WorkSpacesClientCommon/src/UseCases/CommonGateways) on 127.0.0.1, from the data file
 // service-data.json beside it, with all state in memory.
-//   start:  dotnet run --project stubs/service -- --urls http://127.0.0.1:8443
+//   start:  dotnet run --project stubs/service -- --urls http://127.0.0.1:8443 [--data other.json]
 //   client: WSC_SERVICE_URL=http://127.0.0.1:8443/ adds the region "WSlocal" whose endpoints all
 //           lie under that address, so the registration code WSlocal+ABC123 reaches it.
 using System;
@@ -27,13 +27,14 @@ namespace ServiceStandIn
         public static void Main(string[] args) => Build(args).Run();
 
         /// <summary>
-        /// Builds the stand-in on the addresses given by --urls (tests pass http://127.0.0.1:0).
+        /// Builds the stand-in on the addresses given by --urls, reading the data file given by
+        /// --data or else service-data.json beside the program.
         /// </summary>
-        public static WebApplication Build(string[] args, string dataFile = null)
+        public static WebApplication Build(string[] args)
         {
             var builder = WebApplication.CreateBuilder(args);
             var app = builder.Build();
-            var broker = new Broker(ServiceData.Load(dataFile ?? Path.Combine(AppContext.BaseDirectory, "service-data.json")));
+            var broker = new Broker(ServiceData.Load(builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "service-data.json")));
 
             app.MapPost("/", broker.DispatchAsync);
             app.MapGet("/ping", () => "healthy");

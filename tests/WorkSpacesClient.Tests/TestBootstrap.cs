@@ -67,6 +67,7 @@ namespace WorkSpacesClient.Tests
             builder.RegisterType<DefaultCertStoreGateway>().As<ICertStoreGateway>();
             builder.RegisterType<DefaultThinClient>().As<IThinClient>().SingleInstance();
             builder.RegisterType<EmptyUsbDevicesWatcher>().As<IUsbDevicesWatcher>();
+            builder.RegisterType<EmptyDesktopDeviceRedirectionGateway>().As<IDesktopDeviceRedirectionGateway>();
             builder.RegisterType<EmptyDesktopUpdateInteractor>().As<IDesktopUpdateInteractor>();
             foreach (var service in PlatformServices)
             {

@@ -26,9 +26,7 @@ namespace WorkSpacesClient.Common.UseCases.ProxyUseCase
 
         public Task BeginUseCase()
         {
-            var proxySettings = _settingsInteractor.GetProxySettings();
-            proxySettings.UseDualStackIPv6 = _settingsInteractor.IsDualStackIPv6Enabled();
-            Ui?.SetData(proxySettings);
+            Ui?.SetData(_settingsInteractor.GetProxySettings());
 
             // An IPv6 choice made by the administrator cannot be changed by the user.
             if (_externalSettingsInteractor?.IsUseDualStackIPv6Enabled() != null)

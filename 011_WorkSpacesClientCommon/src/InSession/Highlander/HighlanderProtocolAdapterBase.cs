@@ -395,7 +395,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
 
             // The overlay flag makes repeated reconnecting or connected reports show or hide the
             // overlay only once per change of state.
-            if (networkState == (int)WspNetworkStates.NETWORK_STATE_CONNECTING && !ShowingOverlay)
+            if (networkState == (int)WspNetworkStates.NETWORK_STATE_CONTENT_LOST && !ShowingOverlay)
             {
                 ShowOverlayScreen();
             }

@@ -34,6 +34,16 @@ namespace AppKit
         public NSApplicationDelegate Delegate { get; set; }
         public NSMenu Menu { get; set; } = new NSMenu();
         public static void Init() { }
+
+        /// <summary>Asks the delegate whether to quit; when it answers Now, the app quits.</summary>
+        public void Terminate(NSObject sender)
+        {
+            if (Delegate?.ApplicationShouldTerminate(this) == NSApplicationTerminateReply.Later) return;
+            Delegate?.WillTerminate(new NSNotification("NSApplicationWillTerminateNotification", this));
+            Terminated = true;
+        }
+
+        public bool Terminated { get; private set; }
         /// <summary>The host's run loop; the stand-in has none and returns.</summary>
         public static void Main(string[] args) { }
     }

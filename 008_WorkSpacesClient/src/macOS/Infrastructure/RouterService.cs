@@ -47,6 +47,34 @@ namespace WorkSpacesClient.macOS.Infrastructure
             });
         }
 
+        /// <summary>
+        /// Opens a page in a dialog window of its own, over the main window; the page's presenter
+        /// lives as long as the dialog.
+        /// </summary>
+        public TViewController ShowDialog<TViewController, TPresenter, TPresenterInput, TPresenterOutput>()
+            where TViewController : BaseViewController<TPresenterInput>, TPresenterOutput, new()
+            where TPresenter : PresenterBase<TPresenterOutput>, TPresenterInput
+            where TPresenterInput : class, IPresenterInputBase
+            where TPresenterOutput : class, IPresenterOutputBase
+        {
+            TViewController viewController = null;
+            NSApplication.SharedApplication.InvokeOnMainThread(() =>
+            {
+                var presenter = MainClass.Bootstrap.GetContainer().Resolve<TPresenter>();
+                viewController = new TViewController();
+                viewController.SetPresenter(presenter);
+                presenter.SetInput(viewController);
+                Log.Info($"Opening dialog of Use Case {presenter.GetType()}");
+
+                var dialog = new NSWindow { ContentViewController = viewController };
+                viewController.View.Window = dialog;
+                dialog.MakeKeyAndOrderFront(null);
+                viewController.ViewWillAppear();
+                BeginUseCase(presenter);
+            });
+            return viewController;
+        }
+
         private static async void BeginUseCase(IPresenterInputBase presenter)
         {
             try

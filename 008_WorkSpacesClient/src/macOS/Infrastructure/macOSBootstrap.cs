@@ -3,6 +3,7 @@ using WorkSpacesClient.Common.Helpers;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
+using WorkSpacesClient.Common.InSession.Audio;
 using WorkSpacesClient.Common.InSession.Highlander;
 using WorkSpacesClient.Common.InSession.Highlander.Message;
 using WorkSpacesClient.Common.UseCases.AddInsUseCase;
@@ -33,6 +34,7 @@ using WorkSpacesClient.macOS.UseCases.BeginPreSessionUseCase;
 using WorkSpacesClient.macOS.UseCases.ErrorUseCase;
 using WorkSpacesClient.macOS.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.macOS.UseCases.HighlanderHomerunUseCase;
+using WorkSpacesClient.macOS.UseCases.MenuUseCase;
 using WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.macOS.UseCases.Authenticate;
 using WorkSpacesClient.macOS.UseCases.SmartCardPinUseCase;
@@ -73,6 +75,7 @@ namespace WorkSpacesClient.macOS
             builder.RegisterType<SmartCardService>().SingleInstance();
 
             builder.RegisterType<WorkSpacesMenu>().As<IMenuPresenterOutput>().SingleInstance();
+            builder.RegisterType<MenuRouter>().As<IMenuRouter>();
 
             builder.RegisterType<MacOsWindowManager>().As<IMacOsWindowManager>().As<IWindowManager>().As<IMainThread>()
                 .As<IDisconnectWorkspaceMenuAction>().As<IToggleFullScreenMenuAction>().SingleInstance();
@@ -80,6 +83,7 @@ namespace WorkSpacesClient.macOS
             builder.RegisterType<MacSessionFactory>().AsSelf().As<ISessionFactory>().SingleInstance();
             builder.RegisterType<PcoipProtocolAdapter>();
             builder.RegisterType<MacHighlanderProtocolAdapter>();
+            builder.RegisterType<OutputAudioEngine>().As<IOutputAudioEngine>();
             builder.RegisterType<MacHighlanderWrapper>().As<IHighlanderWrapper>().SingleInstance();
             builder.RegisterType<HighlanderMessageParser>().As<IHighlanderMessageParser<HighlanderMessageBase>>();
             builder.RegisterType<MacDcvProtocolAdapter>();

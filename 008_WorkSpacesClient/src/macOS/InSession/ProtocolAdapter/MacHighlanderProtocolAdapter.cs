@@ -9,6 +9,7 @@ using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
+using WorkSpacesClient.Common.InSession.Audio;
 using WorkSpacesClient.Common.InSession.Highlander;
 using WorkSpacesClient.Common.InSession.Highlander.Message;
 using WorkSpacesClient.Common.Protocol;
@@ -23,7 +24,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
     /// <summary>
     /// The WSP (Highlander) session on macOS: it connects the WSP library with the session's
     /// resource, registers the library's callbacks, draws the screens it sends into the session
-    /// windows and sends the keys as scan codes. The session logic is in HighlanderProtocolAdapterBase.
+    /// windows, plays its sound and sends the keys as scan codes. The session logic is in HighlanderProtocolAdapterBase.
     /// </summary>
     public class MacHighlanderProtocolAdapter : HighlanderProtocolAdapterBase, IProtocolAdapter
     {
@@ -41,12 +42,16 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
         private readonly CsCallback_ScreenDeltaCallback _screenDeltaCallback;
         private readonly CsCallback_ScreenLayoutChangedCallback _screenLayoutChangedCallback;
         private readonly CsCallback_MouseIconChangedCallback _mouseIconChangedCallback;
+        private readonly CsCallback_AudioDataCallback _audioDataCallback;
+        private readonly IOutputAudioEngine _outputAudioEngine;
 
         public MacHighlanderProtocolAdapter(IMacOsWindowManager windowManager, ISessionManager sessionManager, IDevice device,
-            IHighlanderWrapper highlanderWrapper, IHighlanderMessageParser<HighlanderMessageBase> highlanderMessageParser)
+            IHighlanderWrapper highlanderWrapper, IHighlanderMessageParser<HighlanderMessageBase> highlanderMessageParser,
+            IOutputAudioEngine outputAudioEngine)
             : base(windowManager, sessionManager, device, highlanderWrapper, highlanderMessageParser)
         {
             _macWindowManager = windowManager;
+            _outputAudioEngine = outputAudioEngine;
             _higlanderPluginLoaderBase = new HighlanderPluginLoader(windowManager);
             _connectionCallback = ConnectionCallback;
             _disconnectionCallback = DisconnectionCallback;
@@ -56,6 +61,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             _screenDeltaCallback = ScreenDeltaCallback;
             _screenLayoutChangedCallback = ScreenLayoutChanged;
             _mouseIconChangedCallback = MouseIconChanged;
+            _audioDataCallback = (data, size) => _outputAudioEngine.AddFrames(data, size);
         }
 
         public IAVPlugin AVPlugin => null;
@@ -120,6 +126,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             HighlanderWrapper.register_screen_delta_callback(_screenDeltaCallback);
             HighlanderWrapper.register_screen_layout_changed_callback(_screenLayoutChangedCallback);
             HighlanderWrapper.register_mouse_cursor_callback(_mouseIconChangedCallback);
+            HighlanderWrapper.register_audio_data_callback(_audioDataCallback);
 
             var topology = _macWindowManager.GetFirstWindowTopology();
             if (topology != null)

@@ -355,7 +355,7 @@ namespace Android.Views
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
             var name = Resources.System.GetResourceEntryName(resource);
-            var file = System.IO.Path.Combine(AppContext.BaseDirectory, "res", "layout", name + ".xml");
+            var file = System.IO.Path.Combine(AppContext.BaseDirectory, "res", "layout", name.ToLowerInvariant() + ".xml");
             var element = XElement.Load(file);
             var view = Build(element);
             if (root != null && attachToRoot) { root.AddView(view); return root; }

@@ -132,6 +132,7 @@ namespace WorkSpacesClient.Droid.Infrastructure
             builder.RegisterType<DesktopUpdateInfoWorker>().As<IDesktopUpdateInfoWorker>();
 
             builder.RegisterType<DroidExternalSettingsGateway>().As<IExternalSettingsGateway>();
+            builder.RegisterType<Common.Helpers.NullSecureDataProtector>().As<Common.Helpers.ISecureDataProtector>().SingleInstance();
 
             builder.RegisterType<PcoipProtocolAdapter>();
             builder.RegisterType<DroidSessionFactory>().SingleInstance();

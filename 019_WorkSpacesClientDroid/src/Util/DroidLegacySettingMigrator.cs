@@ -28,10 +28,10 @@ namespace WorkSpacesClient.Droid.Util
 
         private readonly IDevice _device;
 
-        private readonly SettingPersistenceInteractor _settingPersistenceInteractor;
+        private readonly ISettingPersistenceInteractor _settingPersistenceInteractor;
         private readonly DroidExternalSettingsGateway _externalSettingsGateway;
 
-        public DroidLegacySettingMigrator(Context context, IDevice device, SettingPersistenceInteractor settingPersistenceInteractor)
+        public DroidLegacySettingMigrator(Context context, IDevice device, ISettingPersistenceInteractor settingPersistenceInteractor)
         {
             _device = device;
             _settingPersistenceInteractor = settingPersistenceInteractor;

@@ -33,7 +33,7 @@ namespace WorkSpacesClient.Droid.WindowManager
     /// Handles a single full-screen session fragment; every window index and topology refers to
     /// that one view.
     /// </summary>
-    public class DroidWindowManager : WindowManagerBase<InSessionFragment>, IDroidWindowManagerInterface.IDroidWindowManager
+    public class DroidWindowManager : WindowManagerBase<InSessionFragment>, IDroidWindowManagerInterface.IDroidWindowManager, IDisconnectWorkspaceMenuAction
     {
         KeyboardHandler _keyboardHandler;
 

@@ -476,7 +476,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
         public void onTrackpadModeEnabled()
         {
             ((MainActivity)Activity).Bootstrap.Resolve<MenuInteractor>().UpdateMenuText(
-                        MenuIdentifier.MainMenuToggleTrackpad, "MOBILE_MENU_TURN_OFF_TRACKPAD");
+                        MenuIdentifier.DROID_TOGGLE_TRACKPAD_MODE, "MOBILE_MENU_TURN_OFF_TRACKPAD");
 
             // The field and the view's mode are kept the same, because ToggleMouseMode reads the
             // field.
@@ -498,7 +498,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
         public void onDirectAction()
         {
             ((MainActivity)Activity).Bootstrap.Resolve<MenuInteractor>().UpdateMenuText(
-                        MenuIdentifier.MainMenuToggleTrackpad, "MOBILE_MENU_TURN_ON_TRACKPAD");
+                        MenuIdentifier.DROID_TOGGLE_TRACKPAD_MODE, "MOBILE_MENU_TURN_ON_TRACKPAD");
 
             mMouseMode = MouseMode.DIRECT;
             inSessionView.setMouseMode(MouseMode.DIRECT);
@@ -525,7 +525,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
                 mKeyboardUtils.IsKeyboardOpen = mShortcutKeyboardView.Visibility == ViewStates.Visible;
             }
             ((MainActivity)Activity).Bootstrap.Resolve<MenuInteractor>().UpdateMenuText(
-                    MenuIdentifier.MainMenuToggleKeyboard,
+                    MenuIdentifier.DROID_TOGGLE_KEYBOARD,
                     mKeyboardUtils.IsKeyboardOpen ? "MOBILE_MENU_HIDE_KEYBOARD" : "MOBILE_MENU_SHOW_KEYBOARD");
         }
 
@@ -564,7 +564,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
             mShortcutKeyboardTrackpadStack.ForceLayout();
 
             ((MainActivity)Activity).Bootstrap.Resolve<MenuInteractor>().UpdateMenuText(
-                    MenuIdentifier.MainMenuToggleKeyboard, "MOBILE_MENU_SHOW_KEYBOARD");
+                    MenuIdentifier.DROID_TOGGLE_KEYBOARD, "MOBILE_MENU_SHOW_KEYBOARD");
 
             ((MainActivity)Activity).SetFullScreen();
         }

@@ -69,15 +69,16 @@ namespace WorkSpacesClient.Gtk.Infrastructure.Dialog
         }
 
         /// <summary>
-        /// Deregisters and detaches the language handler before disposing, so the static
-        /// localization event keeps no reference to a disposed dialog.
+        /// Deregisters and detaches the language handler before destroying, so the static
+        /// localization event keeps no reference to a destroyed dialog.
         /// </summary>
         private void CloseDialog()
         {
             _dialogService?.DeregisterDialog(typeof(TPresenter));
             // Unregister the localization change event handler
             LocalizedStrings.LocalizationManager.PropertyChanged -= OnLanguageChanged;
-            Dispose();
+            // Gtk# 3.1.2's Dispose only drops the managed wrapper; Destroy closes the window.
+            Destroy();
         }
 
         private void OnLanguageChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)

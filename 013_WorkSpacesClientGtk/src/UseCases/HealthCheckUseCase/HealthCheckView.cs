@@ -142,12 +142,12 @@ namespace WorkSpacesClient.Gtk.UseCases.HealthCheckUseCase
             _unavailableStrings = new List<string>(_unavailableStringsData);
 
             // Every row starts with the spinner image until the first results arrive.
-            _networkImage.File = PathToConnectingImage;
-            _internetImage.File = PathToConnectingImage;
-            _workSpacesImage.File = PathToConnectingImage;
-            _tcpImage.File = PathToConnectingImage;
-            _udpImage.File = PathToConnectingImage;
-            _roundTripTimeImage.File = PathToConnectingImage;
+            _networkImage.File = GtkDevice.AssetsDirectory + PathToConnectingImage;
+            _internetImage.File = GtkDevice.AssetsDirectory + PathToConnectingImage;
+            _workSpacesImage.File = GtkDevice.AssetsDirectory + PathToConnectingImage;
+            _tcpImage.File = GtkDevice.AssetsDirectory + PathToConnectingImage;
+            _udpImage.File = GtkDevice.AssetsDirectory + PathToConnectingImage;
+            _roundTripTimeImage.File = GtkDevice.AssetsDirectory + PathToConnectingImage;
 
             _networkText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_NETWORK;
             _internetText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_INTERNET;

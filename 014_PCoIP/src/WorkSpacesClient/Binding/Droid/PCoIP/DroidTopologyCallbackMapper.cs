@@ -7,9 +7,9 @@ using WorkSpacesClient.Common.Protocol;
 namespace WorkSpacesClient.Binding.Droid.PCoIP {
     public static class DroidTopologyCallbackMapper {
         /// <summary>
-        /// Reads numdisplays packed records from native memory; each is 28 bytes: four ints for the
-        /// rectangle, an int rotation, then 8 bytes skipped. A count of zero returns an empty list
-        /// without touching topologyPtr.
+        /// Reads numdisplays packed records from native memory; each is 24 bytes: four ints for the
+        /// rectangle, an int rotation, then the int port, which is skipped. A count of zero returns
+        /// an empty list without touching topologyPtr.
         /// </summary>
         public static List<WorkSpacesClient.Common.Protocol.Topology> MapPointerToTopologies(uint numdisplays, IntPtr topologyPtr) {
             List<WorkSpacesClient.Common.Protocol.Topology> topologyList = new List<WorkSpacesClient.Common.Protocol.Topology>();
@@ -34,9 +34,8 @@ namespace WorkSpacesClient.Binding.Droid.PCoIP {
                  };          
 
                  topologyList.Add(topology);
-                 // Skips 4 rotation bytes plus 4 bytes of trailing record space; for example the
-                 // second display starts at topologyPtr + 28. Changing this stride shifts every
-                 // later display.
+                 // Skips 4 rotation bytes plus the 4-byte port; for example the second display
+                 // starts at topologyPtr + 24. Changing this stride shifts every later display.
                  current += 8;
             }
 

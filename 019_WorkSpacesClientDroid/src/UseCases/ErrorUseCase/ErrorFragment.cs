@@ -27,10 +27,10 @@ namespace WorkSpacesClient.Droid.UseCases.ErrorUseCase
                 ActionButton.Click += (sender, arg) => dto.ButtonAction?.Invoke();
                 switch (dto.ActionButtonType)
                 {
-                    case ButtonType.Retry:
+                    case ButtonType.REFRESH:
                         ActionButton.SetText(Resource.String.retry);
                         break;
-                    // Only Retry has a label; any other non-None type makes the button visible and
+                    // Only REFRESH (retry) has a label; any other non-None type makes the button visible and
                     // then hides it again.
                     default:
                         ActionButton.Visibility = Android.Views.ViewStates.Gone;

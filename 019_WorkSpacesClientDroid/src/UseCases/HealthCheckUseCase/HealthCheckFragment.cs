@@ -314,7 +314,7 @@ namespace WorkSpacesClient.Droid.UseCases.HealthCheckUseCase
                 imageId = Resource.Drawable.ic_check_filled_24dp;
                 textColor = colorKnown;
             }
-            else if (healthCheckResultType.Equals(HealthCheckResultType.InProgress))
+            else if (healthCheckResultType.Equals(HealthCheckResultType.Unknown))
             {
                 resultString = string.Format(_inProgressStrings[(int)healthCheckName], Region);
                 imageId = Resource.Drawable.ic_unknown_filled_24dp;

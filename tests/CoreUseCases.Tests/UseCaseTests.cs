@@ -44,7 +44,8 @@ namespace CoreUseCases.Tests
 
         /// <summary>
         /// Settings saved by one run are what the next run reads back from disk, including the proxy
-        /// type kept as two flags and the TCP-only choice kept as a transport type.
+        /// type kept as two flags and the TCP-only choice kept as a transport type; a fresh profile
+        /// starts with an empty window position.
         /// </summary>
         [Fact]
         public async Task UserSettingsSurviveSaveAndReload()
@@ -61,6 +62,8 @@ namespace CoreUseCases.Tests
             {
                 var settings = Start().GetUserSettings();
                 Assert.Equal(ProxyType.SystemProxy, settings.ProxyType);
+                // A fresh profile has an empty window position, which the window manager reads on connect.
+                Assert.Equal(0, settings.Position.Width);
                 settings.ProxyType = ProxyType.CustomProxy;
                 settings.ProxyAddress = "10.1.2.3";
                 settings.ProxyPort = "3128";

@@ -24,7 +24,22 @@ namespace WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseC
         public string SelectedMonitors;
         public string LatestOSDesktopLayout;
         public bool FullScreenSingleMonitor;
-        public Position Position;
+        /// <summary>
+        /// Never null: an empty position means none was saved yet, and a null assignment is ignored.
+        /// </summary>
+        private Position _position = new Position();
+        public Position Position
+        {
+            get => _position;
+            set
+            {
+                if (value == null)
+                {
+                    return;
+                }
+                _position = value;
+            }
+        }
         public string BaseLocalizerVersion;
         public string ExtendedLocalizerVersion;
         public string BaseErrorDefinitionVersion;

@@ -170,6 +170,8 @@ namespace ServiceStandIn
                 "Bye" => new { },
                 _ => null
             };
+            var outcome = Member(answer, "Code") ?? Member(Member(answer, "ActionResult"), "ResultType") ?? (answer == null ? "unknown operation" : "answered");
+            Console.WriteLine($"{DateTime.UtcNow:HH:mm:ss} {target} {Text(body?["Action"]?["ActionType"])} -> {outcome}");
             return answer == null
                 ? Results.Json(new { __type = "UnknownOperationException", Message = "Unknown operation: " + target }, Json, statusCode: 400)
                 : Results.Json(answer, Json);
@@ -496,6 +498,8 @@ namespace ServiceStandIn
             int.TryParse(requested, out var size) && size > int.Parse(current) && size <= int.Parse(max);
 
         private static string Larger(string current, string max) => int.Parse(max) > int.Parse(current) ? max : current;
+
+        private static object Member(object answer, string name) => answer?.GetType().GetProperty(name)?.GetValue(answer);
 
         private static string Text(JsonNode node) => node is JsonValue value && value.TryGetValue<string>(out var text) ? text : node?.ToString();
 

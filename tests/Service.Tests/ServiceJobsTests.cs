@@ -94,12 +94,12 @@ namespace Service.Tests
             var actions = client.Resolve<PerformResourceActionInteractor>();
 
             await actions.SwitchRunningMode(RunningMode.AUTO_STOP);
-            await actions.UpgradeComputeType("POWER-8");
+            await actions.UpgradeComputeType("POWER-4 vCPU, 16 GiB memory");
             await Assert.ThrowsAnyAsync<WorkspacesClientException>(() => actions.IncreaseUserVolume("200"));
             await actions.Reboot();
 
             var workspace = await resources.GetResourceAsync(default);
-            Assert.Equal(("AUTO_STOP", "POWER-8", "100"), (workspace.ResourceDetails.RunningMode, workspace.ResourceDetails.ComputeType, workspace.ResourceDetails.UserVolumeSizeInGiB));
+            Assert.Equal(("AUTO_STOP", "POWER-4 vCPU, 16 GiB memory", "100"), (workspace.ResourceDetails.RunningMode, workspace.ResourceDetails.ComputeType, workspace.ResourceDetails.UserVolumeSizeInGiB));
             Assert.Equal(WorkspaceState.WORKSPACE_STATE_REBOOTING, workspace.WorkspaceState);
         }
 

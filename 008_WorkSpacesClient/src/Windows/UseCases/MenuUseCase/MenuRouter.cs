@@ -26,7 +26,6 @@ namespace WorkSpacesClient.Windows.UseCases.MenuUseCase
     /// </summary>
     public class MenuRouter : IMenuRouter
     {
-        private const string USER_GUIDE_LINK = "https://docs.example/workspaces/latest/userguide/workspaces-windows-client.html";
 
         private readonly INavigationService _navigationService;
         private readonly DialogService _dialogService;
@@ -79,7 +78,7 @@ namespace WorkSpacesClient.Windows.UseCases.MenuUseCase
 
         public void OpenUserGuidePage()
         {
-            _device.LaunchUrl(USER_GUIDE_LINK);
+            _device.LaunchUrl(Common.Constants.Constants.PublicUserGuideUrl);
         }
 
         public void QuitWorkspace()

@@ -1,0 +1,314 @@
+/* Stand-in for the native PCoIP client library (libPcoipCoreWrapper.so), which is not available here.
+ * It exports only the SWIG entry points (CSharp_<name>) that the Linux front-end's PCoIP adapter calls
+ * through the 014 binding: it takes the connect call, reports the connection state through the
+ * registered callback, answers a topology request with the displays asked for, fills each display
+ * buffer it is handed with a visible pattern, takes key and mouse input (logged, and drawn into the
+ * frame: a block per key press, a square where a button goes down) and disconnects on request.
+ * No network, no codec: a plain stand-in so a session can run. Log lines go to stderr and to the
+ * file named in pcoip_client_log_init. Built by stubs/pcoip/PcoipCoreWrapper.csproj with gcc. */
+#include <stdarg.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <pthread.h>
+#include <sys/stat.h>
+#include <time.h>
+#include <unistd.h>
+
+#define EXPORT __attribute__((visibility("default")))
+#define MAX_DISPLAYS 4
+
+enum { STATE_UNCONNECTED = 0, STATE_CONNECTED = 1 };
+enum { CAUSE_NONE = 0, CAUSE_MANUAL_USER_DISCONNECT = 768 };
+enum { STAT_SESSION_ESTABLISHMENT_MS = 0, STAT_FIRST_IMAGE_DATA_MS = 1, STAT_RTT_MS = 2 };
+
+typedef void (*state_cb)(int state, int cause, int auth, void *arg);
+typedef void (*topology_cb)(unsigned int num, void *displays, void *arg);
+typedef void (*refresh_cb)(int display, int x, int y, int w, int h, void *arg);
+
+typedef struct { int x, y, w, h, rotation, port; } display_topology;
+typedef struct { display_topology topology; } display_setting;
+typedef struct { char *connect_tag, *hostname, *ip_addr, *port, *session_id, *sni; } client_target;
+typedef struct { unsigned int num_alt_targets; int valid; } alt_targets;
+typedef struct { int valid; char *create_time, *expiry_time, *data; } gateway_ticket;
+typedef struct { unsigned int feature_flags; char *usb_list; } init_data;
+typedef struct { unsigned int *pixels; int w, h; refresh_cb refresh; void *arg; } display_buffer;
+
+static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
+static state_cb on_state; static void *on_state_arg;
+static topology_cb on_topology; static void *on_topology_arg;
+static display_buffer buffers[MAX_DISPLAYS];
+static int connected, keys_down, last_buttons;
+static long long connect_ms, established_ms, first_image_ms;
+static FILE *log_file;
+
+static long long now_ms(void)
+{
+    struct timespec ts;
+    clock_gettime(CLOCK_MONOTONIC, &ts);
+    return ts.tv_sec * 1000LL + ts.tv_nsec / 1000000;
+}
+
+static void log_line(const char *format, ...)
+{
+    va_list args;
+    va_start(args, format);
+    fprintf(stderr, "pcoip stand-in: ");
+    vfprintf(stderr, format, args);
+    fprintf(stderr, "\n");
+    va_end(args);
+    if (log_file) {
+        va_start(args, format);
+        vfprintf(log_file, format, args);
+        fprintf(log_file, "\n");
+        fflush(log_file);
+        va_end(args);
+    }
+}
+
+static char *copy(const char *s) { return s ? strdup(s) : NULL; }
+
+/* SWIG's helpers: the managed side registers its exception and string callbacks; none are raised. */
+EXPORT void SWIGRegisterExceptionCallbacks_PcoipCoreWrapper(void *a, void *b, void *c, void *d, void *e, void *f,
+    void *g, void *h, void *i, void *j, void *k) {}
+EXPORT void SWIGRegisterExceptionArgumentCallbacks_PcoipCoreWrapper(void *a, void *b, void *c) {}
+EXPORT void SWIGRegisterStringCallback_PcoipCoreWrapper(void *a) {}
+
+/* The records the adapter fills before it connects or asks for a topology. */
+EXPORT init_data *CSharp_new_PcoipClientInitData(void) { return calloc(1, sizeof(init_data)); }
+EXPORT void CSharp_delete_PcoipClientInitData(init_data *p) { if (p) { free(p->usb_list); free(p); } }
+EXPORT void CSharp_PcoipClientInitData_feature_flags_set(init_data *p, unsigned int v) { p->feature_flags = v; }
+EXPORT void CSharp_PcoipClientInitData_usb_whiteblack_list_filename_set(init_data *p, const char *v) { free(p->usb_list); p->usb_list = copy(v); }
+
+EXPORT client_target *CSharp_new_sPCOIP_CLIENT_TARGET(void) { return calloc(1, sizeof(client_target)); }
+EXPORT void CSharp_delete_sPCOIP_CLIENT_TARGET(client_target *p)
+{
+    if (!p) return;
+    free(p->connect_tag); free(p->hostname); free(p->ip_addr); free(p->port); free(p->session_id); free(p->sni); free(p);
+}
+EXPORT void CSharp_sPCOIP_CLIENT_TARGET_connect_tag_set(client_target *p, const char *v) { free(p->connect_tag); p->connect_tag = copy(v); }
+EXPORT void CSharp_sPCOIP_CLIENT_TARGET_hostname_set(client_target *p, const char *v) { free(p->hostname); p->hostname = copy(v); }
+EXPORT void CSharp_sPCOIP_CLIENT_TARGET_ip_addr_set(client_target *p, const char *v) { free(p->ip_addr); p->ip_addr = copy(v); }
+EXPORT void CSharp_sPCOIP_CLIENT_TARGET_port_set(client_target *p, const char *v) { free(p->port); p->port = copy(v); }
+EXPORT void CSharp_sPCOIP_CLIENT_TARGET_session_id_set(client_target *p, const char *v) { free(p->session_id); p->session_id = copy(v); }
+EXPORT void CSharp_sPCOIP_CLIENT_TARGET_sni_set(client_target *p, const char *v) { free(p->sni); p->sni = copy(v); }
+
+EXPORT alt_targets *CSharp_new_sPCOIP_CLIENT_ALT_TARGETS(void) { return calloc(1, sizeof(alt_targets)); }
+EXPORT void CSharp_delete_sPCOIP_CLIENT_ALT_TARGETS(alt_targets *p) { free(p); }
+EXPORT void CSharp_sPCOIP_CLIENT_ALT_TARGETS_num_alt_targets_set(alt_targets *p, unsigned int v) { p->num_alt_targets = v; }
+EXPORT void CSharp_sPCOIP_CLIENT_ALT_TARGETS_valid_set(alt_targets *p, int v) { p->valid = v; }
+
+EXPORT gateway_ticket *CSharp_new_sPCOIP_CLIENT_GATEWAY_TICKET(void) { return calloc(1, sizeof(gateway_ticket)); }
+EXPORT void CSharp_delete_sPCOIP_CLIENT_GATEWAY_TICKET(gateway_ticket *p)
+{
+    if (!p) return;
+    free(p->create_time); free(p->expiry_time); free(p->data); free(p);
+}
+EXPORT void CSharp_sPCOIP_CLIENT_GATEWAY_TICKET_valid_set(gateway_ticket *p, int v) { p->valid = v; }
+EXPORT void CSharp_sPCOIP_CLIENT_GATEWAY_TICKET_create_time_set(gateway_ticket *p, const char *v) { free(p->create_time); p->create_time = copy(v); }
+EXPORT void CSharp_sPCOIP_CLIENT_GATEWAY_TICKET_expiry_time_set(gateway_ticket *p, const char *v) { free(p->expiry_time); p->expiry_time = copy(v); }
+EXPORT void CSharp_sPCOIP_CLIENT_GATEWAY_TICKET_data_set(gateway_ticket *p, const char *v) { free(p->data); p->data = copy(v); }
+
+EXPORT display_topology *CSharp_new_sPCOIP_CLIENT_DISPLAY_TOPOLOGY(void) { return calloc(1, sizeof(display_topology)); }
+EXPORT void CSharp_delete_sPCOIP_CLIENT_DISPLAY_TOPOLOGY(display_topology *p) { free(p); }
+EXPORT void CSharp_sPCOIP_CLIENT_DISPLAY_TOPOLOGY_x_set(display_topology *p, int v) { p->x = v; }
+EXPORT void CSharp_sPCOIP_CLIENT_DISPLAY_TOPOLOGY_y_set(display_topology *p, int v) { p->y = v; }
+EXPORT void CSharp_sPCOIP_CLIENT_DISPLAY_TOPOLOGY_w_set(display_topology *p, int v) { p->w = v; }
+EXPORT void CSharp_sPCOIP_CLIENT_DISPLAY_TOPOLOGY_h_set(display_topology *p, int v) { p->h = v; }
+EXPORT void CSharp_sPCOIP_CLIENT_DISPLAY_TOPOLOGY_rotation_set(display_topology *p, int v) { p->rotation = v; }
+
+EXPORT display_setting *CSharp_new_sPCOIP_CLIENT_DISPLAY_SETTING(void) { return calloc(1, sizeof(display_setting)); }
+EXPORT void CSharp_delete_sPCOIP_CLIENT_DISPLAY_SETTING(display_setting *p) { free(p); }
+EXPORT void CSharp_sPCOIP_CLIENT_DISPLAY_SETTING_topology_set(display_setting *p, display_topology *v) { if (v) p->topology = *v; }
+EXPORT display_setting *CSharp_new_sPCOIP_CLIENT_DISPLAY_SETTING_ARRAY(int n) { return calloc(n > 0 ? n : 1, sizeof(display_setting)); }
+EXPORT void CSharp_delete_sPCOIP_CLIENT_DISPLAY_SETTING_ARRAY(display_setting *p) { free(p); }
+EXPORT void CSharp_sPCOIP_CLIENT_DISPLAY_SETTING_ARRAY_setitem(display_setting *a, int i, display_setting *v) { if (v) a[i] = *v; }
+
+EXPORT unsigned int *CSharp_new_unsigned_intp(void) { return calloc(1, sizeof(unsigned int)); }
+EXPORT void CSharp_delete_unsigned_intp(unsigned int *p) { free(p); }
+
+/* Session. */
+EXPORT int CSharp_pcoip_client_log_init(const char *name, const char *folder, int level)
+{
+    if (log_file) { fclose(log_file); log_file = NULL; }
+    if (name && folder) {
+        char path[4096];
+        snprintf(path, sizeof path, "%s", folder);
+        for (char *p = path + 1; *p; p++)
+            if (*p == '/') { *p = 0; mkdir(path, 0755); *p = '/'; }
+        mkdir(path, 0755);
+        snprintf(path, sizeof path, "%s/%s.log", folder, name);
+        log_file = fopen(path, "a");
+    }
+    log_line("log level %d", level);
+    return 0;
+}
+
+EXPORT int CSharp_pcoip_client_init(init_data *data)
+{
+    log_line("init, feature flags %u", data ? data->feature_flags : 0);
+    return 0;
+}
+
+EXPORT void CSharp_pcoip_client_connection_state_callback_register(state_cb cb, void *arg)
+{
+    pthread_mutex_lock(&lock); on_state = cb; on_state_arg = arg; pthread_mutex_unlock(&lock);
+}
+
+EXPORT void CSharp_pcoip_client_display_topology_callback_register(topology_cb cb, void *arg)
+{
+    pthread_mutex_lock(&lock); on_topology = cb; on_topology_arg = arg; pthread_mutex_unlock(&lock);
+}
+
+static void report_state(int state, int cause)
+{
+    pthread_mutex_lock(&lock);
+    state_cb cb = on_state; void *arg = on_state_arg;
+    pthread_mutex_unlock(&lock);
+    log_line("state %d cause %d", state, cause);
+    if (cb) cb(state, cause, 2 /* granted */, arg);
+}
+
+/* The session comes up a moment after the connect call, on a thread of its own as the SDK's would. */
+static void *session_start(void *unused)
+{
+    usleep(300 * 1000);
+    pthread_mutex_lock(&lock);
+    int still_wanted = connected;
+    if (still_wanted) established_ms = now_ms() - connect_ms;
+    pthread_mutex_unlock(&lock);
+    if (still_wanted) report_state(STATE_CONNECTED, CAUSE_NONE);
+    return NULL;
+}
+
+EXPORT void CSharp_pcoip_client_connect(client_target *t, alt_targets *alt, gateway_ticket *ticket, int brokered)
+{
+    log_line("connect to %s:%s session %s tag %s sni %s (brokered %d)", t->ip_addr ? t->ip_addr : "", t->port ? t->port : "",
+        t->session_id ? t->session_id : "", t->connect_tag ? t->connect_tag : "", t->sni ? t->sni : "", brokered);
+    pthread_mutex_lock(&lock);
+    connected = 1; keys_down = 0; last_buttons = 0;
+    connect_ms = now_ms(); established_ms = first_image_ms = -1;
+    pthread_mutex_unlock(&lock);
+    pthread_t thread;
+    pthread_create(&thread, NULL, session_start, NULL);
+    pthread_detach(thread);
+}
+
+EXPORT void CSharp_pcoip_client_disconnect(void)
+{
+    pthread_mutex_lock(&lock);
+    int was_connected = connected;
+    connected = 0;
+    pthread_mutex_unlock(&lock);
+    log_line("disconnect requested");
+    if (was_connected) report_state(STATE_UNCONNECTED, CAUSE_MANUAL_USER_DISCONNECT);
+    pthread_mutex_lock(&lock);
+    on_state = NULL; on_topology = NULL;
+    pthread_mutex_unlock(&lock);
+}
+
+/* The host takes the displays the client asks for, as they are. */
+EXPORT void CSharp_pcoip_client_display_topology_request(unsigned int num, display_setting *displays, unsigned int primary, int mode)
+{
+    display_topology granted[MAX_DISPLAYS];
+    if (num > MAX_DISPLAYS) num = MAX_DISPLAYS;
+    for (unsigned int i = 0; i < num; i++) {
+        granted[i] = displays[i].topology;
+        granted[i].port = (int)i;
+        log_line("topology display %u: %d,%d %dx%d rotation %d", i, granted[i].x, granted[i].y, granted[i].w, granted[i].h, granted[i].rotation);
+    }
+    pthread_mutex_lock(&lock);
+    topology_cb cb = connected ? on_topology : NULL; void *arg = on_topology_arg;
+    pthread_mutex_unlock(&lock);
+    if (cb) cb(num, granted, arg);
+}
+
+/* Cairo RGB24 pixels: 0x00RRGGBB. */
+static void fill(display_buffer *b, int x, int y, int w, int h, unsigned int colour)
+{
+    for (int row = y < 0 ? 0 : y; row < y + h && row < b->h; row++)
+        for (int col = x < 0 ? 0 : x; col < x + w && col < b->w; col++)
+            b->pixels[row * b->w + col] = colour;
+}
+
+static void paint_pattern(display_buffer *b)
+{
+    for (int row = 0; row < b->h; row++)
+        for (int col = 0; col < b->w; col++) {
+            unsigned int r = (unsigned int)(col * 255 / (b->w ? b->w : 1));
+            unsigned int g = (unsigned int)(row * 255 / (b->h ? b->h : 1));
+            unsigned int blue = ((col / 64 + row / 64) % 2) ? 0xc0 : 0x40;
+            b->pixels[row * b->w + col] = (r << 16) | (g << 8) | blue;
+        }
+    /* a white frame one pixel in from the edges, so the whole image is seen to arrive */
+    fill(b, 0, 0, b->w, 4, 0xffffff); fill(b, 0, b->h - 4, b->w, 4, 0xffffff);
+    fill(b, 0, 0, 4, b->h, 0xffffff); fill(b, b->w - 4, 0, 4, b->h, 0xffffff);
+}
+
+static void refresh(int id, int x, int y, int w, int h)
+{
+    pthread_mutex_lock(&lock);
+    refresh_cb cb = buffers[id].refresh; void *arg = buffers[id].arg;
+    if (first_image_ms < 0) first_image_ms = now_ms() - connect_ms;
+    pthread_mutex_unlock(&lock);
+    if (cb) cb(id, x, y, w, h, arg);
+}
+
+EXPORT void CSharp_pcoip_client_display_buffer_set(int id, void *pixels, int w, int h, int rotation, refresh_cb cb, void *arg)
+{
+    if (id < 0 || id >= MAX_DISPLAYS) return;
+    log_line("display %d buffer %dx%d", id, w, h);
+    pthread_mutex_lock(&lock);
+    buffers[id] = (display_buffer){ pixels, w, h, cb, arg };
+    if (pixels && w > 0 && h > 0) paint_pattern(&buffers[id]);
+    pthread_mutex_unlock(&lock);
+    if (pixels && w > 0 && h > 0) refresh(id, 0, 0, w, h);
+}
+
+EXPORT void CSharp_pcoip_client_display_buffer_clear(int id)
+{
+    if (id < 0 || id >= MAX_DISPLAYS) return;
+    pthread_mutex_lock(&lock);
+    buffers[id] = (display_buffer){ 0 };
+    pthread_mutex_unlock(&lock);
+}
+
+/* flag: 1 key down, 0 key up (scan codes; 0x100 marks extended), 3/2 unicode down/up. */
+EXPORT void CSharp_pcoip_client_keyboard_key_send(unsigned int code, unsigned char flag)
+{
+    log_line("key 0x%x %s%s", code, (flag & 1) ? "down" : "up", (flag & 2) ? " (unicode)" : "");
+    if (!(flag & 1)) return;
+    pthread_mutex_lock(&lock);
+    display_buffer *b = &buffers[0];
+    int n = keys_down++, ok = connected && b->pixels;
+    int per_row = b->w > 40 ? (b->w - 40) / 14 : 1;
+    int x = 20 + (n % per_row) * 14, y = 20 + (n / per_row % 4) * 14;
+    if (ok) fill(b, x, y, 10, 10, 0xffff00);
+    pthread_mutex_unlock(&lock);
+    if (ok) refresh(0, x, y, 10, 10);
+}
+
+/* x, y: 0..65535 across the displays' bounding box; buttons: 1 left, 2 middle, 4 right. */
+EXPORT void CSharp_pcoip_client_mouse_send_absolute(int x, int y, int wheel, unsigned int buttons)
+{
+    pthread_mutex_lock(&lock);
+    display_buffer *b = &buffers[0];
+    int pressed = buttons & ~last_buttons, ok = connected && b->pixels && pressed;
+    int px = (int)((long long)x * (b->w - 1) / 65535), py = (int)((long long)y * (b->h - 1) / 65535);
+    last_buttons = buttons;
+    if (ok) fill(b, px - 6, py - 6, 12, 12, 0xffffff);
+    pthread_mutex_unlock(&lock);
+    if (pressed || wheel) log_line("mouse %d,%d wheel %d buttons %u", x, y, wheel, buttons);
+    if (ok) refresh(0, px - 6, py - 6, 12, 12);
+}
+
+EXPORT int CSharp_pcoip_client_session_stats_get(int id, unsigned int *value)
+{
+    pthread_mutex_lock(&lock);
+    long long v = id == STAT_SESSION_ESTABLISHMENT_MS ? established_ms : id == STAT_FIRST_IMAGE_DATA_MS ? first_image_ms
+        : id == STAT_RTT_MS && connected ? 0 : -1;
+    pthread_mutex_unlock(&lock);
+    if (v < 0 || !value) return 0;
+    *value = (unsigned int)v;
+    return 1;
+}

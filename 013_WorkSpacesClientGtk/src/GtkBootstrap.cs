@@ -147,7 +147,7 @@ public class GtkBootstrap : BaseBootstrap
 
         // Administrator settings and secure storage of the saved user names.
         builder.RegisterType<GtkExternalSettingsGateway>().As<IExternalSettingsGateway>();
-        builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
+        builder.RegisterType<GtkSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
 
         // The add-ins manager is an empty implementation, shared once.
         builder.RegisterType<EmptyAddInsManager>().As<IAddInsManager>().SingleInstance();

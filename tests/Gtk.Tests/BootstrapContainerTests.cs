@@ -8,6 +8,8 @@ using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Gtk.Tests
 {
     public class BootstrapContainerTests
@@ -72,7 +74,7 @@ namespace Gtk.Tests
             return false;
         }
 
-        private class WindowWithoutDisplay : IGtkMainWindow
+        internal class WindowWithoutDisplay : IGtkMainWindow
         {
             public MenuBar[] Menus => Array.Empty<MenuBar>();
             public void SetContent(Widget userControl) { }

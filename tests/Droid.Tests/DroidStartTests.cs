@@ -3,7 +3,11 @@ using System.IO;
 using System.Linq;
 using Android.OS;
 using Android.Runtime;
+using Android.Webkit;
+using Android.Widget;
+using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Droid;
+using WorkSpacesClient.Droid.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Droid.UseCases.RegistrationUseCase;
 using Xunit;
 
@@ -11,29 +15,60 @@ namespace Droid.Tests
 {
     public class DroidStartTests
     {
-        [Fact]
-        public void FirstStartCopiesTheAssetsAndShowsTheRegistrationPage()
+        static DroidStartTests()
         {
-            var data = Path.Combine(Path.GetTempPath(), "droid-tests-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("WSC_ANDROID_DATA", data);
-            Looper.PrepareMainLooper();
+            // The service stand-in on a free loopback port; the WSlocal region points at it.
+            var app = ServiceStandIn.Program.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", Path.Combine(AppContext.BaseDirectory, "service-data.json") });
+            app.StartAsync().GetAwaiter().GetResult();
+            Environment.SetEnvironmentVariable(Regions.LocalServiceUrlSetting, app.Urls.First() + "/");
+        }
 
-            var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+        /// <summary>What Android does when the app starts, for a new install (own data folder).</summary>
+        private static MainActivity Start(out MainApplication application)
+        {
+            Environment.SetEnvironmentVariable("WSC_ANDROID_DATA", Path.Combine(Path.GetTempPath(), "droid-tests-" + Guid.NewGuid().ToString("N")));
+            Looper.PrepareMainLooper();
+            application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             application.OnCreate();
             var activity = new MainActivity();
             activity.PerformCreate(null);
             activity.PerformResume();
             Looper.MainLooper.RunUntilIdle();
+            return activity;
+        }
 
-            Assert.True(File.Exists(Path.Combine(application.FilesDir.AbsolutePath, "MenuTemplate.json")));
-            var page = activity.SupportFragmentManager.Fragments.Single(f => f.Id == Resource.Id.fragment_container);
-            Assert.IsType<RegistrationFragment>(page);
+        private static AndroidX.Fragment.App.Fragment Page(MainActivity activity) =>
+            activity.SupportFragmentManager.Fragments.SingleOrDefault(f => f.Id == Resource.Id.fragment_container);
+
+        [Fact]
+        public void FirstStartCopiesTheAssetsAndShowsTheRegistrationPage()
+        {
+            var activity = Start(out var application);
+            var menuTemplate = Path.Combine(application.FilesDir.AbsolutePath, "MenuTemplate.json");
+
+            Assert.True(File.Exists(menuTemplate));
+            var page = Assert.IsType<RegistrationFragment>(Page(activity));
             Assert.NotNull(page.View.FindViewById(Resource.Id.RegistrationAction));
 
             // A later start of the same version copies nothing again.
-            File.Delete(Path.Combine(application.FilesDir.AbsolutePath, "MenuTemplate.json"));
+            File.Delete(menuTemplate);
             new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer).OnCreate();
-            Assert.False(File.Exists(Path.Combine(application.FilesDir.AbsolutePath, "MenuTemplate.json")));
+            Assert.False(File.Exists(menuTemplate));
+        }
+
+        [Fact]
+        public void RegisteringACodeOpensItsSignInPage()
+        {
+            var activity = Start(out _);
+            var registration = Assert.IsType<RegistrationFragment>(Page(activity));
+
+            ((TextView)registration.View.FindViewById(Resource.Id.registration_code_text)).Text = "WSlocal+ABC123";
+            registration.View.FindViewById(Resource.Id.RegistrationAction).PerformClick();
+
+            WebView SignInView() => (Page(activity) as WarpDriveAuthenticationFragment)?.View?.FindViewById<WebView>(Resource.Id.WarpDriveWebView);
+            Looper.MainLooper.RunUntil(() => SignInView()?.Url != null, 15000);
+            Assert.IsType<WarpDriveAuthenticationFragment>(Page(activity));
+            Assert.Contains("/signin?session=", SignInView().Url);
         }
     }
 }

@@ -68,7 +68,18 @@ namespace AppKit
 
     public class NSWindow : NSObject
     {
-        public NSViewController ContentViewController { get; set; }
+        private NSViewController _contentViewController;
+
+        /// <summary>The window shows the controller's view, which loads it.</summary>
+        public NSViewController ContentViewController
+        {
+            get => _contentViewController;
+            set
+            {
+                _contentViewController = value;
+                if (value != null) value.View.Window = this;
+            }
+        }
         public bool IsVisible { get; private set; }
         public void MakeKeyAndOrderFront(NSObject sender) => IsVisible = true;
         public void Close() => IsVisible = false;

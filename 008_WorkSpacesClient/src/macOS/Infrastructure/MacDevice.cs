@@ -21,9 +21,9 @@ namespace WorkSpacesClient.macOS.Infrastructure
 
         public string ProductVersion => NSBundle.MainBundle.ObjectForInfoDictionary("CFBundleShortVersionString")?.ToString();
         public string ClientReleaseDate => NSBundle.MainBundle.ObjectForInfoDictionary("CFBundleVersion")?.ToString();
-        public string Platform => "MacOS";
-        public string PlatformAppName => "MacOS";
-        public string PlatformForCoBranding => "MacOS";
+        public string Platform => "OSX";
+        public string PlatformAppName => "Mac";
+        public string PlatformForCoBranding => "OSX";
 
         public string GetIp()
         {
@@ -70,7 +70,7 @@ namespace WorkSpacesClient.macOS.Infrastructure
         public string AssetsDirectory => Path.Combine(BaseDirectory, "Assets") + Path.DirectorySeparatorChar;
 
         public string AppDataFolder =>
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Amazon Web Services", "Amazon WorkSpaces")
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "Amazon Web Services", "Amazon WorkSpaces")
             + Path.DirectorySeparatorChar;
 
         public string LogFolder => Path.Combine(AppDataFolder, "logs") + Path.DirectorySeparatorChar;
@@ -86,7 +86,7 @@ namespace WorkSpacesClient.macOS.Infrastructure
             Process.Start(startInfo);
         }
 
-        public string HostOS => Environment.OSVersion.Platform.ToString();
+        public string HostOS => "macOS";
 
         public string HostOSVersion => Environment.OSVersion.Version.ToString();
 

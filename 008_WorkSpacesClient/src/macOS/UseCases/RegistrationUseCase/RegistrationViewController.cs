@@ -26,7 +26,8 @@ namespace WorkSpacesClient.macOS.UseCases
         public NSPopUpButton CachedCodesPicker { get; private set; }
         public NSButton RegisterButton { get; private set; }
         public NSTextField ErrorLabel { get; private set; }
-        public List<RegistrationPersistenceDto> CachedRegistrationCodes { get; private set; } = new();
+        /// <summary>The codes used before; null until the presenter has given the list.</summary>
+        public List<RegistrationPersistenceDto> CachedRegistrationCodes { get; private set; }
 
         public override string Title => LocalizedStrings.REGISTRATION_PAGE_INTRO_MSG;
 
@@ -47,7 +48,7 @@ namespace WorkSpacesClient.macOS.UseCases
         public string RegistrationCode =>
             !string.IsNullOrWhiteSpace(RegistrationCodeField.StringValue)
                 ? RegistrationCodeField.StringValue.Trim()
-                : CachedRegistrationCodes.ElementAtOrDefault((int)CachedCodesPicker.IndexOfSelectedItem)?.RegistrationCode;
+                : CachedRegistrationCodes?.ElementAtOrDefault((int)CachedCodesPicker.IndexOfSelectedItem)?.RegistrationCode;
 
         public void SetRegistrationList(IEnumerable<RegistrationPersistenceDto> cachedRegistrationCodes)
         {

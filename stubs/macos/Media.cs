@@ -3,6 +3,7 @@
 // no camera, microphone or speaker: capture finds no device and queued audio is kept, not played.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using AppKit;
 using AudioToolbox;
@@ -276,12 +277,32 @@ namespace WebKit
 {
     public interface IWKNavigationDelegate { }
 
-    /// <summary>The host's web engine is not rebuilt: the view keeps the page it was asked to load,
-    /// and has no script engine, so scripts give no result.</summary>
+    public enum WKNavigationActionPolicy { Cancel = 0, Allow = 1 }
+
+    public class WKNavigationAction : NSObject
+    {
+        public WKNavigationAction(NSUrlRequest request) { Request = request; }
+        public NSUrlRequest Request { get; }
+    }
+
+    /// <summary>The host's web engine is not rebuilt: the view asks its navigation delegate, as WebKit
+    /// does, then keeps the page it was asked to load; there is no script engine, so scripts give
+    /// no result.</summary>
     public class WKWebView : AppKit.NSView
     {
+        private const string DecidePolicySelector = "webView:decidePolicyForNavigationAction:decisionHandler:";
         public NSUrl Url { get; private set; }
-        public void LoadRequest(NSUrlRequest request) => Url = request.Url;
+        public IWKNavigationDelegate NavigationDelegate { get; set; }
+
+        public void LoadRequest(NSUrlRequest request)
+        {
+            var allowed = true;
+            var decide = NavigationDelegate?.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                .FirstOrDefault(m => m.GetCustomAttributes(typeof(ExportAttribute), true).OfType<ExportAttribute>().Any(a => a.Selector == DecidePolicySelector));
+            decide?.Invoke(NavigationDelegate, new object[] { this, new WKNavigationAction(request), new Action<WKNavigationActionPolicy>(policy => allowed = policy == WKNavigationActionPolicy.Allow) });
+            if (allowed) Url = request.Url;
+        }
+
         public System.Threading.Tasks.Task<NSObject> EvaluateJavaScriptAsync(string javascript) =>
             System.Threading.Tasks.Task.FromResult<NSObject>(null);
     }

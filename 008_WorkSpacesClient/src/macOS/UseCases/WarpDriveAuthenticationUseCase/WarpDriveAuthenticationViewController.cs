@@ -28,7 +28,7 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
     /// presenter uncloaks it. A smart-card sign-in asks the smart card service for the certificate.
     /// </summary>
     [Register("WarpDriveAuthenticationViewController")]
-    public class WarpDriveAuthenticationViewController : BaseViewController<IWarpDriveAuthenticationPresenterInput>, IWarpDriveAuthenticationPresenterOutput
+    public class WarpDriveAuthenticationViewController : BaseViewController<IWarpDriveAuthenticationPresenterInput>, IWarpDriveAuthenticationPresenterOutput, IWKNavigationDelegate
     {
         private SmartCardService _smartCardService;
         private IDevice _device;
@@ -41,7 +41,7 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
         public override void LoadView()
         {
             View = new NSView(new CGRect(0, 0, 360, 480));
-            WebView = new WKWebView { Frame = new CGRect(0, 80, 360, 400), Hidden = true };
+            WebView = new WKWebView { Frame = new CGRect(0, 80, 360, 400), Hidden = true, NavigationDelegate = this };
             View.AddSubview(WebView);
             ErrorLabel = UIHelper.CreateLabel(View, "", 60);
             RememberMeCheckBox = UIHelper.CreateButton(View, LocalizedStrings.REMEMBER_REGISTRATION_CODE, 40);
@@ -79,6 +79,31 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
             _ = View;
             Log.Debug("Loading sign-in page");
             WebView.LoadRequest(new NSUrlRequest(new NSUrl(url)));
+        }
+
+        /// <summary>
+        /// The web view asks before each navigation: the address that completes the sign-in is not
+        /// loaded but handed to the presenter, which signs in with it.
+        /// </summary>
+        [Export("webView:decidePolicyForNavigationAction:decisionHandler:")]
+        public async void DecidePolicy(WKWebView webView, WKNavigationAction navigationAction, Action<WKNavigationActionPolicy> decisionHandler)
+        {
+            var uri = new Uri(navigationAction.Request.Url.AbsoluteString);
+            if (!Presenter.ShouldStopNavigating(uri))
+            {
+                decisionHandler(WKNavigationActionPolicy.Allow);
+                return;
+            }
+            decisionHandler(WKNavigationActionPolicy.Cancel);
+            try
+            {
+                await Presenter.WebPageNavigating(uri).ConfigureAwait(true);
+            }
+            catch (Exception e)
+            {
+                Log.Debug("Exception on check url loaded: " + e.Message);
+                Presenter.NavigateForBrowserFailure();
+            }
         }
 
         public async Task<string> EvaluateJavaScriptAsync(string js)

@@ -6,6 +6,7 @@ using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.
 namespace WorkSpacesClient.Common.UseCases.Authenticate.SSOAuthentication
 {
     /// <summary>
+    /// Interface for the SSO Authentication Method interactor
     /// Initialise must be called before GetSSOUrl or AuthenticateWith, since it sets the method
     /// they use.
     /// </summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
-using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.GetResources;
@@ -17,24 +16,21 @@ namespace WorkSpacesClient.Common.UseCases.SelfServiceUseCase.ChangeComputeTypeU
     /// Offers the compute types the current desktop may move up or down to, and starts the change.
     /// A full compute type reads "FAMILY-description", for example "STANDARD-2 vCPU, 8 GiB".
     /// </summary>
-    public class ChangeComputeTypePresenter : PresenterBase<IChangeComputeTypePresenterOutput>, IChangeComputeTypePresenterInput
+    public class ChangeComputeTypePresenter : ResourceActionPresenterBase<IChangeComputeTypePresenterOutput>, IChangeComputeTypePresenterInput
     {
-        private readonly PerformResourceActionInteractor _performResourceActionInteractor;
         private readonly IResourceManager _resourceManager;
-        private readonly IWindowManager _windowManager;
         private ActionUserInputItem _upgradeTypes;
         private ActionUserInputItem _downgradeTypes;
 
         public ChangeComputeTypePresenter(PerformResourceActionInteractor performResourceActionInteractor,
                                           IResourceManager resourceManager,
                                           IWindowManager windowManager)
+            : base(performResourceActionInteractor, windowManager)
         {
-            _performResourceActionInteractor = performResourceActionInteractor;
             _resourceManager = resourceManager;
-            _windowManager = windowManager;
         }
 
-        public async Task BeginUseCase()
+        public override async Task BeginUseCase()
         {
             if (Ui == null)
             {
@@ -59,7 +55,7 @@ namespace WorkSpacesClient.Common.UseCases.SelfServiceUseCase.ChangeComputeTypeU
             Ui.SetComputeTypeList(computeTypes, GetShortComputeType(_resourceManager.CurrentResource.ResourceDetails?.ComputeType));
         }
 
-        public async Task ChangeComputeType(string newComputeType)
+        public Task ChangeComputeType(string newComputeType)
         {
             var isUpgrade = _upgradeTypes?.Values?.Contains(newComputeType) == true;
             var availableTime = (isUpgrade ? _upgradeTypes : _downgradeTypes)?.AvailableTime;
@@ -69,26 +65,11 @@ namespace WorkSpacesClient.Common.UseCases.SelfServiceUseCase.ChangeComputeTypeU
             {
                 Log.Error("Change compute type is not available now");
                 Ui?.ShowErrorWithoutRetry(string.Format(isUpgrade ? LocalizedStrings.UPGRADE_COMPUTE_TYPE_NOT_AVAILABLE : LocalizedStrings.DOWNGRADE_COMPUTE_TYPE_NOT_AVAILABLE, availableAt.ToLocalTime()));
-                return;
+                return Task.CompletedTask;
             }
 
-            try
-            {
-                if (isUpgrade)
-                {
-                    await _performResourceActionInteractor.UpgradeComputeType(newComputeType);
-                }
-                else
-                {
-                    await _performResourceActionInteractor.DowngradeComputeType(newComputeType);
-                }
-                Ui?.CloseDialog();
-                _windowManager.WorkspaceStartUpdating();
-            }
-            catch (WorkspacesClientException)
-            {
-                Ui?.ShowErrorWithoutRetry(LocalizedStrings.SELF_SERVICE_CHANGE_COMPUTE_TYPE_ERROR);
-            }
+            return Run(() => isUpgrade ? _performResourceActionInteractor.UpgradeComputeType(newComputeType) : _performResourceActionInteractor.DowngradeComputeType(newComputeType),
+                () => Ui?.CloseDialog(), _windowManager.WorkspaceStartUpdating, LocalizedStrings.SELF_SERVICE_CHANGE_COMPUTE_TYPE_ERROR);
         }
 
         /// <summary>

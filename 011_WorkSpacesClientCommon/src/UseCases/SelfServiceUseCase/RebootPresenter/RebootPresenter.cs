@@ -1,6 +1,4 @@
 using System.Threading.Tasks;
-using WorkSpacesClient.Common.Infrastructure;
-using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
@@ -8,40 +6,18 @@ using WorkSpacesClient.Common.UseCases.CommonInteractors;
 namespace WorkSpacesClient.Common.UseCases.SelfServiceUseCase.RebootPresenter
 {
     /// <summary>
-    /// Restarts the current desktop; once the service accepts the request the dialog closes and
-    /// the window manager leaves the session for the restarting status page.
+    /// Restarts the current desktop, then shows the restarting status page.
     /// </summary>
-    public class RebootPresenter : PresenterBase<IRebootPresenterOutput>, IRebootPresenterInput
+    public class RebootPresenter : ResourceActionPresenterBase<IRebootPresenterOutput>, IRebootPresenterInput
     {
-        private readonly PerformResourceActionInteractor _performResourceActionInteractor;
-        private readonly IWindowManager _windowManager;
-
         public RebootPresenter(PerformResourceActionInteractor performResourceActionInteractor, IWindowManager windowManager)
+            : base(performResourceActionInteractor, windowManager)
         {
-            _performResourceActionInteractor = performResourceActionInteractor;
-            _windowManager = windowManager;
         }
 
-        /// <summary>
-        /// The dialog only asks for confirmation, so nothing is loaded.
-        /// </summary>
-        public Task BeginUseCase()
+        public Task Reboot()
         {
-            return Task.CompletedTask;
-        }
-
-        public async Task Reboot()
-        {
-            try
-            {
-                await _performResourceActionInteractor.Reboot();
-                Ui?.Close();
-                _windowManager.WorkspaceStartRebooting();
-            }
-            catch (WorkspacesClientException)
-            {
-                Ui?.ShowErrorWithoutRetry(LocalizedStrings.SELF_SERVICE_REBOOT_ERROR);
-            }
+            return Run(_performResourceActionInteractor.Reboot, () => Ui?.Close(), _windowManager.WorkspaceStartRebooting, LocalizedStrings.SELF_SERVICE_REBOOT_ERROR);
         }
     }
 }

@@ -1,6 +1,4 @@
 using System.Threading.Tasks;
-using WorkSpacesClient.Common.Infrastructure;
-using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
@@ -8,42 +6,20 @@ using WorkSpacesClient.Common.UseCases.CommonInteractors;
 namespace WorkSpacesClient.Common.UseCases.SelfServiceUseCase.RebuildPresenter
 {
     /// <summary>
-    /// Rebuilds the current desktop; once the service accepts the request the dialog closes and
-    /// the window manager leaves the session for the rebuilding status page.
+    /// Rebuilds the current desktop, then shows the rebuilding status page.
     /// </summary>
-    public class RebuildPresenter : PresenterBase<IRebuildPresenterOutput>, IRebuildPresenterInput
+    public class RebuildPresenter : ResourceActionPresenterBase<IRebuildPresenterOutput>, IRebuildPresenterInput
     {
-        private readonly PerformResourceActionInteractor _performResourceActionInteractor;
-        private readonly IWindowManager _windowManager;
-
         public RebuildPresenter(PerformResourceActionInteractor performResourceActionInteractor, IWindowManager windowManager)
+            : base(performResourceActionInteractor, windowManager)
         {
-            _performResourceActionInteractor = performResourceActionInteractor;
-            _windowManager = windowManager;
-            // The dialog outlives the session it was opened from, so the presenter disposes itself.
+            // PresenterBase names this presenter as the workflow presenter that disposes itself.
             EnableDisposing = true;
         }
 
-        /// <summary>
-        /// The dialog only asks for confirmation, so nothing is loaded.
-        /// </summary>
-        public Task BeginUseCase()
+        public Task Rebuild()
         {
-            return Task.CompletedTask;
-        }
-
-        public async Task Rebuild()
-        {
-            try
-            {
-                await _performResourceActionInteractor.Rebuild();
-                Ui?.CloseDialog();
-                _windowManager.WorkspaceStartRebuilding();
-            }
-            catch (WorkspacesClientException)
-            {
-                Ui?.ShowErrorWithoutRetry(LocalizedStrings.SELF_SERVICE_REBUILD_ERROR);
-            }
+            return Run(_performResourceActionInteractor.Rebuild, () => Ui?.CloseDialog(), _windowManager.WorkspaceStartRebuilding, LocalizedStrings.SELF_SERVICE_REBUILD_ERROR);
         }
     }
 }

@@ -17,6 +17,7 @@ namespace WorkSpacesClient.macOS.WindowManager
     {
         private IntPtr _imageBuffer;
         private int _bufferSize;
+        private bool _ownsImageBuffer;
         private WindowPosition _position;
 
         public MacStreamingWindow(WindowPosition position)
@@ -79,17 +80,23 @@ namespace WorkSpacesClient.macOS.WindowManager
 
         public void SetTransitionViewText(string text) => TransitionViewText = text;
 
+        /// <summary>Frees the buffer the window made; a buffer the protocol handed in stays its own.</summary>
         public void ResetImageSource()
         {
-            if (_imageBuffer != IntPtr.Zero)
+            if (_ownsImageBuffer)
             {
                 Marshal.FreeHGlobal(_imageBuffer);
-                _imageBuffer = IntPtr.Zero;
-                _bufferSize = 0;
             }
+            _imageBuffer = IntPtr.Zero;
+            _bufferSize = 0;
+            _ownsImageBuffer = false;
         }
 
-        public void SetImageBuffer(IntPtr ptr) => _imageBuffer = ptr;
+        public void SetImageBuffer(IntPtr ptr)
+        {
+            ResetImageSource();
+            _imageBuffer = ptr;
+        }
 
         public IntPtr GetImagePointer() => _imageBuffer;
 
@@ -102,6 +109,7 @@ namespace WorkSpacesClient.macOS.WindowManager
             ResetImageSource();
             _imageBuffer = Marshal.AllocHGlobal(size);
             _bufferSize = size;
+            _ownsImageBuffer = true;
         }
 
         public void UpdateDirtyArea(Rectangle? drawingRectangle) => LastDirtyArea = drawingRectangle;

@@ -23,6 +23,8 @@ namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
         public NSButton ActionButton { get; private set; }
         public NSButton LinkButton { get; private set; }
         public bool ShowsErrorIcon { get; private set; }
+        private System.Action _action;
+        private System.Action _linkAction;
         public bool ShowsProgress { get; private set; }
 
         public override void LoadView()
@@ -36,6 +38,8 @@ namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
             LinkButton = UIHelper.CreateButton(View, "", 80);
             ActionButton.Hidden = true;
             LinkButton.Hidden = true;
+            ActionButton.Activated += (sender, e) => _action?.Invoke();
+            LinkButton.Activated += (sender, e) => _linkAction?.Invoke();
         }
 
         protected virtual void OnCancel() { }
@@ -50,13 +54,13 @@ namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
 
         public void SetRegistrationCode(string registrationCode) => Labels().RegistrationCodeLabel.StringValue = registrationCode ?? "";
 
-        public void SetReconnectButton() => SetAction(ActionButton, LocalizedStrings.RECONNECT, () => Presenter.NavigateToReconnectUseCase());
+        public void SetReconnectButton() => _action = Show(ActionButton, LocalizedStrings.RECONNECT, () => Presenter.NavigateToReconnectUseCase());
 
-        public void SetChangeRegistrationLink() => SetAction(LinkButton, LocalizedStrings.CHANGE_REGISTRATION_CODE, () => Presenter.NavigateToRegistrationUseCase());
+        public void SetChangeRegistrationLink() => _linkAction = Show(LinkButton, LocalizedStrings.CHANGE_REGISTRATION_CODE, () => Presenter.NavigateToRegistrationUseCase());
 
-        public void SetLoginLink() => SetAction(LinkButton, LocalizedStrings.BACK_TO_LOGIN_PAGE, () => Presenter.NavigateToBeginPreSessionUseCase());
+        public void SetLoginLink() => _linkAction = Show(LinkButton, LocalizedStrings.BACK_TO_LOGIN_PAGE, () => Presenter.NavigateToBeginPreSessionUseCase());
 
-        public void SetCancelButton() => SetAction(ActionButton, LocalizedStrings.CANCEL_BUTTON, OnCancel);
+        public void SetCancelButton() => _action = Show(ActionButton, LocalizedStrings.CANCEL_BUTTON, OnCancel);
 
         public void HideActionButtonsAndLinks()
         {
@@ -85,12 +89,13 @@ namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
             return this;
         }
 
-        private void SetAction(NSButton button, string title, System.Action action)
+        /// <summary>Shows the button with its title; the action is what a click then does.</summary>
+        private System.Action Show(NSButton button, string title, System.Action action)
         {
             _ = View;
             button.Title = title ?? "";
             button.Hidden = false;
-            button.Activated += (sender, e) => action();
+            return action;
         }
     }
 }

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Runtime.InteropServices;
+using System.Text.Json.Nodes;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Web;
+using Autofac;
+using Gtk;
+using WorkSpacesClient.Common.Entity;
+using WorkSpacesClient.Common.Protocol;
+using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
+using WorkSpacesClient.Common.UseCases.BeginPreSessionUseCase;
+using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
+using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
+using WorkSpacesClient.Common.Utils;
+using WorkSpacesClient.Gtk;
+using WorkSpacesClient.Gtk.Infrastructure;
+using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
+using WorkSpacesClient.Gtk.UseCases.SessionEndedUseCase;
+using WorkSpacesClient.Gtk.WindowManager;
+using Xunit;
+
+namespace Streaming.Tests
+{
+    /// <summary>
+    /// The Linux client's session, run through the program's own container (built as Program builds it) against the
+    /// service stand-in (in-process) and the native PCoIP stand-in (libPcoipCoreWrapper.so beside the tests), on a GTK
+    /// main loop of its own (an Xvfb display is started when there is none).
+    /// </summary>
+    public class StreamingJobsTests
+    {
+        [Fact]
+        public async Task ConnectShowsTheFrameTakesInputAndDisconnectLandsOnTheSessionEndedPage()
+        {
+            var window = new RecordingMainWindow();
+            var client = await SignedInClient(window, "bob", "bob-pass");
+            var windowManager = client.Resolve<IGtkWindowManager>();
+
+            // Connecting to the available workspace, as the sign-in's completion does.
+            await OnGtk(() => client.Resolve<IGtkRouter>().NavigateToPrepareWorkspaceUseCase());
+            await Until(() => windowManager.GetInsessionWindowCount() == 1 && Pixel(windowManager, 0, 0) == 0xFFFFFF);
+
+            // A key press reaches the library, which marks it in the frame.
+            await OnGtk(() => client.Resolve<ProtocolManager>().KeyboardAdapter.ScanCodeDown(0x1E, false));
+            await Until(() => Pixel(windowManager, 25, 25) == 0xFFFF00);
+
+            await OnGtk(() => windowManager.DisconnectWorkspace());
+            await Until(() => window.Content is SessionEndedView && windowManager.GetInsessionWindowCount() == 0);
+        }
+
+        /// <summary>
+        /// The frame's pixel (RGB24) in the first streaming window's buffer, 0 while there is none.
+        /// </summary>
+        private static uint Pixel(IGtkWindowManager windowManager, int x, int y)
+        {
+            var buffer = windowManager.GetImageBuffer(0);
+            var width = windowManager.GetAgentPerceivedWindowDimension(0).Width;
+            return buffer == IntPtr.Zero || width == 0 ? 0 : (uint)Marshal.ReadInt32(buffer, (y * width + x) * 4) & 0xFFFFFF;
+        }
+
+        private static async Task<IContainer> SignedInClient(IGtkMainWindow window, string user, string password)
+        {
+            var url = ServiceStandIn.Value;
+            Gtk.Value.Wait();
+            var home = Path.Combine(Path.GetTempPath(), "streaming-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(home, ".local", "share"));
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local", "share"));
+            var client = await OnGtk(() => new GtkBootstrap(window).GetContainer());
+
+            var registrations = client.Resolve<IRegistrationsInteractor>();
+            await registrations.ValidateRegistrationData(await registrations.GetRegistrationData("WSlocal+ABC123"));
+            var method = (await client.Resolve<IBeginPreSessionInteractor>().StartPreSession())
+                .NextAuthenticationMethods.OfType<WarpDriveAuthenticationMethod>().Single();
+            // What the sign-in page's form sends when the user presses Sign In.
+            using var http = new HttpClient();
+            var response = await http.PostAsync(new Uri(new Uri(method.Url), "signin"), new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["session"] = HttpUtility.ParseQueryString(new Uri(method.Url).Query)["session"], ["username"] = user, ["password"] = password
+            }));
+            var completion = new Uri(JsonNode.Parse(await response.Content.ReadAsStringAsync())["location"].ToString());
+            var warpDrive = client.Resolve<IWarpDriveAuthenticationInteractor>();
+            warpDrive.Initialise(method);
+            await warpDrive.AuthenticateWith(HttpUtility.ParseQueryString(completion.Query)["auth_code"], user, password.ToSecureString());
+            return client;
+        }
+
+        private static Task<T> OnGtk<T>(Func<T> action)
+        {
+            var result = new TaskCompletionSource<T>();
+            Application.Invoke((_, _) =>
+            {
+                try { result.SetResult(action()); }
+                catch (Exception e) { result.SetException(e); }
+            });
+            return result.Task;
+        }
+
+        private static Task OnGtk(System.Action action) => OnGtk(() => { action(); return true; });
+
+        private static async Task Until(Func<bool> condition)
+        {
+            for (var waited = 0; !await OnGtk(condition); waited += 100)
+            {
+                Assert.True(waited < 30000, "timed out");
+                await Task.Delay(100);
+            }
+        }
+
+        /// <summary>
+        /// The service stand-in on a free loopback port, and the client setting that points at it.
+        /// </summary>
+        private static readonly Lazy<string> ServiceStandIn = new(() =>
+        {
+            var app = global::ServiceStandIn.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
+            app.StartAsync().GetAwaiter().GetResult();
+            var url = app.Urls.First() + "/";
+            Environment.SetEnvironmentVariable(Regions.LocalServiceUrlSetting, url);
+            return url;
+        });
+
+        /// <summary>
+        /// GTK's main loop on a thread of its own, as Program runs it; with no display, an Xvfb one is started.
+        /// </summary>
+        private static readonly Lazy<Task> Gtk = new(() =>
+        {
+            var arguments = Array.Empty<string>();
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
+            {
+                var display = ":" + (200 + Environment.ProcessId % 300);
+                var xvfb = Process.Start("Xvfb", display + " -screen 0 1280x800x24 -nolisten tcp");
+                AppDomain.CurrentDomain.ProcessExit += (_, _) => xvfb.Kill();
+                for (var i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + display[1..]); i++) Thread.Sleep(100);
+                arguments = new[] { "--display", display };
+            }
+
+            GtkNativeLibraries.Register();
+            var started = new TaskCompletionSource();
+            new Thread(() =>
+            {
+                Application.Init("Streaming.Tests", ref arguments);
+                started.SetResult();
+                Application.Run();
+            }) { IsBackground = true }.Start();
+            return started.Task;
+        });
+
+        private class RecordingMainWindow : IGtkMainWindow
+        {
+            public Widget Content { get; private set; }
+            public MenuBar[] Menus => Array.Empty<MenuBar>();
+            public void SetContent(Widget userControl) => Content = userControl;
+            public void HideWindow() { }
+            public void ShowWindow() { }
+            public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
+        }
+    }
+}

@@ -5,7 +5,7 @@
  * buffer it is handed with a visible pattern, takes key and mouse input (logged, and drawn into the
  * frame: a block per key press, a square where a button goes down) and disconnects on request.
  * No network, no codec: a plain stand-in so a session can run. Log lines go to stderr and to the
- * file named in pcoip_client_log_init. Built by stubs/pcoip/PcoipCoreWrapper.csproj with gcc. */
+ * file named in pcoip_client_log_init. Built by stubs/pcoip/PcoipStandIn.csproj with gcc. */
 #include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>

@@ -15,7 +15,7 @@ namespace WorkSpacesClient.Windows.Infrastructure
         private const string RELEASE_DATE_KEY = "ReleaseDate";
         private const string UPDATE_URL_KEY = "UpdateUrl";
 
-        private static readonly string DataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Amazon Web Services", "Amazon WorkSpaces") + Path.DirectorySeparatorChar;
+        private static readonly string DataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Common.Constants.Path.BELLATIAFolderName, Common.Constants.Path.WorkspaceFolderName) + Path.DirectorySeparatorChar;
 
         public string ProductVersion => ConfigurationManager.AppSettings[VERSION_KEY] ?? "Not found";
 

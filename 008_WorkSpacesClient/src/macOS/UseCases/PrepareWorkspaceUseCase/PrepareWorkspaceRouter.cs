@@ -5,7 +5,10 @@ using WorkSpacesClient.Common.UseCases.Authenticate;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
+using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
+using WorkSpacesClient.macOS.Infrastructure;
 using WorkSpacesClient.macOS.InSession;
+using WorkSpacesClient.macOS.UseCases.PcoipSessionProvisionUseCase;
 
 namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
 {
@@ -14,11 +17,13 @@ namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
     /// </summary>
     public class PrepareWorkspaceRouter : IPrepareWorkspaceRouter
     {
+        private readonly RouterService _routerService;
         private readonly IAuthenticateRouter _authenticateRouter;
         private readonly MacSessionFactory _macSessionFactory;
 
-        public PrepareWorkspaceRouter(IAuthenticateRouter authenticateRouter, MacSessionFactory macSessionFactory)
+        public PrepareWorkspaceRouter(RouterService routerService, IAuthenticateRouter authenticateRouter, MacSessionFactory macSessionFactory)
         {
+            _routerService = routerService;
             _authenticateRouter = authenticateRouter;
             _macSessionFactory = macSessionFactory;
         }
@@ -38,11 +43,12 @@ namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
 
         public void NavigateToDcvStreamingUseCase(PreparedDcvResource dcvResource) => _macSessionFactory.ConstructDcvSession(dcvResource);
 
-        /// <summary>The macOS client has no PCoIP session-provision page.</summary>
-        public void NavigateToPcoipSessionProvisionUseCase(PcoipAllocatedResource pcoipAllocatedResource) => throw new NotSupportedException();
+        public void NavigateToPcoipSessionProvisionUseCase(PcoipAllocatedResource pcoipAllocatedResource) =>
+            _routerService.NavigateTo<PcoipSessionProvisionViewController, SessionProvisionPresenter, ISessionProvisionPresenterInput, ISessionProvisionPresenterOutput>(
+                (vc, p) => p.Initialise(pcoipAllocatedResource));
 
-        /// <summary>The macOS client has no session-ended page.</summary>
-        public void NavigateToSessionEndedUseCase() => throw new NotSupportedException();
+        /// <summary>The macOS client has no session-ended page: the user signs in again.</summary>
+        public void NavigateToSessionEndedUseCase() => _authenticateRouter.NavigateToBeginPreSessionUseCase();
 
         /// <summary>The macOS client has no smart-card PIN page.</summary>
         public void NavigateToSmartCardPinUseCase(BrokerAllocateResourceResponseDto brokerAllocateResource) => throw new NotSupportedException();

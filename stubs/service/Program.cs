@@ -173,7 +173,7 @@ namespace ServiceStandIn
             var outcome = Member(answer, "Code") ?? Member(Member(answer, "ActionResult"), "ResultType") ?? (answer == null ? "unknown operation" : "answered");
             Console.WriteLine($"{DateTime.UtcNow:HH:mm:ss} {target} {Text(body?["Action"]?["ActionType"])} -> {outcome}");
             return answer == null
-                ? Results.Json(new { __type = "UnknownOperationException", Message = "Unknown operation: " + target }, Json, statusCode: 400)
+                ? Results.Json(new { Message = "Unknown operation: " + target }, Json, statusCode: 400)
                 : Results.Json(answer, Json);
         }
 
@@ -490,7 +490,7 @@ namespace ServiceStandIn
 
         private User TokenUser(JsonNode body) => _tokens.TryGetValue(Text(body?["AuthToken"]?["Value"]) ?? "", out var user) ? user : null;
 
-        private static object Refused(string code, string message) => new { __type = "WsBrokerServiceException", Code = code, Message = message };
+        private static object Refused(string code, string message) => new { Code = code, Message = message };
 
         private static object Done(string resultType) => new { ActionResult = new { ResultType = resultType } };
 

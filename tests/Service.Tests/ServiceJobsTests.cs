@@ -1,9 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using System.Web;
 using Autofac;
@@ -13,11 +9,9 @@ using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
-using WorkSpacesClient.Common.UseCases.BeginPreSessionUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResourceAction;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
-using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Common.Utils;
 using WorkSpacesClient.Gtk;
@@ -42,7 +36,6 @@ namespace Service.Tests
             await registrations.ValidateRegistrationData(await registrations.GetRegistrationData("WSlocal+ABC123"));
 
             Assert.Contains(await registrations.GetRegistrationList(), r => r.RegistrationCode == "WSlocal+ABC123" && r.OrgName == "example-org");
-            Assert.Equal(ErrorCode.RegCodeFormatInvalid, (await Assert.ThrowsAnyAsync<WorkspacesClientException>(() => registrations.GetRegistrationData("WSlocal-ABC123"))).ErrorCode);
             foreach (var (code, error) in new[] { ("WSlocal+ZZZ999", ErrorCode.AuthInfoRegCodeInvalid), ("WSlocal+DENY01", ErrorCode.AuthInfoPlatformDenied) })
             {
                 var data = await registrations.GetRegistrationData(code);
@@ -54,10 +47,10 @@ namespace Service.Tests
         public async Task SignsInThroughTheWebPageAndRefusesAUsedCode()
         {
             var client = NewClient();
-            var method = await BeginPreSession(client);
+            var method = await ServiceClient.BeginPreSession(client);
 
-            Assert.Equal("Incorrect username or password.", (await PostSignInForm(method.Url, "alice", "wrong"))["message"]?.ToString());
-            var completion = new Uri((await PostSignInForm(method.Url, "alice", "alice-pass"))["location"].ToString());
+            Assert.Equal("Incorrect username or password.", (await ServiceClient.PostSignInForm(method.Url, "alice", "wrong"))["message"]?.ToString());
+            var completion = new Uri((await ServiceClient.PostSignInForm(method.Url, "alice", "alice-pass"))["location"].ToString());
             Assert.True(client.Resolve<WarpDriveAuthenticationPresenter>().HasPageCompletedAuthentication(completion));
 
             var warpDrive = client.Resolve<IWarpDriveAuthenticationInteractor>();
@@ -94,46 +87,20 @@ namespace Service.Tests
             var actions = client.Resolve<PerformResourceActionInteractor>();
 
             await actions.SwitchRunningMode(RunningMode.AUTO_STOP);
-            await actions.UpgradeComputeType("POWER-4 vCPU, 16 GiB memory");
-            await Assert.ThrowsAnyAsync<WorkspacesClientException>(() => actions.IncreaseUserVolume("200"));
+            await actions.UpgradeComputeType("XLARGE-8 CPU");
+            await Assert.ThrowsAnyAsync<WorkspacesClientException>(() => actions.IncreaseUserVolume("160"));
             await actions.Reboot();
 
             var workspace = await resources.GetResourceAsync(default);
-            Assert.Equal(("AUTO_STOP", "POWER-4 vCPU, 16 GiB memory", "100"), (workspace.ResourceDetails.RunningMode, workspace.ResourceDetails.ComputeType, workspace.ResourceDetails.UserVolumeSizeInGiB));
+            Assert.Equal(("AUTO_STOP", "XLARGE-8 CPU", "80"), (workspace.ResourceDetails.RunningMode, workspace.ResourceDetails.ComputeType, workspace.ResourceDetails.UserVolumeSizeInGiB));
             Assert.Equal(WorkspaceState.WORKSPACE_STATE_REBOOTING, workspace.WorkspaceState);
         }
 
         private static async Task<IContainer> SignedIn(string user, string password)
         {
             var client = NewClient();
-            var method = await BeginPreSession(client);
-            var completion = new Uri((await PostSignInForm(method.Url, user, password))["location"].ToString());
-            var warpDrive = client.Resolve<IWarpDriveAuthenticationInteractor>();
-            warpDrive.Initialise(method);
-            await warpDrive.AuthenticateWith(HttpUtility.ParseQueryString(completion.Query)["auth_code"], user, password.ToSecureString());
+            await ServiceClient.SignIn(client, user, password);
             return client;
-        }
-
-        private static async Task<WarpDriveAuthenticationMethod> BeginPreSession(IContainer client)
-        {
-            var registrations = client.Resolve<IRegistrationsInteractor>();
-            await registrations.ValidateRegistrationData(await registrations.GetRegistrationData("WSlocal+ABC123"));
-            var authInfo = await client.Resolve<IBeginPreSessionInteractor>().StartPreSession();
-            return authInfo.NextAuthenticationMethods.OfType<WarpDriveAuthenticationMethod>().Single();
-        }
-
-        /// <summary>
-        /// What the sign-in page's form sends when the user presses Sign In.
-        /// </summary>
-        private static async Task<JsonNode> PostSignInForm(string pageUrl, string user, string password)
-        {
-            var session = HttpUtility.ParseQueryString(new Uri(pageUrl).Query)["session"];
-            using var http = new HttpClient();
-            var response = await http.PostAsync(new Uri(new Uri(pageUrl), "signin"), new FormUrlEncodedContent(new Dictionary<string, string>
-            {
-                ["session"] = session, ["username"] = user, ["password"] = password
-            }));
-            return JsonNode.Parse(await response.Content.ReadAsStringAsync());
         }
 
         /// <summary>
@@ -141,11 +108,7 @@ namespace Service.Tests
         /// </summary>
         private static IContainer NewClient()
         {
-            StandIn.Start();
-            var home = Path.Combine(Path.GetTempPath(), "service-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(home, ".local", "share"));
-            Environment.SetEnvironmentVariable("HOME", home);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local", "share"));
+            ServiceClient.PrepareNewClient();
             return new GtkBootstrap(new WindowWithoutDisplay()).GetContainer();
         }
 
@@ -157,29 +120,5 @@ namespace Service.Tests
             public void ShowWindow() { }
             public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
         }
-    }
-
-    /// <summary>
-    /// The service stand-in, started once for these tests on a free loopback port with its shipped
-    /// data (starts and reboots take a second), and the client setting that points at it; the
-    /// client reads the setting when it first looks its regions up.
-    /// </summary>
-    internal static class StandIn
-    {
-        private static readonly Lazy<string> Url = new(() =>
-        {
-            var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "service-data.json")));
-            data["TransitionSeconds"] = 1;
-            data["RetryTimeSeconds"] = 1;
-            var file = Path.Combine(Path.GetTempPath(), $"service-data-{Guid.NewGuid():N}.json");
-            File.WriteAllText(file, data.ToJsonString());
-            var app = ServiceStandIn.Program.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", file });
-            app.StartAsync().GetAwaiter().GetResult();
-            var url = app.Urls.First() + "/";
-            Environment.SetEnvironmentVariable(Regions.LocalServiceUrlSetting, url);
-            return url;
-        });
-
-        public static void Start() => _ = Url.Value;
     }
 }

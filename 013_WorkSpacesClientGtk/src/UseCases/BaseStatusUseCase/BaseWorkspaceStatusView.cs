@@ -77,8 +77,8 @@ namespace WorkSpacesClient.Gtk.UseCases.BaseStatusUseCase
         private BaseWorkspaceStatusView(Builder builder) : base(builder.GetObject("BaseWorkspaceStatusView").Handle)
         {
             builder.Autoconnect(this);
-            _cancelButton.Pressed += (sender, args) => OnCancel?.Invoke();
-            _reconnectButton.Pressed += (sender, args) => Presenter.NavigateToReconnectUseCase();
+            _cancelButton.Clicked += (sender, args) => OnCancel?.Invoke();
+            _reconnectButton.Clicked += (sender, args) => Presenter.NavigateToReconnectUseCase();
 
             _backToLoginLink.HasTooltip = false;
             ((Button)_backToLoginLink).Clicked += (o, args) => Presenter.NavigateToBeginPreSessionUseCase();

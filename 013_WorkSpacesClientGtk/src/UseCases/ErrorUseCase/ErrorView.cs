@@ -42,7 +42,7 @@ namespace WorkSpacesClient.Gtk.UseCases.ErrorUseCase
                     ((Label)_contextActionButton.Child).Text = LocalizedStrings.REFRESH_BUTTON;
                     // A handler is added on every call, so calling this again on the same view
                     // leaves several handlers on the button.
-                    _contextActionButton.Pressed += (sender, args) => context.ButtonAction?.Invoke();
+                    _contextActionButton.Clicked += (sender, args) => context.ButtonAction?.Invoke();
                 }
                 else
                 {

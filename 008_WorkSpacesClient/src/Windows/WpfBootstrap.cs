@@ -83,7 +83,7 @@ namespace WorkSpacesClient.Windows
             builder.RegisterType<WindowsDevice>().As<IDevice>().SingleInstance();
             builder.RegisterType<WindowsThinClient>().As<IThinClient>().SingleInstance();
             builder.RegisterType<WindowsExternalSettingsGateway>().As<IExternalSettingsGateway>();
-            builder.RegisterType<WindowsTimeZoneService>().As<ITimeZoneService>().SingleInstance();
+            builder.RegisterType<WorkSpacesClient.Gtk.Infrastructure.GtkTimeZoneService>().As<ITimeZoneService>().SingleInstance();
             builder.RegisterType<WindowsPerformanceCounter>().As<IPerformanceCounter>().SingleInstance();
             builder.RegisterType<DefaultCertStoreGateway>().As<ICertStoreGateway>();
             builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();

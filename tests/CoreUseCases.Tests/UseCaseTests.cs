@@ -86,7 +86,7 @@ namespace CoreUseCases.Tests
         }
 
         /// <summary>
-        /// A gateway that reports the WorkSpace unreachable gives way to the next one; a WorkSpace
+        /// A gateway that reports the desktop unreachable gives way to the next one; a desktop
         /// reported inoperable ends the attempt with its own error; no gateway at all is refused.
         /// </summary>
         [Fact]

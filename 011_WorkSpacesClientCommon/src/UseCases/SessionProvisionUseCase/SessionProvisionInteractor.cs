@@ -30,7 +30,7 @@ namespace WorkSpacesClient.Common.UseCases.SessionProvisionUseCase
         }
 
         /// <summary>
-        /// A target that cannot be reached or reports the WorkSpace unreachable gives way to the
+        /// A target that cannot be reached or reports the desktop unreachable gives way to the
         /// next one; any other refusal ends the attempt at once.
         /// </summary>
         /// <exception cref="WorkspacesClientException">No target accepted the session.</exception>

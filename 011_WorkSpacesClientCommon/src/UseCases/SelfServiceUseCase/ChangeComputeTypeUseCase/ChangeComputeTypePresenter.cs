@@ -14,7 +14,7 @@ namespace WorkSpacesClient.Common.UseCases.SelfServiceUseCase.ChangeComputeTypeU
 {
     /// <summary>
     /// Offers the compute types the current desktop may move up or down to, and starts the change.
-    /// A full compute type reads "FAMILY-description", for example "STANDARD-2 vCPU, 8 GiB".
+    /// A full compute type reads "FAMILY-description", for example "STANDARD-2".
     /// </summary>
     public class ChangeComputeTypePresenter : ResourceActionPresenterBase<IChangeComputeTypePresenterOutput>, IChangeComputeTypePresenterInput
     {
@@ -73,7 +73,7 @@ namespace WorkSpacesClient.Common.UseCases.SelfServiceUseCase.ChangeComputeTypeU
         }
 
         /// <summary>
-        /// The family before the first dash, for example "STANDARD" for "STANDARD-2 vCPU, 8 GiB".
+        /// The family before the first dash, for example "STANDARD" for "STANDARD-2".
         /// </summary>
         public string GetShortComputeType(string longComputeType)
         {

@@ -3,7 +3,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
-using Autofac;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Helpers;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
@@ -23,8 +22,7 @@ namespace WorkSpacesClient.Tests
             public string Value { get; set; }
         }
 
-        private static IEndpointFallbackHelper Fallback =>
-            TestBootstrap.Instance.Container.Resolve<IEndpointFallbackHelper>();
+        private static IEndpointFallbackHelper Fallback => LinuxProgram.Resolve<IEndpointFallbackHelper>();
 
         private static string UnusedEndpoint()
         {

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Autofac;
 using WorkSpacesClient.Common.Domain;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
@@ -10,8 +9,7 @@ namespace WorkSpacesClient.Tests
 {
     public class RegistrationCodeTests
     {
-        private static IRegistrationBuilderInteractor Builder =>
-            TestBootstrap.Instance.Container.Resolve<IRegistrationBuilderInteractor>();
+        private static IRegistrationBuilderInteractor Builder => LinuxProgram.Resolve<IRegistrationBuilderInteractor>();
 
         [Fact]
         public async Task WellFormedCodeResolvesToTheRegionOfItsPrefix()

@@ -359,16 +359,44 @@ namespace Android.Webkit
         public void LoadUrl(string url)
         {
             Url = url;
-            Android.OS.Looper.MainLooper.Post(() => { client.OnPageStarted(this, url, null); client.OnPageFinished(this, url); });
+            Android.OS.Looper.MainLooper.Post(() =>
+            {
+                if (destroyed) return;
+                client.OnPageStarted(this, url, null);
+                client.OnPageFinished(this, url);
+            });
         }
-        public void EvaluateJavascript(string script, IValueCallback resultCallback) => Android.OS.Looper.MainLooper.Post(() => resultCallback?.OnReceiveValue(new Java.Lang.String("null")));
+        /// <summary>
+        /// The page sends the browser to <paramref name="url"/> (a link or a script): the client may
+        /// take the navigation over or stop it; otherwise the page is reported as started and finished.
+        /// </summary>
+        public void NavigateFromPage(string url)
+        {
+            var request = new WebResourceRequest(Android.Net.Uri.Parse(url));
+            stopped = false;
+            if (client.ShouldOverrideUrlLoading(this, request) || stopped) return;
+            Url = url;
+            client.OnPageStarted(this, url, null);
+            client.OnPageFinished(this, url);
+        }
+
+        sealed class WebResourceRequest : Java.Lang.Object, IWebResourceRequest
+        {
+            public WebResourceRequest(Android.Net.Uri url) { Url = url; }
+            public Android.Net.Uri Url { get; }
+        }
+
+        public void EvaluateJavascript(string script, IValueCallback resultCallback) => Android.OS.Looper.MainLooper.Post(() => { if (!destroyed) resultCallback?.OnReceiveValue(new Java.Lang.String("null")); });
         public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) { }
-        public void StopLoading() { }
+        bool stopped;
+        public void StopLoading() => stopped = true;
         public void ClearCache(bool includeDiskFiles) { }
         public void ClearHistory() { }
         public void OnPause() { }
         public void OnResume() { }
-        public void Destroy() { }
+        bool destroyed;
+        /// <summary>A destroyed view reports nothing more to its client.</summary>
+        public void Destroy() => destroyed = true;
     }
 
     public class CookieManager : Java.Lang.Object

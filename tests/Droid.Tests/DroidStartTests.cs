@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Text.Json;
 using Android.OS;
 using Android.Runtime;
 using Android.Webkit;
@@ -8,6 +11,7 @@ using Android.Widget;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Droid;
 using WorkSpacesClient.Droid.UseCases.Authenticate.WarpDriveAuthentication;
+using WorkSpacesClient.Droid.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Droid.UseCases.RegistrationUseCase;
 using Xunit;
 
@@ -57,7 +61,7 @@ namespace Droid.Tests
         }
 
         [Fact]
-        public void RegisteringACodeOpensItsSignInPage()
+        public void RegisteringACodeOpensItsSignInPageAndSigningInPreparesTheWorkspace()
         {
             var activity = Start(out _);
             var registration = Assert.IsType<RegistrationFragment>(Page(activity));
@@ -68,7 +72,18 @@ namespace Droid.Tests
             WebView SignInView() => (Page(activity) as WarpDriveAuthenticationFragment)?.View?.FindViewById<WebView>(Resource.Id.WarpDriveWebView);
             Looper.MainLooper.RunUntil(() => SignInView()?.Url != null, 15000);
             Assert.IsType<WarpDriveAuthenticationFragment>(Page(activity));
-            Assert.Contains("/signin?session=", SignInView().Url);
+            var signInPage = new Uri(SignInView().Url);
+            Assert.Equal("/signin", signInPage.AbsolutePath);
+
+            // The user signs in on the page; the page's script then sends the browser to the completion address.
+            var session = System.Web.HttpUtility.ParseQueryString(signInPage.Query)["session"];
+            using var browser = new HttpClient();
+            var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["session"] = session, ["username"] = "alice", ["password"] = "alice-pass" });
+            var answer = browser.PostAsync(new Uri(signInPage, "signin"), form).Result.Content.ReadAsStringAsync().Result;
+            SignInView().NavigateFromPage(JsonDocument.Parse(answer).RootElement.GetProperty("location").GetString());
+
+            Looper.MainLooper.RunUntil(() => Page(activity) is PrepareWorkspaceFragment, 15000);
+            Assert.IsType<PrepareWorkspaceFragment>(Page(activity));
         }
     }
 }

@@ -6,6 +6,7 @@
 using System;
 using System.Management;
 using DeviceId;
+using WorkSpacesClient.WindowsCommon.CommonInteractors;
 
 namespace WorkSpacesClient.WindowsCommon.Infrastructure
 {
@@ -24,31 +25,26 @@ namespace WorkSpacesClient.WindowsCommon.Infrastructure
         public static DeviceIdBuilder AddSystemDriveSerialNumber(this DeviceIdBuilder builder)
         {
             var systemDrive = Environment.GetEnvironmentVariable("SystemDrive");
-            return builder.AddComponent("SystemDriveSerialNumber", new WmiDeviceIdComponent("Win32_LogicalDisk", "VolumeSerialNumber", $"DeviceID = '{systemDrive}'"));
+            return builder.AddComponent("SystemDriveSerialNumber", new WmiDeviceIdComponent("Win32_LogicalDisk", "VolumeSerialNumber",
+                disk => string.Equals(disk["DeviceID"]?.ToString(), systemDrive, StringComparison.OrdinalIgnoreCase)));
         }
 
         private sealed class WmiDeviceIdComponent : IDeviceIdComponent
         {
             private readonly string _wmiClass;
             private readonly string _property;
-            private readonly string _condition;
+            private readonly Func<ManagementBaseObject, bool> _match;
 
-            public WmiDeviceIdComponent(string wmiClass, string property, string condition)
+            public WmiDeviceIdComponent(string wmiClass, string property, Func<ManagementBaseObject, bool> match)
             {
                 _wmiClass = wmiClass;
                 _property = property;
-                _condition = condition;
+                _match = match;
             }
 
             public string GetValue()
             {
-                var query = $"SELECT {_property} FROM {_wmiClass}" + (_condition == null ? string.Empty : $" WHERE {_condition}");
-                using var searcher = new ManagementObjectSearcher(query);
-                foreach (ManagementBaseObject instance in searcher.Get())
-                {
-                    return instance[_property]?.ToString();
-                }
-                return null;
+                return WmiInteractor.FirstPropertyValue(_wmiClass, _property, _match);
             }
         }
     }

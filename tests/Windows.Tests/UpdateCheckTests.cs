@@ -11,24 +11,25 @@ using HelperBootstrap = WorkSpacesClient.Windows.Helper.WindowsBootstrap;
 
 // The helper reads the installed client's version from workspaces.exe; a copy of this assembly
 // stands in for that file, so its product version is the installed version.
-[assembly: AssemblyInformationalVersion("5.31.0.1")]
+[assembly: AssemblyInformationalVersion("1.0.0.1")]
 
 namespace Windows.Tests
 {
     public class UpdateCheckTests
     {
-        private const string InstalledVersion = "5.31.0.1";
+        private const string InstalledVersion = "1.0.0.1";
 
         /// <summary>
         /// The update decision of the silent update: the worker reads the feed through the helper's
         /// own HTTP worker and compares it with the helper's installed version. The worker is made
-        /// without its constructor, which reads the machine-level TEMP variable (Windows only).
+        /// without its constructor: that reads the machine-level TEMP variable, which is always null
+        /// off Windows and can't be set there.
         /// </summary>
         [Fact]
         public async Task FeedOffersOnlyANewerVersion()
         {
             var dataHome = Directory.CreateTempSubdirectory("wsc-helper-").FullName;
-            var installDir = Path.Combine(dataHome, "Programs", "Amazon Web Services, Inc", "Amazon WorkSpaces");
+            var installDir = Path.Combine(dataHome, "Programs", WorkSpacesClient.Common.Constants.Path.CompanyName, WorkSpacesClient.Common.Constants.Path.WorkspaceFolderName);
             Directory.CreateDirectory(installDir);
             File.Copy(typeof(UpdateCheckTests).Assembly.Location, Path.Combine(installDir, "workspaces.exe"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
@@ -51,21 +52,21 @@ namespace Windows.Tests
                     var context = await feed.GetContextAsync();
                     Interlocked.Increment(ref requests);
                     var body = System.Text.Encoding.UTF8.GetBytes(
-                        $"<rss version=\"2.0\"><channel><title>WorkSpaces</title><item><title>WorkSpaces {feedVersion}</title>" +
-                        $"<enclosure url=\"{prefix}Amazon+WorkSpaces.msi\" version=\"{feedVersion}\" dsaSignature=\"c2ln\" type=\"application/octet-stream\" />" +
+                        $"<rss version=\"2.0\"><channel><title>Client</title><item><title>Client {feedVersion}</title>" +
+                        $"<enclosure url=\"{prefix}client.msi\" version=\"{feedVersion}\" dsaSignature=\"c2ln\" type=\"application/octet-stream\" />" +
                         "</item></channel></rss>");
                     context.Response.ContentType = "application/xml";
                     await context.Response.OutputStream.WriteAsync(body);
                     context.Response.Close();
                 }
             });
-            worker.SetFeedURL(prefix + "prod/us-west-2/windows/Updates.xml");
+            worker.SetFeedURL(prefix + "windows/Updates.xml");
 
-            feedVersion = "5.32.0.0";
+            feedVersion = "1.1.0.0";
             var newer = await IsUpdateAvailable(worker);
             Assert.True((bool)newer[0]);
-            Assert.Equal(prefix + "Amazon+WorkSpaces.msi", newer[1]);
-            Assert.Equal(new Version(5, 32, 0, 0), newer[2]);
+            Assert.Equal(prefix + "client.msi", newer[1]);
+            Assert.Equal(new Version(1, 1, 0, 0), newer[2]);
 
             feedVersion = InstalledVersion;
             var same = await IsUpdateAvailable(worker);

@@ -19,15 +19,29 @@ namespace WorkSpacesClient.WindowsCommon.CommonInteractors
         {
             try
             {
-                using var searcher = new ManagementObjectSearcher($"SELECT {property} FROM {wmiClass}");
-                foreach (ManagementBaseObject instance in searcher.Get())
-                {
-                    return instance[property]?.ToString();
-                }
+                return FirstPropertyValue(wmiClass, property, null);
             }
             catch (Exception e)
             {
                 Log.Error($"WMI query for {wmiClass}.{property} failed: {e.Message}");
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The property of the first instance that matches (any instance when match is null), or
+        /// null. Throws where the query fails (no WMI off Windows). The instances also carry the
+        /// class's key properties, which match may read.
+        /// </summary>
+        public static string FirstPropertyValue(string wmiClass, string property, Func<ManagementBaseObject, bool> match)
+        {
+            using var searcher = new ManagementObjectSearcher($"SELECT {property} FROM {wmiClass}");
+            foreach (ManagementBaseObject instance in searcher.Get())
+            {
+                if (match == null || match(instance))
+                {
+                    return instance[property]?.ToString();
+                }
             }
             return null;
         }

@@ -27,8 +27,6 @@ using WorkSpacesClient.WindowsCommon.Infrastructure;
 using IFile = WorkSpacesClient.Common.Services.Storage.IFile;
 using WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase;
 using WorkSpacesClient.Common.Helpers;
-using WorkSpacesClient.Common.Services.LauncherHomeRegion;
-using WorkSpacesClient.Common.Services.ResumableDownload;
 
 namespace WorkSpacesClient.Windows.Service;
 
@@ -96,14 +94,6 @@ public class WindowsBootstrap : BaseBootstrap
             .As<IThinClient>()
             .SingleInstance();
 
-        // Installer download of SilentUpdateWorker, and what the registration cache needs.
-        builder.RegisterType<ResumableHttpClient>().As<IResumableHttpClient>().SingleInstance();
-        builder.RegisterType<FileSystem>().As<IFileSystem>().SingleInstance();
-        builder.RegisterType<WindowsDiskSpaceChecker>().As<IDiskSpaceChecker>().SingleInstance();
-        builder.RegisterType<DefaultDelayProvider>().As<IDelayProvider>().SingleInstance();
-        builder.RegisterType<DefaultJitterGenerator>().As<IJitterGenerator>().SingleInstance();
-        builder.RegisterType<ResumableDownloadService>().As<IResumableDownloadService>();
-        builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
-        builder.RegisterType<NoOpLauncherHomeRegionWriter>().As<ILauncherHomeRegionWriter>().SingleInstance();
+        WindowsCommonRegistrations.RegisterDownloadAndCacheServices(builder);
     }
 }

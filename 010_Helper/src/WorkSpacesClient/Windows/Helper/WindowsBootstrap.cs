@@ -1,9 +1,5 @@
 using Autofac;
-using WorkSpacesClient.Common.Helpers;
 using WorkSpacesClient.Common.Infrastructure;
-using WorkSpacesClient.Common.Services.LauncherHomeRegion;
-using WorkSpacesClient.Common.Services.ResumableDownload;
-using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
@@ -53,15 +49,7 @@ namespace WorkSpacesClient.Windows.Helper
 
             builder.RegisterType<WindowsThinClient>().As<IThinClient>().SingleInstance();
 
-            // Installer download of SilentUpdateWorker, and what the registration cache needs.
-            builder.RegisterType<ResumableHttpClient>().As<IResumableHttpClient>().SingleInstance();
-            builder.RegisterType<FileSystem>().As<IFileSystem>().SingleInstance();
-            builder.RegisterType<WindowsDiskSpaceChecker>().As<IDiskSpaceChecker>().SingleInstance();
-            builder.RegisterType<DefaultDelayProvider>().As<IDelayProvider>().SingleInstance();
-            builder.RegisterType<DefaultJitterGenerator>().As<IJitterGenerator>().SingleInstance();
-            builder.RegisterType<ResumableDownloadService>().As<IResumableDownloadService>();
-            builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
-            builder.RegisterType<NoOpLauncherHomeRegionWriter>().As<ILauncherHomeRegionWriter>().SingleInstance();
+            WindowsCommonRegistrations.RegisterDownloadAndCacheServices(builder);
         }
     }
 }

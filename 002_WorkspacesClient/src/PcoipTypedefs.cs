@@ -78,7 +78,12 @@ public enum PCoIPClientConnectState
     /*! client is disconnecting */
     PCOIP_CLIENT_CONNECT_STATE_DISCONNECTING,
     /*! client used for bounds checking */
-    PCOIP_CLIENT_CONNECT_STATE_MAX_STATES
+    PCOIP_CLIENT_CONNECT_STATE_MAX_STATES,
+    /* the names the macOS version of the binding (018) gives these states */
+    PCOIP_CLIENT_CONNECT_DISCONNECTED = PCOIP_CLIENT_CONNECT_STATE_UNCONNECTED,
+    PCOIP_CLIENT_CONNECT_CONNECTED = PCOIP_CLIENT_CONNECT_STATE_CONNECTED,
+    PCOIP_CLIENT_CONNECT_RECONNECTING = PCOIP_CLIENT_CONNECT_STATE_RECONNECTING,
+    PCOIP_CLIENT_CONNECT_DISCONNECTING = PCOIP_CLIENT_CONNECT_STATE_DISCONNECTING
     };
 
 public enum PCoIPClientCursorType
@@ -99,12 +104,19 @@ public enum PCoIPClientCursorUpdate
     PCOIP_CLIENT_CURSOR_UPDATE_LOCATION,        ///< @hideinitializer
     PCOIP_CLIENT_DEVICE_CURSOR_UPDATE_LOCATION, ///< @hideinitializer
     PCOIP_CLIENT_CURSOR_RENDER_AS_LOCAL,        ///< @hideinitializer
+    /* the names the macOS version of the binding (018) gives these updates */
+    PCoIPClientCursorUpdateShape = PCOIP_CLIENT_CURSOR_UPDATE_SHAPE,
+    PCoIPClientCursorUpdateVisibility = PCOIP_CLIENT_CURSOR_UPDATE_VISIBILITY,
+    PCoIPClientCursorUpdateLocation = PCOIP_CLIENT_CURSOR_UPDATE_LOCATION,
     };
 
 public enum PCoIPClientDesktopMode {
     PCOIP_CLIENT_DESKTOP_MODE_WINDOWED = 0, /* Windowed mode */
     PCOIP_CLIENT_DESKTOP_MODE_FULLSCREEN,   /* Fullscreen mode */
     PCOIP_CLIENT_DESKTOP_MODE_UNKNOWN,      /* Mode type not yet known */
+    /* the names the macOS version of the binding (018) gives the one-display and several-display modes */
+    PCOIP_CLIENT_DESKTOP_MODE_DEFAULT = PCOIP_CLIENT_DESKTOP_MODE_WINDOWED,
+    PCOIP_CLIENT_DESKTOP_MODE_ADVANCED = PCOIP_CLIENT_DESKTOP_MODE_FULLSCREEN,
 };
 
 public enum PCoIPClientDisplayRotation {
@@ -229,7 +241,11 @@ public enum PCoIPClientStatU32DataEnum {
     PCOIP_CLIENT_STAT_U32_PACKETS_LOST,
     PCOIP_CLIENT_STAT_U32_SESSION_RESUMED,
     PCOIP_CLIENT_STAT_U32_SESSION_RESUME_FAILED,
-    PCOIP_CLIENT_STAT_U32_DATA_NUM_METRICS
+    PCOIP_CLIENT_STAT_U32_DATA_NUM_METRICS,
+    /* the names the macOS version of the binding (018) gives these statistics */
+    PCOIP_CLIENT_STAT_ENDPOINT_SSIG_ROUND_TRIP = PCOIP_CLIENT_STAT_U32_SESSION_ESTABLISHMENT_MS,
+    PCOIP_CLIENT_STAT_ENDPOINT_IMAGE_STAGE_2 = PCOIP_CLIENT_STAT_U32_FIRST_IMAGE_DATA_MS,
+    PCOIP_CLIENT_STAT_ENDPOINT_ROUND_TRIP = PCOIP_CLIENT_STAT_U32_RTT_MS,
 };
 
 public enum PCoIPClientTouchAction {

@@ -135,6 +135,30 @@ class PcoipCoreWrapperPINVOKE {
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCOIP_KEY_UP_get")]
   public static extern int PCOIP_KEY_UP_get();
 
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCoIPMouseEvent_buttons_get")]
+  public static extern byte PCoIPMouseEvent_buttons_get(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCoIPMouseEvent_buttons_set")]
+  public static extern void PCoIPMouseEvent_buttons_set(HandleRef jarg1, byte jarg2);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCoIPMouseEvent_wheel_get")]
+  public static extern short PCoIPMouseEvent_wheel_get(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCoIPMouseEvent_wheel_set")]
+  public static extern void PCoIPMouseEvent_wheel_set(HandleRef jarg1, short jarg2);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCoIPMouseEvent_x_get")]
+  public static extern int PCoIPMouseEvent_x_get(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCoIPMouseEvent_x_set")]
+  public static extern void PCoIPMouseEvent_x_set(HandleRef jarg1, int jarg2);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCoIPMouseEvent_y_get")]
+  public static extern int PCoIPMouseEvent_y_get(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PCoIPMouseEvent_y_set")]
+  public static extern void PCoIPMouseEvent_y_set(HandleRef jarg1, int jarg2);
+
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_PcoipClienAppLoggerInfo_app_name_get")]
   public static extern string PcoipClienAppLoggerInfo_app_name_get(HandleRef jarg1);
 
@@ -282,6 +306,12 @@ class PcoipCoreWrapperPINVOKE {
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_delete_sPCOIP_CLIENT_ALT_TARGETS")]
   public static extern void delete_sPCOIP_CLIENT_ALT_TARGETS(HandleRef jarg1);
 
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_delete_sPCOIP_CLIENT_CURSOR_LOCATION_DATA")]
+  public static extern void delete_sPCOIP_CLIENT_CURSOR_LOCATION_DATA(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_delete_sPCOIP_CLIENT_CURSOR_SHAPE_DATA")]
+  public static extern void delete_sPCOIP_CLIENT_CURSOR_SHAPE_DATA(HandleRef jarg1);
+
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_delete_sPCOIP_CLIENT_DISPLAY_SETTING")]
   public static extern void delete_sPCOIP_CLIENT_DISPLAY_SETTING(HandleRef jarg1);
 
@@ -306,6 +336,9 @@ class PcoipCoreWrapperPINVOKE {
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_delete_sPCOIP_CLIENT_TOUCH_POINT_ARRAY")]
   public static extern void delete_sPCOIP_CLIENT_TOUCH_POINT_ARRAY(HandleRef jarg1);
 
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_delete_uPCOIP_CLIENT_CURSOR_UPDATE_DATA")]
+  public static extern void delete_uPCOIP_CLIENT_CURSOR_UPDATE_DATA(HandleRef jarg1);
+
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_delete_unsigned_intp")]
   public static extern void delete_unsigned_intp(HandleRef jarg1);
 
@@ -326,6 +359,12 @@ class PcoipCoreWrapperPINVOKE {
 
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_new_sPCOIP_CLIENT_ALT_TARGETS")]
   public static extern IntPtr new_sPCOIP_CLIENT_ALT_TARGETS();
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_new_sPCOIP_CLIENT_CURSOR_LOCATION_DATA")]
+  public static extern IntPtr new_sPCOIP_CLIENT_CURSOR_LOCATION_DATA();
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_new_sPCOIP_CLIENT_CURSOR_SHAPE_DATA")]
+  public static extern IntPtr new_sPCOIP_CLIENT_CURSOR_SHAPE_DATA();
 
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_new_sPCOIP_CLIENT_DISPLAY_SETTING")]
   public static extern IntPtr new_sPCOIP_CLIENT_DISPLAY_SETTING();
@@ -350,6 +389,9 @@ class PcoipCoreWrapperPINVOKE {
 
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_new_sPCOIP_CLIENT_TOUCH_POINT_ARRAY")]
   public static extern IntPtr new_sPCOIP_CLIENT_TOUCH_POINT_ARRAY(int jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_new_uPCOIP_CLIENT_CURSOR_UPDATE_DATA")]
+  public static extern IntPtr new_uPCOIP_CLIENT_CURSOR_UPDATE_DATA();
 
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_new_unsigned_intp")]
   public static extern IntPtr new_unsigned_intp();
@@ -659,6 +701,30 @@ class PcoipCoreWrapperPINVOKE {
 
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_tera_event_set_session_log_id")]
   public static extern void tera_event_set_session_log_id(string jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_uPCOIP_CLIENT_CURSOR_UPDATE_DATA_p_location_get")]
+  public static extern IntPtr uPCOIP_CLIENT_CURSOR_UPDATE_DATA_p_location_get(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_uPCOIP_CLIENT_CURSOR_UPDATE_DATA_p_location_set")]
+  public static extern void uPCOIP_CLIENT_CURSOR_UPDATE_DATA_p_location_set(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_uPCOIP_CLIENT_CURSOR_UPDATE_DATA_p_new_shape_get")]
+  public static extern IntPtr uPCOIP_CLIENT_CURSOR_UPDATE_DATA_p_new_shape_get(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_uPCOIP_CLIENT_CURSOR_UPDATE_DATA_p_new_shape_set")]
+  public static extern void uPCOIP_CLIENT_CURSOR_UPDATE_DATA_p_new_shape_set(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_uPCOIP_CLIENT_CURSOR_UPDATE_DATA_renderAsLocalCursor_get")]
+  public static extern bool uPCOIP_CLIENT_CURSOR_UPDATE_DATA_renderAsLocalCursor_get(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_uPCOIP_CLIENT_CURSOR_UPDATE_DATA_renderAsLocalCursor_set")]
+  public static extern void uPCOIP_CLIENT_CURSOR_UPDATE_DATA_renderAsLocalCursor_set(HandleRef jarg1, bool jarg2);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_uPCOIP_CLIENT_CURSOR_UPDATE_DATA_visible_get")]
+  public static extern int uPCOIP_CLIENT_CURSOR_UPDATE_DATA_visible_get(HandleRef jarg1);
+
+  [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_uPCOIP_CLIENT_CURSOR_UPDATE_DATA_visible_set")]
+  public static extern void uPCOIP_CLIENT_CURSOR_UPDATE_DATA_visible_set(HandleRef jarg1, int jarg2);
 
   [DllImport("PcoipCoreWrapper", EntryPoint="CSharp_unsigned_intp_assign")]
   public static extern void unsigned_intp_assign(HandleRef jarg1, uint jarg2);

@@ -12,15 +12,16 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 namespace WorkSpacesClient.macOS.Infrastructure
 {
     /// <summary>
-    /// The Mac this client runs on: its version comes from the app bundle's Info.plist, its folders
-    /// from the user's Library.
+    /// The Mac this client runs on: its version comes from the app bundle's Info.plist, its data
+    /// folder is the one Constants/Path.cs names under the user's application data.
     /// </summary>
     public class MacDevice : IDevice
     {
         private string _deviceId;
 
         public string ProductVersion => NSBundle.MainBundle.ObjectForInfoDictionary("CFBundleShortVersionString")?.ToString();
-        public string ClientReleaseDate => NSBundle.MainBundle.ObjectForInfoDictionary("CFBundleVersion")?.ToString();
+        /// <summary>The day the installed program was built.</summary>
+        public string ClientReleaseDate => File.GetLastWriteTimeUtc(typeof(MacDevice).Assembly.Location).ToString("yyyy-MM-dd");
         public string Platform => "OSX";
         public string PlatformAppName => "Mac";
         public string PlatformForCoBranding => "OSX";
@@ -70,7 +71,7 @@ namespace WorkSpacesClient.macOS.Infrastructure
         public string AssetsDirectory => Path.Combine(BaseDirectory, "Assets") + Path.DirectorySeparatorChar;
 
         public string AppDataFolder =>
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "Amazon Web Services", "Amazon WorkSpaces")
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), Common.Constants.Path.BELLATIAFolderName, Common.Constants.Path.WorkspaceFolderName)
             + Path.DirectorySeparatorChar;
 
         public string LogFolder => Path.Combine(AppDataFolder, "logs") + Path.DirectorySeparatorChar;

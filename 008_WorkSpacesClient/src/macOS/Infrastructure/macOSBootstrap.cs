@@ -24,6 +24,7 @@ using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.Common.UseCases.SmartCardPinUseCase;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
 using WorkSpacesClient.Common.UseCases.UriSchemeUseCase;
+using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.macOS.Infrastructure;
 using WorkSpacesClient.macOS.Infrastructure.Diagnostics;
 using WorkSpacesClient.macOS.InSession;
@@ -55,7 +56,7 @@ namespace WorkSpacesClient.macOS
         protected override void InitializeContainer(ContainerBuilder builder)
         {
             builder.RegisterType<MacDevice>().As<IDevice>().SingleInstance();
-            builder.RegisterType<MacTimeZoneService>().As<ITimeZoneService>().SingleInstance();
+            builder.RegisterType<GtkTimeZoneService>().As<ITimeZoneService>().SingleInstance();
             builder.RegisterType<PerformanceCounter>().As<IPerformanceCounter>().SingleInstance();
             builder.RegisterType<DefaultThinClient>().As<IThinClient>().SingleInstance();
             builder.RegisterType<EmptyDesktopUpdateInteractor>().As<IDesktopUpdateInteractor>();

@@ -7,8 +7,8 @@ using WorkSpacesClient.macOS.InSession.IMacOsWindowManagerInterface;
 namespace WorkSpacesClient.macOS.InSession.Keyboard
 {
     /// <summary>
-    /// Keeps the lock keys of the Mac and the WorkSpace alike: it follows Caps Lock presses, takes
-    /// the WorkSpace's lock states when they change, and syncs them and releases held keys when a
+    /// Keeps the lock keys of the Mac and the workspace alike: it follows Caps Lock presses, takes
+    /// the workspace's lock states when they change, and syncs them and releases held keys when a
     /// session window gets the focus back.
     /// </summary>
     public class MacOSKeyboardSyncHandler
@@ -69,7 +69,7 @@ namespace WorkSpacesClient.macOS.InSession.Keyboard
 
         public void ReSyncLockKeys()
         {
-            Log.Debug("Syncing lock keys with the WorkSpace");
+            Log.Debug("Syncing lock keys with the workspace");
             _lockKeySyncAdapter.SyncLockKeys(ClientLockKeyStates, _workspaceLockKeyStates);
             _workspaceLockKeyStates = new LockKeyStates
             {

@@ -7,7 +7,7 @@ using WorkSpacesClient.macOS.InSession.IMacOsWindowManagerInterface;
 namespace WorkSpacesClient.macOS.InSession.Mouse
 {
     /// <summary>
-    /// Turns the WorkSpace's cursor shapes into cursor images for the session windows.
+    /// Turns the workspace's cursor shapes into cursor images for the session windows.
     /// </summary>
     public static class CursorManager
     {

@@ -6,7 +6,7 @@ namespace WorkSpacesClient.macOS.InSession.Mouse
 {
     /// <summary>
     /// Takes the mouse events of a session window, keeps which buttons are held, and sends each
-    /// event with the window's area as the WorkSpace sees it.
+    /// event with the window's area as the workspace sees it.
     /// </summary>
     public class MouseEventHandler
     {

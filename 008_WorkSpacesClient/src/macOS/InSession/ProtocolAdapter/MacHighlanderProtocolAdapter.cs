@@ -188,7 +188,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             });
         }
 
-        /// <summary>A changed lock key is pressed and released once on the WorkSpace.</summary>
+        /// <summary>A changed lock key is pressed and released once on the workspace.</summary>
         protected override void SyncLockKey(LockKey lockKey, bool stateChanged)
         {
             if (!stateChanged || lockKey != LockKey.CapsLock)
@@ -200,7 +200,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             ScanCodeUp(MacOSKeyboardMap.Get(capsLock), MacOSKeyboardMap.IsExtended(capsLock));
         }
 
-        /// <summary>Mac window points count from the bottom; the WorkSpace's from the top.</summary>
+        /// <summary>Mac window points count from the bottom; the workspace's from the top.</summary>
         protected override void CaculateMousePos(int x, int y, Rectangle agentPerceivedRect, out int mousex, out int mousey)
         {
             mousex = agentPerceivedRect.X + x;

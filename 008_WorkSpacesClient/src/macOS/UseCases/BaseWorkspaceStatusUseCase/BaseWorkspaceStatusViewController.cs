@@ -10,7 +10,7 @@ using WorkSpacesClient.macOS.UI;
 namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
 {
     /// <summary>
-    /// A page that tells the state of the user's WorkSpace: title, message, user and registration,
+    /// A page that tells the state of the user's workspace: title, message, user and registration,
     /// and the one action the presenter offers (reconnect, change registration, log in or cancel).
     /// </summary>
     public class BaseWorkspaceStatusViewController<TPresenterInput> : BaseViewController<TPresenterInput>

@@ -10,7 +10,7 @@ using WorkSpacesClient.macOS.UI;
 namespace WorkSpacesClient.macOS.UseCases.HighlanderHomerunUseCase
 {
     /// <summary>
-    /// Connects straight to a WorkSpace from a launch configuration; shows the connection status,
+    /// Connects straight to a workspace from a launch configuration; shows the connection status,
     /// or, when the configuration asks for it, a connect button.
     /// </summary>
     [Register("HighlanderHomerunViewController")]

@@ -5,7 +5,7 @@ using WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase;
 namespace WorkSpacesClient.macOS.UseCases.PcoipSessionProvisionUseCase
 {
     /// <summary>
-    /// Shown while the PCoIP session of the prepared WorkSpace is provisioned.
+    /// Shown while the PCoIP session of the prepared workspace is provisioned.
     /// </summary>
     [Register("PcoipSessionProvisionViewController")]
     public class PcoipSessionProvisionViewController : BaseWorkspaceStatusViewController<ISessionProvisionPresenterInput>, ISessionProvisionPresenterOutput

@@ -13,7 +13,7 @@ using WorkSpacesClient.macOS.UseCases.PcoipSessionProvisionUseCase;
 namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
 {
     /// <summary>
-    /// From the prepared WorkSpace to its streaming session, or back to a sign-in page.
+    /// From the prepared workspace to its streaming session, or back to a sign-in page.
     /// </summary>
     public class PrepareWorkspaceRouter : IPrepareWorkspaceRouter
     {

@@ -5,7 +5,7 @@ using WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase;
 namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
 {
     /// <summary>
-    /// Shown while the user's WorkSpace is found, started and readied for streaming.
+    /// Shown while the user's workspace is found, started and readied for streaming.
     /// </summary>
     [Register("PrepareWorkspaceViewController")]
     public class PrepareWorkspaceViewController : BaseWorkspaceStatusViewController<IPrepareWorkspacePresenterInput>, IPrepareWorkspacePresenterOutput

@@ -17,8 +17,8 @@ namespace WorkSpacesClient.Common.Protocol
 
         public bool IsValid()
         {
-            // An alpha shape passes without any size checks; only colour shapes carry the masks.
-            if (ShapeDataType == ShapeDataType.Alpha)
+            // A null shape passes without any size checks.
+            if (ShapeDataType == ShapeDataType.Null)
                 return true;
 
             if (ShapeDataType != ShapeDataType.Color)

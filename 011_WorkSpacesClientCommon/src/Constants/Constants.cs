@@ -477,12 +477,13 @@ namespace WorkSpacesClient.Common.Constants
 
         /// <summary>
         /// Option names and the log folder that the Highlander (WSP) adapter hands to the native library.
+        /// The code holds no names for the two options, so each option is named after its constant.
         /// </summary>
         public static class HighlanderConstants
         {
             public const string HighlanderLogFolder = DCVLogsFolder;
-            public const string SetOptionLogFolder = "log_file";
-            public const string SetOptionControlSchemeChannel = "control_scheme_channel";
+            public const string SetOptionLogFolder = nameof(SetOptionLogFolder);
+            public const string SetOptionControlSchemeChannel = nameof(SetOptionControlSchemeChannel);
         }
     }
 }

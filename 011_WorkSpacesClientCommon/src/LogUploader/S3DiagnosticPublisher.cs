@@ -17,15 +17,13 @@ using WorkSpacesClient.Common.UseCases.SettingUseCase;
 namespace WorkSpacesClient.Common.LogUploader
 {
     /// <summary>
-    /// Uploads a log file in two steps: the diagnostics endpoint of the region hands out a
+    /// Uploads a log file in two steps: the region's diagnostics endpoint hands out a
     /// pre-signed upload URL for the device, organization and file name, then the file is PUT to
     /// that URL. The returned status is the upload's; a failure before the upload is reported as
     /// ServiceUnavailable so the file stays eligible for the next run.
     /// </summary>
     public class S3DiagnosticPublisher : IDiagnosticPublisher
     {
-        private const string PreSignedUrlPath = "/get-log-upload-url";
-
         private readonly IpFallbackEndpoint _diagnosticsEndpoint;
         private readonly string _deviceUUID;
         private readonly string _orgName;
@@ -78,9 +76,7 @@ namespace WorkSpacesClient.Common.LogUploader
 
         private async Task<string> GetPreSignedUrl(HttpClient client, string fileName)
         {
-            var endpoints = _diagnosticsEndpoint.GetOrderedEndpoints()
-                .Select(endpoint => (endpoint.Item1 + PreSignedUrlPath, endpoint.Item2))
-                .ToList();
+            var endpoints = _diagnosticsEndpoint.GetOrderedEndpoints().ToList();
             var request = JsonConvert.SerializeObject(new Dictionary<string, string>
             {
                 { "DeviceId", _deviceUUID },

@@ -174,7 +174,7 @@ namespace WorkSpacesClient.Common.WindowManager
         protected void SetupInSession(TopologyChangedHandler topologyChangedHandler)
         {
             _topologyChangedHandler = topologyChangedHandler;
-            // The cached client reason is reset to ClosedByUser on each new session, so a reason
+            // The cached client reason is reset to UserInitiated on each new session, so a reason
             // from the previous session does not leak into this one.
             _cachedClientDisconnectReason = DisconnectReason.UserInitiated;
 
@@ -1236,9 +1236,9 @@ namespace WorkSpacesClient.Common.WindowManager
         }
 
         /// <summary>
-        /// The first reason that is not ClosedByUser is cached and then wins over every later
-        /// reason. For example, a Network reason followed by ClosedByUser reports Network. The
-        /// cache resets to ClosedByUser only in SetupInSession and SetupInSessionForAutoReconnect.
+        /// The first reason that is not UserInitiated is cached and then wins over every later
+        /// reason. For example, a Network reason followed by UserInitiated reports Network. The
+        /// cache resets to UserInitiated only in SetupInSession and SetupInSessionForAutoReconnect.
         /// </summary>
         private DisconnectReason HandleNonUserInitiatedClientDisconnectReason(DisconnectReason currentDisconnectReason)
         {

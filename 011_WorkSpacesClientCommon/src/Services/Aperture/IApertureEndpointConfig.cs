@@ -16,10 +16,15 @@ namespace WorkSpacesClient.Common.Services.Aperture
     /// Ingestion + rendering URL pair the Aperture client should hit for
     /// the current deployment. Supplied to <see cref="ApertureClient"/>
     /// via an implementation (e.g. <see cref="ApertureEndpointConfig"/>).
+    /// Resolves Aperture API URLs for the switch-back survey client. Backed by the bundled
+    /// <c>clientAppConfig.json</c> and the <c>switch-back-aperture-endpoint</c> concierge setting.
+    /// Callers never hardcode URLs; they read them from here.
     /// </summary>
     public interface IApertureEndpointConfig
     {
-        /// <summary>Which mode the URLs belong to.</summary>
+        /// <summary>Which mode the URLs belong to.
+        /// Mode decides whether the Beta or Prod URL pair is returned.
+        /// </summary>
         ApertureEndpointMode Mode { get; }
 
         /// <summary>POST endpoint accepting form payloads.</summary>

@@ -5,10 +5,13 @@ namespace WorkSpacesClient.Common.Services.LauncherHomeRegion
 {
     /// <summary>
     /// BELLATIA partitions on which a launcher instance may run.
+    /// BELLATIA partition for the launcher home region directory.
+    /// If partition is missing or unrecognized, default to Commercial.
     /// </summary>
     public enum LauncherHomePartition
     {
-        /// <summary>The commercial BELLATIA partition (us-east-1, eu-west-1, ap-*, etc.).</summary>
+        /// <summary>The commercial BELLATIA partition (us-east-1, eu-west-1, ap-*, etc.).
+        /// Unknown or missing partitions map to Commercial.</summary>
         Commercial,
 
         /// <summary>The China (zhy) partition.</summary>

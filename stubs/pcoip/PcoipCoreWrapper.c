@@ -3,7 +3,8 @@
  * through the 014 binding: it takes the connect call, reports the connection state through the
  * registered callback, answers a topology request with the displays asked for, fills each display
  * buffer it is handed with a visible pattern, takes key and mouse input (logged, and drawn into the
- * frame: a block per key press, a square where a button goes down) and disconnects on request.
+ * frame: a block per key press, a square where a button goes down), gives the session's pointer shape and
+ * disconnects on request.
  * No network, no codec: a plain stand-in so a session can run. Log lines go to stderr and to the
  * file named in pcoip_client_log_init. Built by stubs/pcoip/PcoipStandIn.csproj with gcc. */
 #include <stdarg.h>
@@ -25,6 +26,7 @@ enum { STAT_SESSION_ESTABLISHMENT_MS = 0, STAT_FIRST_IMAGE_DATA_MS = 1, STAT_RTT
 typedef void (*state_cb)(int state, int cause, int auth, void *arg);
 typedef void (*topology_cb)(unsigned int num, void *displays, void *arg);
 typedef void (*refresh_cb)(int display, int x, int y, int w, int h, void *arg);
+typedef void (*cursor_cb)(int update, void *data, void *arg);
 
 typedef struct { int x, y, w, h, rotation, port; } display_topology;
 typedef struct { display_topology topology; } display_setting;
@@ -33,10 +35,13 @@ typedef struct { unsigned int num_alt_targets; int valid; } alt_targets;
 typedef struct { int valid; char *create_time, *expiry_time, *data; } gateway_ticket;
 typedef struct { unsigned int feature_flags; char *usb_list; } init_data;
 typedef struct { unsigned int *pixels; int w, h; refresh_cb refresh; void *arg; } display_buffer;
+/* shape type 0 = alpha (RGBA), with hot spot, size and bit depths, then the pixels */
+typedef struct { int type; unsigned char hot_x, hot_y, w, h, and_depth, xor_depth; unsigned char *data; unsigned int size; } cursor_shape;
 
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static state_cb on_state; static void *on_state_arg;
 static topology_cb on_topology; static void *on_topology_arg;
+static cursor_cb on_cursor; static void *on_cursor_arg;
 static display_buffer buffers[MAX_DISPLAYS];
 static int connected, keys_down, last_buttons;
 static long long connect_ms, established_ms, first_image_ms;
@@ -160,6 +165,30 @@ EXPORT void CSharp_pcoip_client_display_topology_callback_register(topology_cb c
     pthread_mutex_lock(&lock); on_topology = cb; on_topology_arg = arg; pthread_mutex_unlock(&lock);
 }
 
+EXPORT void CSharp_pcoip_client_cursor_callback_register(cursor_cb cb, void *arg)
+{
+    pthread_mutex_lock(&lock); on_cursor = cb; on_cursor_arg = arg; pthread_mutex_unlock(&lock);
+}
+
+/* The host's pointer: a 16x16 white arrow with a black edge, hot spot at its tip. */
+static void report_cursor(void)
+{
+    static unsigned char pixels[16 * 16 * 4];
+    for (int row = 0; row < 16; row++)
+        for (int col = 0; col < 16; col++) {
+            unsigned char *p = pixels + (row * 16 + col) * 4;
+            int inside = col <= row && col + row / 2 < 12, edge = inside && (col == 0 || col == row || col + row / 2 >= 11);
+            p[0] = p[1] = p[2] = edge ? 0 : 255;
+            p[3] = inside ? 255 : 0;
+        }
+    cursor_shape shape = { 0, 0, 0, 16, 16, 32, 32, pixels, sizeof pixels };
+    pthread_mutex_lock(&lock);
+    cursor_cb cb = on_cursor; void *arg = on_cursor_arg;
+    pthread_mutex_unlock(&lock);
+    log_line("cursor shape %dx%d", shape.w, shape.h);
+    if (cb) cb(0 /* shape update */, &shape, arg);
+}
+
 static void report_state(int state, int cause)
 {
     pthread_mutex_lock(&lock);
@@ -177,7 +206,7 @@ static void *session_start(void *unused)
     int still_wanted = connected;
     if (still_wanted) established_ms = now_ms() - connect_ms;
     pthread_mutex_unlock(&lock);
-    if (still_wanted) report_state(STATE_CONNECTED, CAUSE_NONE);
+    if (still_wanted) { report_state(STATE_CONNECTED, CAUSE_NONE); report_cursor(); }
     return NULL;
 }
 
@@ -203,7 +232,7 @@ EXPORT void CSharp_pcoip_client_disconnect(void)
     log_line("disconnect requested");
     if (was_connected) report_state(STATE_UNCONNECTED, CAUSE_MANUAL_USER_DISCONNECT);
     pthread_mutex_lock(&lock);
-    on_state = NULL; on_topology = NULL;
+    on_state = NULL; on_topology = NULL; on_cursor = NULL;
     pthread_mutex_unlock(&lock);
 }
 

@@ -45,6 +45,7 @@ namespace WorkSpacesClient.Gtk.InSession.Pcoip
         private readonly CsCallback_pcoip_client_connection_state_callback _connectionCallback;
         private readonly CsCallback_pcoip_client_display_topology_callback2 _topologyCallback;
         private readonly CsCallback_pcoip_client_display_buffer_set _displayBufferUpdate;
+        private readonly CsCallback_pcoip_client_cursor_callback _cursorCallback;
 
         public int MaxNumberOfScreens => 4;
         public IAVPlugin AVPlugin => null;
@@ -61,6 +62,7 @@ namespace WorkSpacesClient.Gtk.InSession.Pcoip
             _connectionCallback = PcoipClientConnectionCallback;
             _topologyCallback = TopologyCallback;
             _displayBufferUpdate = PcoipBufferUpdateCallback;
+            _cursorCallback = PcoipCursorCallback;
             _windowManager = windowManager;
             _device = device;
         }
@@ -86,6 +88,7 @@ namespace WorkSpacesClient.Gtk.InSession.Pcoip
                 // Registered before connecting, so no early state is missed.
                 PcoipCoreWrapper.pcoip_client_connection_state_callback_register(_connectionCallback, IntPtr.Zero);
                 PcoipCoreWrapper.pcoip_client_display_topology_callback_register(_topologyCallback, IntPtr.Zero);
+                PcoipCoreWrapper.pcoip_client_cursor_callback_register(_cursorCallback, IntPtr.Zero);
 
                 var target = new sPCOIP_CLIENT_TARGET
                 {
@@ -179,6 +182,16 @@ namespace WorkSpacesClient.Gtk.InSession.Pcoip
 
             _protocolMetricCalculator.NewFrameRefresh(displayId);
             _windowManager.ExecuteOnMainThread(() => _windowManager.RefreshScreen(displayId, new Rectangle(x, y, w, h)));
+        }
+
+        private void PcoipCursorCallback(PCoIPClientCursorUpdate updateEvent, IntPtr data, IntPtr userArg)
+        {
+            // The shape is copied out of the SDK's memory here; the cursor is made on the main loop.
+            if (updateEvent == PCoIPClientCursorUpdate.PCOIP_CURSOR_SHAPE_UPDATE)
+            {
+                var cursorShape = PCoIPCursorCallbackMapper.MapPointerToShapeData(data);
+                _windowManager.ExecuteOnMainThread(() => _windowManager.UpdateCursor(CursorManager.CreateCursor(cursorShape)));
+            }
         }
         #endregion
 

@@ -43,10 +43,10 @@ namespace Serilog.Sinks.Xamarin
             switch (logEvent.Level)
             {
                 case LogEventLevel.Error:
-                case LogEventLevel.Fatal: Android.Util.Log.Error("WorkSpacesClient", message); break;
-                case LogEventLevel.Warning: Android.Util.Log.Warn("WorkSpacesClient", message); break;
-                case LogEventLevel.Information: Android.Util.Log.Info("WorkSpacesClient", message); break;
-                default: Android.Util.Log.Debug("WorkSpacesClient", message); break;
+                case LogEventLevel.Fatal: Android.Util.Log.Error("App", message); break;
+                case LogEventLevel.Warning: Android.Util.Log.Warn("App", message); break;
+                case LogEventLevel.Information: Android.Util.Log.Info("App", message); break;
+                default: Android.Util.Log.Debug("App", message); break;
             }
         }
     }

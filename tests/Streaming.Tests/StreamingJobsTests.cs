@@ -1,28 +1,19 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Runtime.InteropServices;
-using System.Text.Json.Nodes;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Web;
 using Autofac;
 using Gtk;
-using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Protocol;
-using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
-using WorkSpacesClient.Common.UseCases.BeginPreSessionUseCase;
-using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
-using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
-using WorkSpacesClient.Common.Utils;
 using WorkSpacesClient.Gtk;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 using WorkSpacesClient.Gtk.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Gtk.WindowManager;
+using Service.Tests;
 using Xunit;
 
 namespace Streaming.Tests
@@ -65,28 +56,10 @@ namespace Streaming.Tests
 
         private static async Task<IContainer> SignedInClient(IGtkMainWindow window, string user, string password)
         {
-            var url = ServiceStandIn.Value;
-            Gtk.Value.Wait();
-            var home = Path.Combine(Path.GetTempPath(), "streaming-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(home, ".local", "share"));
-            Environment.SetEnvironmentVariable("HOME", home);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local", "share"));
+            ServiceClient.PrepareNewClient();
+            await Gtk.Value;
             var client = await OnGtk(() => new GtkBootstrap(window).GetContainer());
-
-            var registrations = client.Resolve<IRegistrationsInteractor>();
-            await registrations.ValidateRegistrationData(await registrations.GetRegistrationData("WSlocal+ABC123"));
-            var method = (await client.Resolve<IBeginPreSessionInteractor>().StartPreSession())
-                .NextAuthenticationMethods.OfType<WarpDriveAuthenticationMethod>().Single();
-            // What the sign-in page's form sends when the user presses Sign In.
-            using var http = new HttpClient();
-            var response = await http.PostAsync(new Uri(new Uri(method.Url), "signin"), new FormUrlEncodedContent(new Dictionary<string, string>
-            {
-                ["session"] = HttpUtility.ParseQueryString(new Uri(method.Url).Query)["session"], ["username"] = user, ["password"] = password
-            }));
-            var completion = new Uri(JsonNode.Parse(await response.Content.ReadAsStringAsync())["location"].ToString());
-            var warpDrive = client.Resolve<IWarpDriveAuthenticationInteractor>();
-            warpDrive.Initialise(method);
-            await warpDrive.AuthenticateWith(HttpUtility.ParseQueryString(completion.Query)["auth_code"], user, password.ToSecureString());
+            await ServiceClient.SignIn(client, user, password);
             return client;
         }
 
@@ -111,18 +84,6 @@ namespace Streaming.Tests
                 await Task.Delay(100);
             }
         }
-
-        /// <summary>
-        /// The service stand-in on a free loopback port, and the client setting that points at it.
-        /// </summary>
-        private static readonly Lazy<string> ServiceStandIn = new(() =>
-        {
-            var app = global::ServiceStandIn.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
-            app.StartAsync().GetAwaiter().GetResult();
-            var url = app.Urls.First() + "/";
-            Environment.SetEnvironmentVariable(Regions.LocalServiceUrlSetting, url);
-            return url;
-        });
 
         /// <summary>
         /// GTK's main loop on a thread of its own, as Program runs it; with no display, an Xvfb one is started.

@@ -4,7 +4,8 @@
  * registered callback, answers a topology request with the displays asked for, fills each display
  * buffer it is handed with a visible pattern, takes key and mouse input (logged, and drawn into the
  * frame: a block per key press, a square where a button goes down), gives the session's pointer shape and
- * disconnects on request.
+ * disconnects on request. There is no network to lose: SIGUSR1 to the process stands for the link dropping (the
+ * session reports RECONNECTING) and SIGUSR2 for it coming back (CONNECTED).
  * No network, no codec: a plain stand-in so a session can run. Log lines go to stderr and to the
  * file named in pcoip_client_log_init. Built by stubs/pcoip/PcoipStandIn.csproj with gcc. */
 #include <stdarg.h>
@@ -12,6 +13,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <pthread.h>
+#include <signal.h>
 #include <sys/stat.h>
 #include <time.h>
 #include <unistd.h>
@@ -19,7 +21,7 @@
 #define EXPORT __attribute__((visibility("default")))
 #define MAX_DISPLAYS 4
 
-enum { STATE_UNCONNECTED = 0, STATE_CONNECTED = 1 };
+enum { STATE_UNCONNECTED = 0, STATE_CONNECTED = 1, STATE_RECONNECTING = 3 };
 enum { CAUSE_NONE = 0, CAUSE_MANUAL_USER_DISCONNECT = 768 };
 enum { STAT_SESSION_ESTABLISHMENT_MS = 0, STAT_FIRST_IMAGE_DATA_MS = 1, STAT_RTT_MS = 2 };
 
@@ -44,6 +46,8 @@ static topology_cb on_topology; static void *on_topology_arg;
 static cursor_cb on_cursor; static void *on_cursor_arg;
 static display_buffer buffers[MAX_DISPLAYS];
 static int connected, keys_down, last_buttons;
+static long generation;
+static volatile sig_atomic_t link_dropped, link_back;
 static long long connect_ms, established_ms, first_image_ms;
 static FILE *log_file;
 
@@ -198,16 +202,33 @@ static void report_state(int state, int cause)
     if (cb) cb(state, cause, 2 /* granted */, arg);
 }
 
-/* The session comes up a moment after the connect call, on a thread of its own as the SDK's would. */
-static void *session_start(void *unused)
+static void on_link_signal(int sig)
 {
+    if (sig == SIGUSR1) link_dropped = 1; else link_back = 1;
+}
+
+/* The session comes up a moment after the connect call, on a thread of its own as the SDK's would, and lives
+ * until it is disconnected or another connect replaces it. */
+static void *session_run(void *arg)
+{
+    long session = (long)arg;
     usleep(300 * 1000);
     pthread_mutex_lock(&lock);
-    int still_wanted = connected;
-    if (still_wanted) established_ms = now_ms() - connect_ms;
+    int live = connected && generation == session;
+    if (live) established_ms = now_ms() - connect_ms;
     pthread_mutex_unlock(&lock);
-    if (still_wanted) { report_state(STATE_CONNECTED, CAUSE_NONE); report_cursor(); }
-    return NULL;
+    if (!live) return NULL;
+    report_state(STATE_CONNECTED, CAUSE_NONE);
+    report_cursor();
+    for (;;) {
+        usleep(100 * 1000);
+        pthread_mutex_lock(&lock);
+        live = connected && generation == session;
+        pthread_mutex_unlock(&lock);
+        if (!live) return NULL;
+        if (link_dropped) { link_dropped = 0; report_state(STATE_RECONNECTING, CAUSE_NONE); }
+        if (link_back) { link_back = 0; report_state(STATE_CONNECTED, CAUSE_NONE); }
+    }
 }
 
 EXPORT void CSharp_pcoip_client_connect(client_target *t, alt_targets *alt, gateway_ticket *ticket, int brokered)
@@ -217,9 +238,14 @@ EXPORT void CSharp_pcoip_client_connect(client_target *t, alt_targets *alt, gate
     pthread_mutex_lock(&lock);
     connected = 1; keys_down = 0; last_buttons = 0;
     connect_ms = now_ms(); established_ms = first_image_ms = -1;
+    long session = ++generation;
     pthread_mutex_unlock(&lock);
+    link_dropped = link_back = 0;
+    struct sigaction action = { .sa_handler = on_link_signal, .sa_flags = SA_RESTART };
+    sigaction(SIGUSR1, &action, NULL);
+    sigaction(SIGUSR2, &action, NULL);
     pthread_t thread;
-    pthread_create(&thread, NULL, session_start, NULL);
+    pthread_create(&thread, NULL, session_run, (void *)session);
     pthread_detach(thread);
 }
 

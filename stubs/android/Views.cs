@@ -154,7 +154,13 @@ namespace Android.Views
     public class Window : Java.Lang.Object
     {
         internal readonly HashSet<WindowFeatures> Features = new HashSet<WindowFeatures>();
-        public Window() { DecorView = new Android.Widget.FrameLayout(Android.App.Application.Context); }
+        /// <summary>The window fills the display.</summary>
+        public Window()
+        {
+            var metrics = Resources.System.DisplayMetrics;
+            DecorView = new Android.Widget.FrameLayout(Android.App.Application.Context) { Width = metrics.WidthPixels, Height = metrics.HeightPixels };
+            DecorView.LayoutParameters = new ViewGroup.LayoutParams(metrics.WidthPixels, metrics.HeightPixels);
+        }
         public ViewGroup DecorView { get; }
         public WindowManagerFlags Flags { get; private set; }
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
@@ -260,6 +266,22 @@ namespace Android.Views
         public void GetWindowVisibleDisplayFrame(Rect outRect) { outRect.Left = 0; outRect.Top = 0; outRect.Right = RootView.Width; outRect.Bottom = RootView.Height; }
         protected virtual void OnDraw(Canvas canvas) { }
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
+
+        /// <summary>
+        /// The layout pass: a view whose layout width or height is match_parent takes its parent's,
+        /// then its children are laid out; a change of size is reported to OnLayout and, on the
+        /// main looper, to the view's global-layout listeners.
+        /// </summary>
+        internal virtual void LayOut(int parentWidth, int parentHeight)
+        {
+            int width = LayoutParameters.Width == ViewGroup.LayoutParams.MatchParent ? parentWidth : LayoutParameters.Width > 0 ? LayoutParameters.Width : Width;
+            int height = LayoutParameters.Height == ViewGroup.LayoutParams.MatchParent ? parentHeight : LayoutParameters.Height > 0 ? LayoutParameters.Height : Height;
+            bool changed = width != Width || height != Height;
+            Width = width;
+            Height = height;
+            OnLayout(changed, Left, Top, Left + width, Top + height);
+            if (changed) Looper.MainLooper.Post(ViewTreeObserver.DispatchGlobalLayout);
+        }
         protected virtual int[] OnCreateDrawableState(int extraSpace) => new int[extraSpace];
         protected static int[] MergeDrawableStates(int[] baseState, int[] additionalState) => baseState.Concat(additionalState).ToArray();
         protected virtual void DispatchSetSelected(bool selected) => Selected = selected;
@@ -324,11 +346,18 @@ namespace Android.Views
             if (index < 0 || index > children.Count) children.Add(child); else children.Insert(index, child);
             child.Parent = this;
             child.Attached(true);
+            child.LayOut(Width, Height);
         }
         public virtual void AddView(View child, LayoutParams @params) { child.LayoutParameters = @params; AddView(child); }
         public virtual void RemoveView(View view) { if (children.Remove(view)) { view.Parent = null; view.Attached(false); } }
         public virtual void RemoveAllViews() { foreach (var c in children.ToList()) RemoveView(c); }
         protected virtual bool OnRequestFocusInDescendants(int direction, Rect previouslyFocusedRect) => false;
+
+        internal override void LayOut(int parentWidth, int parentHeight)
+        {
+            base.LayOut(parentWidth, parentHeight);
+            foreach (var c in children.ToList()) c.LayOut(Width, Height);
+        }
         public override View FindViewById(int id)
         {
             if (id == Id) return this;
@@ -375,6 +404,7 @@ namespace Android.Views
             var attrs = new XmlAttributeSet(element);
             var view = (View)Activator.CreateInstance(type, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { context, attrs }, null);
             ApplyId(view, element);
+            view.LayoutParameters = new ViewGroup.LayoutParams(Dimension((string)element.Attribute(android + "layout_width")), Dimension((string)element.Attribute(android + "layout_height")));
             if ((string)element.Attribute(android + "text") is string text && view is Android.Widget.TextView tv)
                 tv.Text = text.StartsWith("@string/") ? Resources.System.GetString(Resources.System.GetIdentifier(text.Substring(8), "string", null)) : text;
             if ((string)element.Attribute(android + "visibility") is string vis)
@@ -384,6 +414,8 @@ namespace Android.Views
                     group.AddView(Build(child));
             return view;
         }
+
+        static int Dimension(string value) => value == "match_parent" || value == "fill_parent" ? ViewGroup.LayoutParams.MatchParent : ViewGroup.LayoutParams.WrapContent;
 
         static void ApplyId(View view, XElement element)
         {

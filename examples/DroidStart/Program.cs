@@ -15,5 +15,5 @@ activity.PerformCreate(null);
 activity.PerformResume();
 Looper.MainLooper.RunUntilIdle();
 
-var page = activity.SupportFragmentManager.Fragments.FirstOrDefault(f => f.Id == Resource.Id.fragment_container);
+var page = activity.SupportFragmentManager.Fragments.FirstOrDefault(f => f.Id == Resource.Id.fragment_session);
 Console.WriteLine($"Page: {page?.GetType().Name ?? "none"}");

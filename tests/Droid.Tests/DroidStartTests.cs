@@ -42,7 +42,7 @@ namespace Droid.Tests
         }
 
         private static AndroidX.Fragment.App.Fragment Page(MainActivity activity) =>
-            activity.SupportFragmentManager.Fragments.SingleOrDefault(f => f.Id == Resource.Id.fragment_container);
+            activity.SupportFragmentManager.Fragments.SingleOrDefault(f => f.Id == Resource.Id.fragment_session);
 
         [Fact]
         public void FirstStartCopiesTheAssetsAndShowsTheRegistrationPage()

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -93,11 +92,10 @@ namespace Streaming.Tests
             var arguments = Array.Empty<string>();
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
             {
-                var display = ":" + (200 + Environment.ProcessId % 300);
-                var xvfb = Process.Start("Xvfb", display + " -screen 0 1280x800x24 -nolisten tcp");
-                AppDomain.CurrentDomain.ProcessExit += (_, _) => xvfb.Kill();
-                for (var i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + display[1..]); i++) Thread.Sleep(100);
-                arguments = new[] { "--display", display };
+                // Xvfb picks a free display, tells its number once it is ready, and ends when its last client goes.
+                var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1280x800x24 -nolisten tcp -terminate")
+                    { RedirectStandardOutput = true });
+                arguments = new[] { "--display", ":" + xvfb.StandardOutput.ReadLine() };
             }
 
             GtkNativeLibraries.Register();

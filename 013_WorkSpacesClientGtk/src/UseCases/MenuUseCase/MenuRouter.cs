@@ -1,6 +1,7 @@
 using Gtk;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
+using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.UseCases.AboutWorkspaceUseCase;
 using WorkSpacesClient.Common.UseCases.ChangeLanguageUseCase;
 using WorkSpacesClient.Common.UseCases.HealthCheckUseCase;
@@ -42,13 +43,16 @@ public class MenuRouter : IMenuRouter
     private readonly GtkDialogService _dialogService;
     private readonly IDevice _device;
     private readonly SendFeedbackInteractor _sendFeedback;
+    private readonly IWindowManager _windowManager;
 
-    public MenuRouter(IGtkRouter gtkRouter, GtkDialogService dialogService, IDevice device, SendFeedbackInteractor sendFeedback)
+    public MenuRouter(IGtkRouter gtkRouter, GtkDialogService dialogService, IDevice device, SendFeedbackInteractor sendFeedback,
+        IWindowManager windowManager)
     {
         _gtkRouter = gtkRouter;
         _dialogService = dialogService;
         _device = device;
         _sendFeedback = sendFeedback;
+        _windowManager = windowManager;
     }
 
     public void NavigateToRegisterUseCase() => _gtkRouter.NavigateToRegisterUseCase();
@@ -93,7 +97,15 @@ public class MenuRouter : IMenuRouter
 
     public void OpenUserGuidePage() => _device.LaunchUrl(Common.Constants.Constants.PublicUserGuideUrl);
 
-    public void QuitWorkspace() => Application.Quit();
+    /// <summary>
+    /// A streaming session is ended through the window manager first (it disconnects and shuts
+    /// the protocol down; without a session it returns early).
+    /// </summary>
+    public void QuitWorkspace()
+    {
+        _windowManager.Exit();
+        Application.Quit();
+    }
 
     public void NavigateToEndPoolsSessionUseCase(bool shouldQuit) => NoLinuxScreen(nameof(NavigateToEndPoolsSessionUseCase));
 

@@ -7,19 +7,23 @@ using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using System.Web;
 using Autofac;
+using Gtk;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Common.UseCases.BeginPreSessionUseCase;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Common.Utils;
+using WorkSpacesClient.Gtk;
+using WorkSpacesClient.Gtk.Infrastructure;
+using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 
 namespace Service.Tests
 {
     /// <summary>
-    /// What tests of the Linux program need to reach the service stand-in: the stand-in itself,
-    /// a fresh settings folder, and the client's steps up to a signed-in session. Streaming.Tests
-    /// compiles this file too.
+    /// What tests of the Linux program need to reach the service stand-in: the stand-in itself, a
+    /// fresh client, and the client's steps up to a signed-in session. Streaming.Tests compiles this
+    /// file too.
     /// </summary>
     internal static class ServiceClient
     {
@@ -43,15 +47,27 @@ namespace Service.Tests
         });
 
         /// <summary>
-        /// Starts the stand-in if need be and gives the next client its own settings folder.
+        /// A fresh client: the stand-in started if need be, a settings folder of its own, and the
+        /// program's container built as Program builds it (with no display unless a window is given).
         /// </summary>
-        public static void PrepareNewClient()
+        public static IContainer NewClient(IGtkMainWindow window = null)
         {
             _ = StandIn.Value;
             var home = Path.Combine(Path.GetTempPath(), "service-client-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(home, ".local", "share"));
             Environment.SetEnvironmentVariable("HOME", home);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local", "share"));
+            return new GtkBootstrap(window ?? new WindowWithoutDisplay()).GetContainer();
+        }
+
+        /// <summary>
+        /// A fresh client whose user has signed in through the sign-in page.
+        /// </summary>
+        public static async Task<IContainer> SignedIn(string user, string password, IGtkMainWindow window = null)
+        {
+            var client = NewClient(window);
+            await SignIn(client, user, password);
+            return client;
         }
 
         /// <summary>
@@ -82,13 +98,22 @@ namespace Service.Tests
         /// <summary>
         /// Signs the user in through the sign-in page and the auth code its completion address carries.
         /// </summary>
-        public static async Task SignIn(IContainer client, string user, string password)
+        private static async Task SignIn(IContainer client, string user, string password)
         {
             var method = await BeginPreSession(client);
             var completion = new Uri((await PostSignInForm(method.Url, user, password))["location"].ToString());
             var warpDrive = client.Resolve<IWarpDriveAuthenticationInteractor>();
             warpDrive.Initialise(method);
             await warpDrive.AuthenticateWith(HttpUtility.ParseQueryString(completion.Query)["auth_code"], user, password.ToSecureString());
+        }
+
+        private class WindowWithoutDisplay : IGtkMainWindow
+        {
+            public MenuBar[] Menus => Array.Empty<MenuBar>();
+            public void SetContent(Widget userControl) { }
+            public void HideWindow() { }
+            public void ShowWindow() { }
+            public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using Autofac;
-using Gtk;
 using WorkspaceState = WorkSpacesClient.Common.Constants.WorkspaceState;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Infrastructure;
@@ -14,9 +13,6 @@ using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResourceAc
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Common.Utils;
-using WorkSpacesClient.Gtk;
-using WorkSpacesClient.Gtk.Infrastructure;
-using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 using Xunit;
 
 namespace Service.Tests
@@ -31,7 +27,7 @@ namespace Service.Tests
         [Fact]
         public async Task RegistersACodeAndGivesEachBadCodeItsError()
         {
-            var registrations = NewClient().Resolve<IRegistrationsInteractor>();
+            var registrations = ServiceClient.NewClient().Resolve<IRegistrationsInteractor>();
 
             await registrations.ValidateRegistrationData(await registrations.GetRegistrationData("WSlocal+ABC123"));
 
@@ -46,7 +42,7 @@ namespace Service.Tests
         [Fact]
         public async Task SignsInThroughTheWebPageAndRefusesAUsedCode()
         {
-            var client = NewClient();
+            var client = ServiceClient.NewClient();
             var method = await ServiceClient.BeginPreSession(client);
 
             Assert.Equal("Incorrect username or password.", (await ServiceClient.PostSignInForm(method.Url, "alice", "wrong"))["message"]?.ToString());
@@ -63,7 +59,7 @@ namespace Service.Tests
         [Fact]
         public async Task StartsAStoppedWorkspaceOnConnectAndProvisionsTheSession()
         {
-            var client = await SignedIn("alice", "alice-pass");
+            var client = await ServiceClient.SignedIn("alice", "alice-pass");
             var resources = client.Resolve<IResourceManager>();
             var workspace = await resources.GetResourceAsync(default);
             Assert.Equal(WorkspaceState.WORKSPACE_STATE_RESUMING, workspace.WorkspaceState);
@@ -81,7 +77,7 @@ namespace Service.Tests
         [Fact]
         public async Task SelfServiceActionsChangeTheWorkspace()
         {
-            var client = await SignedIn("bob", "bob-pass");
+            var client = await ServiceClient.SignedIn("bob", "bob-pass");
             var resources = client.Resolve<IResourceManager>();
             await resources.UpdateResourceAsync();
             var actions = client.Resolve<PerformResourceActionInteractor>();
@@ -94,31 +90,6 @@ namespace Service.Tests
             var workspace = await resources.GetResourceAsync(default);
             Assert.Equal(("AUTO_STOP", "XLARGE-8 CPU", "80"), (workspace.ResourceDetails.RunningMode, workspace.ResourceDetails.ComputeType, workspace.ResourceDetails.UserVolumeSizeInGiB));
             Assert.Equal(WorkspaceState.WORKSPACE_STATE_REBOOTING, workspace.WorkspaceState);
-        }
-
-        private static async Task<IContainer> SignedIn(string user, string password)
-        {
-            var client = NewClient();
-            await ServiceClient.SignIn(client, user, password);
-            return client;
-        }
-
-        /// <summary>
-        /// A fresh client: its own settings folder, and the program's container.
-        /// </summary>
-        private static IContainer NewClient()
-        {
-            ServiceClient.PrepareNewClient();
-            return new GtkBootstrap(new WindowWithoutDisplay()).GetContainer();
-        }
-
-        private class WindowWithoutDisplay : IGtkMainWindow
-        {
-            public MenuBar[] Menus => Array.Empty<MenuBar>();
-            public void SetContent(Widget userControl) { }
-            public void HideWindow() { }
-            public void ShowWindow() { }
-            public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
         }
     }
 }

@@ -55,11 +55,8 @@ namespace Streaming.Tests
 
         private static async Task<IContainer> SignedInClient(IGtkMainWindow window, string user, string password)
         {
-            ServiceClient.PrepareNewClient();
             await Gtk.Value;
-            var client = await OnGtk(() => new GtkBootstrap(window).GetContainer());
-            await ServiceClient.SignIn(client, user, password);
-            return client;
+            return await ServiceClient.SignedIn(user, password, window);
         }
 
         private static Task<T> OnGtk<T>(Func<T> action)

@@ -1,6 +1,6 @@
 /* Stand-in for the native PCoIP client library (libPcoipCoreWrapper.so), which is not available here.
- * It exports only the SWIG entry points (CSharp_<name>) that the Linux front-end's PCoIP adapter calls
- * through the 014 binding: it takes the connect call, reports the connection state through the
+ * It exports only the SWIG entry points (CSharp_<name>) that the Linux and Android front-ends' PCoIP
+ * adapters call through the 014 binding: it takes the connect call, reports the connection state through the
  * registered callback, answers a topology request with the displays asked for, fills each display
  * buffer it is handed with a visible pattern, takes key and mouse input (logged, and drawn into the
  * frame: a block per key press, a square where a button goes down), gives the session's pointer shape and
@@ -172,6 +172,31 @@ EXPORT void CSharp_pcoip_client_display_topology_callback_register(topology_cb c
 EXPORT void CSharp_pcoip_client_cursor_callback_register(cursor_cb cb, void *arg)
 {
     pthread_mutex_lock(&lock); on_cursor = cb; on_cursor_arg = arg; pthread_mutex_unlock(&lock);
+}
+
+/* What the Android adapter also calls: its lock-key and settings-load callbacks are taken (this
+ * stand-in has no lock-key state or stored settings to report), a setting by name and the USB
+ * configuration are logged and accepted. */
+EXPORT void CSharp_pcoip_client_keyboard_state_callback_register(void (*cb)(void *kbd_state, void *arg), void *arg)
+{
+    log_line("keyboard state callback %s", cb ? "registered" : "cleared");
+}
+
+EXPORT void CSharp_pcoip_client_env_load_values_callback_register(void (*cb)(void))
+{
+    log_line("settings-load callback %s", cb ? "registered" : "cleared");
+}
+
+EXPORT int CSharp_pcoip_client_env_set_value_by_name(const char *name, unsigned int type, const char *value)
+{
+    log_line("setting %s = %s", name ? name : "", value ? value : "");
+    return 0;
+}
+
+EXPORT int CSharp_pcoip_client_usb_configuration(unsigned int enable, void *allowed, void *blocked, unsigned int count)
+{
+    log_line("usb %s", enable ? "on" : "off");
+    return 0;
 }
 
 /* The host's pointer: a 16x16 white arrow with a black edge, hot spot at its tip. */

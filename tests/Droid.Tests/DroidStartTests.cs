@@ -12,6 +12,10 @@ using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Droid;
 using WorkSpacesClient.Droid.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Droid.UseCases.PrepareWorkspaceUseCase;
+using WorkSpacesClient.Droid.UseCases.SessionEndedUseCase;
+using WorkSpacesClient.Droid.InSession.UI;
+using Android.App;
+using Android.Content.Res;
 using WorkSpacesClient.Droid.UseCases.RegistrationUseCase;
 using Xunit;
 
@@ -60,12 +64,14 @@ namespace Droid.Tests
             Assert.False(File.Exists(menuTemplate));
         }
 
-        [Fact]
-        public void RegisteringACodeOpensItsSignInPageAndSigningInPreparesTheWorkspace()
+        /// <summary>
+        /// Registers the stand-in's code on the registration page and signs in on the sign-in page it
+        /// opens: the test does the page's part (posts the form as the page does, then the web view
+        /// follows the page to the completion address).
+        /// </summary>
+        private static void RegisterAndSignIn(MainActivity activity, string user, string password)
         {
-            var activity = Start(out _);
             var registration = Assert.IsType<RegistrationFragment>(Page(activity));
-
             ((TextView)registration.View.FindViewById(Resource.Id.registration_code_text)).Text = "WSlocal+ABC123";
             registration.View.FindViewById(Resource.Id.RegistrationAction).PerformClick();
 
@@ -75,15 +81,40 @@ namespace Droid.Tests
             var signInPage = new Uri(SignInView().Url);
             Assert.Equal("/signin", signInPage.AbsolutePath);
 
-            // The user signs in on the page; the page's script then sends the browser to the completion address.
             var session = System.Web.HttpUtility.ParseQueryString(signInPage.Query)["session"];
             using var browser = new HttpClient();
-            var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["session"] = session, ["username"] = "alice", ["password"] = "alice-pass" });
+            var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["session"] = session, ["username"] = user, ["password"] = password });
             var answer = browser.PostAsync(new Uri(signInPage, "signin"), form).Result.Content.ReadAsStringAsync().Result;
             SignInView().NavigateFromPage(JsonDocument.Parse(answer).RootElement.GetProperty("location").GetString());
+        }
+
+        [Fact]
+        public void RegisteringACodeOpensItsSignInPageAndSigningInPreparesTheWorkspace()
+        {
+            var activity = Start(out _);
+            RegisterAndSignIn(activity, "alice", "alice-pass");
 
             Looper.MainLooper.RunUntil(() => Page(activity) is PrepareWorkspaceFragment, 15000);
             Assert.IsType<PrepareWorkspaceFragment>(Page(activity));
+        }
+
+        [Fact]
+        public void ConnectingShowsTheSessionAndDisconnectingEndsIt()
+        {
+            var activity = Start(out _);
+            RegisterAndSignIn(activity, "bob", "bob-pass");
+
+            Looper.MainLooper.RunUntil(() => Page(activity) is InSessionFragment, 20000);
+            var session = Assert.IsType<InSessionFragment>(Page(activity));
+            Assert.Equal(Resources.System.DisplayMetrics.WidthPixels, session.View.Width);
+
+            // Back in a session asks whether to disconnect; Yes ends the session.
+            var dialogs = AlertDialog.Shown.Count;
+            activity.OnBackPressed();
+            Assert.Equal(dialogs + 1, AlertDialog.Shown.Count);
+            AlertDialog.Shown.Last().Click(true);
+            Looper.MainLooper.RunUntil(() => Page(activity) is SessionEndedFragment, 15000);
+            Assert.IsType<SessionEndedFragment>(Page(activity));
         }
     }
 }

@@ -4,7 +4,8 @@ using System.Windows.Input;
 namespace WorkSpacesClient.Windows.UI
 {
     /// <summary>
-    /// Command that runs an action; canExecute, when given, decides whether it may run.
+    /// Command that runs an action; canExecute, when given, decides whether it may run. WPF asks
+    /// again whenever its command manager suggests it (after input), so a button follows the state.
     /// </summary>
     public class RelayCommand : ICommand
     {
@@ -17,12 +18,16 @@ namespace WorkSpacesClient.Windows.UI
             _canExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        public event EventHandler CanExecuteChanged
+        {
+            add => CommandManager.RequerySuggested += value;
+            remove => CommandManager.RequerySuggested -= value;
+        }
 
         public bool CanExecute(object parameter) => _canExecute == null || _canExecute();
 
         public void Execute(object parameter) => _execute();
 
-        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+        public void RaiseCanExecuteChanged() => CommandManager.InvalidateRequerySuggested();
     }
 }

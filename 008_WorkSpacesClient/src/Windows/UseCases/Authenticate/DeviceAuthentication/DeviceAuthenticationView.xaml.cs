@@ -6,11 +6,11 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.DeviceAuthentication
     public partial class DeviceAuthenticationView : UserControl
     {
         /// <summary>
-        /// InitializeComponent is never called here, so no XAML content is loaded into this
-        /// control.
+        /// Loads the XAML: the page's status line.
         /// </summary>
         public DeviceAuthenticationView()
         {
+            InitializeComponent();
         }
     }
 }

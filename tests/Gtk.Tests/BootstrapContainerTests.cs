@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using Autofac;
 using Autofac.Core;
-using Gtk;
 using WorkSpacesClient.Gtk;
-using WorkSpacesClient.Gtk.Infrastructure;
-using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -72,15 +69,6 @@ namespace Gtk.Tests
                 }
             }
             return false;
-        }
-
-        internal class WindowWithoutDisplay : IGtkMainWindow
-        {
-            public MenuBar[] Menus => Array.Empty<MenuBar>();
-            public void SetContent(Widget userControl) { }
-            public void HideWindow() { }
-            public void ShowWindow() { }
-            public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Gtk.Tests
             Environment.SetEnvironmentVariable("HOME", home);
             try
             {
-                var registrations = new GtkBootstrap(new BootstrapContainerTests.WindowWithoutDisplay())
+                var registrations = new GtkBootstrap(new WindowWithoutDisplay())
                     .GetContainer().Resolve<IRegistrationCacheInteractor>();
                 registrations.SaveRegistrationCode("SLiad+ABC123", "example-org", Regions.DefaultRegion).Wait();
                 registrations.SaveUserName("SLiad+ABC123", "alice").Wait();

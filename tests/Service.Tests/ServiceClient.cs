@@ -7,7 +7,7 @@ using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using System.Web;
 using Autofac;
-using Gtk;
+using Gtk.Tests;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Common.UseCases.BeginPreSessionUseCase;
@@ -16,7 +16,6 @@ using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Common.Utils;
 using WorkSpacesClient.Gtk;
 using WorkSpacesClient.Gtk.Infrastructure;
-using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 
 namespace Service.Tests
 {
@@ -105,15 +104,6 @@ namespace Service.Tests
             var warpDrive = client.Resolve<IWarpDriveAuthenticationInteractor>();
             warpDrive.Initialise(method);
             await warpDrive.AuthenticateWith(HttpUtility.ParseQueryString(completion.Query)["auth_code"], user, password.ToSecureString());
-        }
-
-        private class WindowWithoutDisplay : IGtkMainWindow
-        {
-            public MenuBar[] Menus => Array.Empty<MenuBar>();
-            public void SetContent(Widget userControl) { }
-            public void HideWindow() { }
-            public void ShowWindow() { }
-            public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
         }
     }
 }

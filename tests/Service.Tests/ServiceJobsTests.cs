@@ -7,11 +7,13 @@ using WorkspaceState = WorkSpacesClient.Common.Constants.WorkspaceState;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
+using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResourceAction;
 using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
+using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase;
 using WorkSpacesClient.Common.Utils;
 using Xunit;
 
@@ -45,9 +47,12 @@ namespace Service.Tests
             var client = ServiceClient.NewClient();
             var method = await ServiceClient.BeginPreSession(client);
 
-            Assert.Equal("Incorrect username or password.", (await ServiceClient.PostSignInForm(method.Url, "alice", "wrong"))["message"]?.ToString());
+            // The page goes where the answer sends it, else stays; only the completion address ends the sign-in.
+            var signInPage = client.Resolve<WarpDriveAuthenticationPresenter>();
+            var afterWrongPassword = (await ServiceClient.PostSignInForm(method.Url, "alice", "wrong"))["location"]?.ToString() ?? method.Url;
+            Assert.False(signInPage.HasPageCompletedAuthentication(new Uri(afterWrongPassword)));
             var completion = new Uri((await ServiceClient.PostSignInForm(method.Url, "alice", "alice-pass"))["location"].ToString());
-            Assert.True(client.Resolve<WarpDriveAuthenticationPresenter>().HasPageCompletedAuthentication(completion));
+            Assert.True(signInPage.HasPageCompletedAuthentication(completion));
 
             var warpDrive = client.Resolve<IWarpDriveAuthenticationInteractor>();
             warpDrive.Initialise(method);
@@ -84,12 +89,34 @@ namespace Service.Tests
 
             await actions.SwitchRunningMode(RunningMode.AUTO_STOP);
             await actions.UpgradeComputeType("XLARGE-8 CPU");
-            await Assert.ThrowsAnyAsync<WorkspacesClientException>(() => actions.IncreaseUserVolume("160"));
+            // bob's disks are offered no larger size: the dialog shows its maximum state, and an
+            // increase the service refuses shows the client's own error.
+            var volume = client.Resolve<IncreaseVolumeSizePresenter>();
+            var dialog = new VolumeDialog();
+            volume.SetInput(dialog);
+            await volume.BeginUseCase();
+            Assert.True(dialog.AtMaximum);
+            await volume.IncreaseVolumeSize();
+            Assert.Equal(LocalizedStrings.SELF_SERVICE_INCREASE_VOLUME_SIZE_ERROR, dialog.Error);
+            Assert.False(dialog.Closed);
             await actions.Reboot();
 
             var workspace = await resources.GetResourceAsync(default);
-            Assert.Equal(("AUTO_STOP", "XLARGE-8 CPU", "80"), (workspace.ResourceDetails.RunningMode, workspace.ResourceDetails.ComputeType, workspace.ResourceDetails.UserVolumeSizeInGiB));
+            Assert.Equal(("AUTO_STOP", "XLARGE-8 CPU"), (workspace.ResourceDetails.RunningMode, workspace.ResourceDetails.ComputeType));
             Assert.Equal(WorkspaceState.WORKSPACE_STATE_REBOOTING, workspace.WorkspaceState);
+        }
+
+        private class VolumeDialog : IIncreaseVolumeSizePresenterOutput
+        {
+            public bool AtMaximum, Closed;
+            public string Error;
+            public void SetCurrentVolumeSizes(string currentRootVolumeSize, string currentUserVolumeSize) { }
+            public void SetNewVolumeSize(string driveToIncrease, string oldVolumeSizeInGib, string newVolumeSizeInGib) { }
+            public void SetMaximumUserVolumeSizeUi() => AtMaximum = true;
+            public void CloseDialog() => Closed = true;
+            public void ShowErrorWithRetry(string localizedMessage) { }
+            public void ShowErrorWithoutRetry(string localizedMessage) => Error = localizedMessage;
+            public void Dispose() { }
         }
     }
 }

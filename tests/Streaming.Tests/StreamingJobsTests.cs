@@ -6,10 +6,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using Autofac;
 using Gtk;
+using Gtk.Tests;
 using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Gtk;
 using WorkSpacesClient.Gtk.Infrastructure;
-using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 using WorkSpacesClient.Gtk.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Gtk.WindowManager;
 using Service.Tests;
@@ -27,7 +27,7 @@ namespace Streaming.Tests
         [Fact]
         public async Task ConnectShowsTheFrameTakesInputAndDisconnectLandsOnTheSessionEndedPage()
         {
-            var window = new RecordingMainWindow();
+            var window = new WindowWithoutDisplay();
             var client = await SignedInClient(window, "bob", "bob-pass");
             var windowManager = client.Resolve<IGtkWindowManager>();
 
@@ -105,15 +105,5 @@ namespace Streaming.Tests
             }) { IsBackground = true }.Start();
             return started.Task;
         });
-
-        private class RecordingMainWindow : IGtkMainWindow
-        {
-            public Widget Content { get; private set; }
-            public MenuBar[] Menus => Array.Empty<MenuBar>();
-            public void SetContent(Widget userControl) => Content = userControl;
-            public void HideWindow() { }
-            public void ShowWindow() { }
-            public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
-        }
     }
 }

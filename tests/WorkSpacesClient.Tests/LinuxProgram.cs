@@ -1,10 +1,9 @@
 using System;
 using System.IO;
 using Autofac;
-using Gtk;
+using Gtk.Tests;
 using WorkSpacesClient.Gtk;
 using WorkSpacesClient.Gtk.Infrastructure;
-using WorkSpacesClient.Gtk.UseCases.MenuUseCase;
 
 namespace WorkSpacesClient.Tests
 {
@@ -23,14 +22,5 @@ namespace WorkSpacesClient.Tests
         });
 
         public static T Resolve<T>() => _container.Value.Resolve<T>();
-
-        private class WindowWithoutDisplay : IGtkMainWindow
-        {
-            public MenuBar[] Menus => Array.Empty<MenuBar>();
-            public void SetContent(Widget userControl) { }
-            public void HideWindow() { }
-            public void ShowWindow() { }
-            public void RegisterWindow(GtkMenu gtkMenu) => gtkMenu.RegisterWindow(this);
-        }
     }
 }

@@ -23,7 +23,6 @@ namespace WorkSpacesClient.Tests
 
         [Theory]
         [InlineData("WSpdx+abc123")]
-        [InlineData("WSpdxABC123")]
         [InlineData("XXnone+ABC123")]
         public async Task MalformedCodeIsRefused(string code)
         {

@@ -6,6 +6,7 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.InSession.Audio;
 using WorkSpacesClient.Common.InSession.Highlander;
+using WorkSpacesClient.Common.InSession.Highlander.Message;
 using WorkSpacesClient.Common.UseCases.AddInsUseCase;
 using WorkSpacesClient.Common.UseCases.Authenticate;
 using WorkSpacesClient.Common.UseCases.Authenticate.DeviceAuthentication;
@@ -23,6 +24,7 @@ using WorkSpacesClient.Common.UseCases.MenuUseCase.MenuActions;
 using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Common.UseCases.SessionEndedUseCase;
+using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.Common.UseCases.ShellUseCase;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
 using WorkSpacesClient.Windows.Infrastructure;
@@ -30,6 +32,8 @@ using WorkSpacesClient.Windows.Infrastructure.Dialog;
 using WorkSpacesClient.Windows.InSession;
 using WorkSpacesClient.Windows.InSession.Highlander;
 using WorkSpacesClient.Windows.InSession.Highlander.Audio;
+using WorkSpacesClient.Windows.InSession.Dcv;
+using WorkSpacesClient.Windows.InSession.Pcoip;
 using WorkSpacesClient.Windows.UseCases.AddInsUseCase;
 using WorkSpacesClient.Windows.UseCases.Authenticate;
 using WorkSpacesClient.Windows.UseCases.BeginPreSessionUseCase;
@@ -40,6 +44,7 @@ using WorkSpacesClient.Windows.UseCases.HelperUseCase;
 using WorkSpacesClient.Windows.UseCases.HighlanderHomerunUseCase;
 using WorkSpacesClient.Windows.UseCases.MenuUseCase;
 using WorkSpacesClient.Windows.UseCases.PrepareWorkspaceUseCase;
+using WorkSpacesClient.Windows.UseCases.PcoipSessionProvisionUseCase;
 using WorkSpacesClient.Windows.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Windows.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Windows.UseCases.ShellUseCase;
@@ -105,6 +110,7 @@ namespace WorkSpacesClient.Windows
             builder.RegisterType<PrepareWorkspaceRouter>().As<IPrepareWorkspaceRouter>();
             builder.RegisterType<SessionEndedRouter>().As<ISessionEndedRouter>();
             builder.RegisterType<DisplayWorkspaceStatusRouter>().As<IDisplayWorkspaceStatusRouter>();
+            builder.RegisterType<PcoipSessionProvisionRouter>().As<ISessionProvisionRouter>();
 
             // One window manager serves as the main-thread dispatcher and the in-session menu
             // actions, so they all act on the same session windows.
@@ -115,6 +121,11 @@ namespace WorkSpacesClient.Windows
             builder.RegisterType<MenuCoordinator>().As<IMenuPresenterOutput>().SingleInstance();
             builder.RegisterType<WindowsHighlanderWrapper>().As<IHighlanderWrapper>().SingleInstance();
             builder.RegisterType<OutputAudioEngine>().As<IOutputAudioEngine>();
+            builder.RegisterType<HighlanderMessageParser>().As<IHighlanderMessageParser<HighlanderMessageBase>>();
+            builder.RegisterType<WindowsSessionFactory>().AsSelf().As<ISessionFactory>().SingleInstance();
+            builder.RegisterType<WindowsHighlanderProtocolAdapter>();
+            builder.RegisterType<WindowsPcoipProtocolAdapter>();
+            builder.RegisterType<WindowsDcvProtocolAdapter>();
 
             // Each navigation or dialog gets a new view model.
             builder.RegisterAssemblyTypes(Assembly.GetExecutingAssembly())

@@ -1,4 +1,5 @@
 using WorkSpacesClient.Common.Entity;
+using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.HighlanderHomerunUseCase;
@@ -10,16 +11,19 @@ using WorkSpacesClient.Windows.UseCases.RegistrationUseCase;
 namespace WorkSpacesClient.Windows.UseCases.HighlanderHomerunUseCase
 {
     /// <summary>
-    /// The ways out of the direct-connect page. The Windows client holds no Highlander or DCV
-    /// protocol adapter, so a prepared stream ends on the error page.
+    /// The ways out of the direct-connect page: a WSP (Highlander) stream or a prepared DCV one goes
+    /// to the session factory. A DCV summary without a prepared resource (gateway and token) is not
+    /// built, as on macOS, and ends on the error page.
     /// </summary>
     public class HighlanderHomerunRouter : IHighlanderHomerunRouter
     {
         private readonly INavigationService _navigationService;
+        private readonly ISessionFactory _sessionFactory;
 
-        public HighlanderHomerunRouter(INavigationService navigationService)
+        public HighlanderHomerunRouter(INavigationService navigationService, ISessionFactory sessionFactory)
         {
             _navigationService = navigationService;
+            _sessionFactory = sessionFactory;
         }
 
         public void NavigateToRegisterUseCase()
@@ -33,17 +37,15 @@ namespace WorkSpacesClient.Windows.UseCases.HighlanderHomerunUseCase
                 (vm, p) => { p.SetErrorContext(context); });
         }
 
-        public void NavigateToHighlanderStreamingUseCase(PreparedHighlanderResource preparedHighlanderResource) => NoStreaming(ErrorCode.WspUnsupported, "Highlander");
+        public void NavigateToHighlanderStreamingUseCase(PreparedHighlanderResource preparedHighlanderResource) => _sessionFactory.ConstructHighlanderSession(preparedHighlanderResource);
 
-        public void NavigateToHighlanderStreaming(HighlanderResourceSummary highlanderResourceSummary) => NoStreaming(ErrorCode.WspUnsupported, "Highlander");
+        public void NavigateToHighlanderStreaming(HighlanderResourceSummary highlanderResourceSummary) => _sessionFactory.ConstructHighlanderSession(highlanderResourceSummary);
 
-        public void NavigateToDcvStreamingUseCase(PreparedDcvResource preparedDcvResource) => NoStreaming(ErrorCode.DCVConnectGenericError, "DCV");
+        public void NavigateToDcvStreamingUseCase(PreparedDcvResource preparedDcvResource) => _sessionFactory.ConstructDcvSession(preparedDcvResource);
 
-        public void NavigateToDcvStreaming(DcvResourceSummary dcvResourceSummary) => NoStreaming(ErrorCode.DCVConnectGenericError, "DCV");
-
-        private void NoStreaming(ErrorCode errorCode, string protocol)
+        public void NavigateToDcvStreaming(DcvResourceSummary dcvResourceSummary)
         {
-            NavigateToErrorUseCase(new WorkspacesClientException(errorCode, $"{protocol} streaming is not part of this Windows build").GetErrorContext());
+            NavigateToErrorUseCase(new WorkspacesClientException(ErrorCode.DCVConnectGenericError, "A direct DCV connection needs a prepared resource").GetErrorContext());
         }
     }
 }

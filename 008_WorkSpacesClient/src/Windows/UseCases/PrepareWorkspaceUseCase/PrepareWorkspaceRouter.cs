@@ -1,4 +1,5 @@
 using WorkSpacesClient.Common.Entity;
+using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.UseCases.Authenticate.Reauthenticate;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
@@ -9,27 +10,32 @@ using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Common.UseCases.SessionEndedUseCase;
+using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.Windows.Infrastructure;
 using WorkSpacesClient.Windows.UseCases.Authenticate.Reauthenticate;
 using WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Windows.UseCases.BeginPreSessionUseCase;
 using WorkSpacesClient.Windows.UseCases.ErrorUseCase;
+using WorkSpacesClient.Windows.UseCases.PcoipSessionProvisionUseCase;
 using WorkSpacesClient.Windows.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Windows.UseCases.SessionEndedUseCase;
 
 namespace WorkSpacesClient.Windows.UseCases.PrepareWorkspaceUseCase
 {
     /// <summary>
-    /// The ways on from preparing the signed-in workspace. The Windows client holds no PCoIP,
-    /// Highlander or DCV protocol adapter and no smart-card PIN page, so those end on the error page.
+    /// The ways on from preparing the signed-in workspace: a PCoIP workspace goes to its session
+    /// provisioning page, a WSP (Highlander) or DCV one to the session factory. The Windows client has
+    /// no smart-card PIN page, so that ends on the error page.
     /// </summary>
     public class PrepareWorkspaceRouter : IPrepareWorkspaceRouter
     {
         private readonly INavigationService _navigationService;
+        private readonly ISessionFactory _sessionFactory;
 
-        public PrepareWorkspaceRouter(INavigationService navigationService)
+        public PrepareWorkspaceRouter(INavigationService navigationService, ISessionFactory sessionFactory)
         {
             _navigationService = navigationService;
+            _sessionFactory = sessionFactory;
         }
 
         public void NavigateToBeginPreSessionUseCase()
@@ -65,11 +71,15 @@ namespace WorkSpacesClient.Windows.UseCases.PrepareWorkspaceUseCase
                 (vm, p) => { p.Initialise(method, null); });
         }
 
-        public void NavigateToPcoipSessionProvisionUseCase(PcoipAllocatedResource pcoipAllocatedResource) => NotInThisBuild(ErrorCode.PcoipSessionProvisionUnknownError, "PCoIP streaming");
+        public void NavigateToPcoipSessionProvisionUseCase(PcoipAllocatedResource pcoipAllocatedResource)
+        {
+            _navigationService.NavigateTo<PcoipSessionProvisionViewModel, SessionProvisionPresenter, ISessionProvisionPresenterInput, ISessionProvisionPresenterOutput>(
+                (vm, p) => { p.Initialise(pcoipAllocatedResource); });
+        }
 
-        public void NavigateToHighlanderStreamingUseCase(PreparedHighlanderResource highlanderResourceResource) => NotInThisBuild(ErrorCode.WspUnsupported, "Highlander streaming");
+        public void NavigateToHighlanderStreamingUseCase(PreparedHighlanderResource highlanderResourceResource) => _sessionFactory.ConstructHighlanderSession(highlanderResourceResource);
 
-        public void NavigateToDcvStreamingUseCase(PreparedDcvResource dcvResource) => NotInThisBuild(ErrorCode.DCVConnectGenericError, "DCV streaming");
+        public void NavigateToDcvStreamingUseCase(PreparedDcvResource dcvResource) => _sessionFactory.ConstructDcvSession(dcvResource);
 
         public void NavigateToSmartCardPinUseCase(BrokerAllocateResourceResponseDto brokerAllocateResource) => NotInThisBuild(ErrorCode.PresessionGenericError, "The smart-card PIN page");
 

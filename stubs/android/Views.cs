@@ -297,7 +297,9 @@ namespace Android.Views
     {
         readonly View view;
         Android.Animation.Animator.IAnimatorListener listener;
-        internal ViewPropertyAnimator(View view) { this.view = view; }
+        bool started;
+        /// <summary>As on Android, the animation starts by itself (on the main looper) unless started before.</summary>
+        internal ViewPropertyAnimator(View view) { this.view = view; Looper.MainLooper.Post(Start); }
         public ViewPropertyAnimator Alpha(float value) { view.Alpha = value; return this; }
         public ViewPropertyAnimator TranslationY(float value) => this;
         public ViewPropertyAnimator TranslationX(float value) => this;
@@ -305,7 +307,7 @@ namespace Android.Views
         public ViewPropertyAnimator SetInterpolator(Android.Animation.ITimeInterpolator value) => this;
         public ViewPropertyAnimator SetListener(Android.Animation.Animator.IAnimatorListener value) { listener = value; return this; }
         /// <summary>Nothing is drawn, so an animation ends at once, on the main looper.</summary>
-        public void Start() { var l = listener; Looper.MainLooper.Post(() => { l?.OnAnimationStart(null); l?.OnAnimationEnd(null); }); }
+        public void Start() { if (started) return; started = true; var l = listener; Looper.MainLooper.Post(() => { l?.OnAnimationStart(null); l?.OnAnimationEnd(null); }); }
         public ViewPropertyAnimator WithEndAction(Java.Lang.IRunnable runnable) { Looper.MainLooper.Post(runnable.Run); return this; }
     }
 

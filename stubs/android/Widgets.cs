@@ -347,7 +347,12 @@ namespace Android.Webkit
         public virtual bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request) => false;
     }
 
-    /// <summary>No page is rendered; a loaded URL is reported to the client as started and finished.</summary>
+    /// <summary>
+    /// No page is rendered: a loaded URL is reported to the client as started, fetched and kept
+    /// (stubs/web's WebPage, with what is typed into its fields), then reported as finished. Scripts
+    /// are answered from that page, their value given as JSON as Android does ("null" for undefined
+    /// or a script error).
+    /// </summary>
     public class WebView : FrameLayout
     {
         WebViewClient client = new WebViewClient();
@@ -355,29 +360,34 @@ namespace Android.Webkit
         public WebView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public WebSettings Settings { get; } = new WebSettings();
         public string Url { get; private set; }
+        /// <summary>The page shown; a host types into its fields (Page.Type) as a user does.</summary>
+        public WebStandIn.WebPage Page { get; private set; } = WebStandIn.WebPage.Blank;
         public void SetWebViewClient(WebViewClient client) => this.client = client;
-        public void LoadUrl(string url)
-        {
-            Url = url;
-            Android.OS.Looper.MainLooper.Post(() =>
-            {
-                if (destroyed) return;
-                client.OnPageStarted(this, url, null);
-                client.OnPageFinished(this, url);
-            });
-        }
+        public void LoadUrl(string url) => Android.OS.Looper.MainLooper.Post(() => Open(url));
         /// <summary>
         /// The page sends the browser to <paramref name="url"/> (a link or a script): the client may
-        /// take the navigation over or stop it; otherwise the page is reported as started and finished.
+        /// take the navigation over or stop it; otherwise the page is opened.
         /// </summary>
         public void NavigateFromPage(string url)
         {
             var request = new WebResourceRequest(Android.Net.Uri.Parse(url));
             stopped = false;
             if (client.ShouldOverrideUrlLoading(this, request) || stopped) return;
+            Open(url);
+        }
+
+        void Open(string url)
+        {
+            if (destroyed) return;
             Url = url;
             client.OnPageStarted(this, url, null);
-            client.OnPageFinished(this, url);
+            System.Threading.Tasks.Task.Run(() => WebStandIn.WebPage.Load(url)).ContinueWith(t => Android.OS.Looper.MainLooper.Post(() =>
+            {
+                if (destroyed || Url != url) return;
+                Page = t.Result;
+                if (Page.Error != null) Android.Util.Log.Warn("WebView", url + ": " + Page.Error);
+                client.OnPageFinished(this, url);
+            }));
         }
 
         sealed class WebResourceRequest : Java.Lang.Object, IWebResourceRequest
@@ -386,7 +396,19 @@ namespace Android.Webkit
             public Android.Net.Uri Url { get; }
         }
 
-        public void EvaluateJavascript(string script, IValueCallback resultCallback) => Android.OS.Looper.MainLooper.Post(() => { if (!destroyed) resultCallback?.OnReceiveValue(new Java.Lang.String("null")); });
+        public void EvaluateJavascript(string script, IValueCallback resultCallback) => Android.OS.Looper.MainLooper.Post(() =>
+        {
+            if (destroyed) return;
+            string json;
+            try { json = System.Text.Json.JsonSerializer.Serialize(Page.Evaluate(script), JsonOptions); }
+            catch (Exception e) when (e is NotSupportedException || e is InvalidOperationException)
+            {
+                Android.Util.Log.Warn("WebView", e.Message);
+                json = "null";
+            }
+            resultCallback?.OnReceiveValue(new Java.Lang.String(json));
+        });
+        static readonly System.Text.Json.JsonSerializerOptions JsonOptions = new System.Text.Json.JsonSerializerOptions { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
         public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) { }
         bool stopped;
         public void StopLoading() => stopped = true;

@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Text.Json;
 using Android.OS;
 using Android.Runtime;
+using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using WorkSpacesClient.Common.Entity;
@@ -66,8 +67,8 @@ namespace Droid.Tests
 
         /// <summary>
         /// Registers the stand-in's code on the registration page and signs in on the sign-in page it
-        /// opens: the test does the page's part (posts the form as the page does, then the web view
-        /// follows the page to the completion address).
+        /// opens: once the page shows, the user types into its fields; the test plays the page's own
+        /// submit script (posts the form, then the web view follows the page to the address it got).
         /// </summary>
         private static void RegisterAndSignIn(MainActivity activity, string user, string password)
         {
@@ -75,17 +76,16 @@ namespace Droid.Tests
             ((TextView)registration.View.FindViewById(Resource.Id.registration_code_text)).Text = "WSlocal+ABC123";
             registration.View.FindViewById(Resource.Id.RegistrationAction).PerformClick();
 
-            WebView SignInView() => (Page(activity) as WarpDriveAuthenticationFragment)?.View?.FindViewById<WebView>(Resource.Id.WarpDriveWebView);
-            Looper.MainLooper.RunUntil(() => SignInView()?.Url != null, 15000);
-            Assert.IsType<WarpDriveAuthenticationFragment>(Page(activity));
-            var signInPage = new Uri(SignInView().Url);
-            Assert.Equal("/signin", signInPage.AbsolutePath);
+            View SignIn() => (Page(activity) as WarpDriveAuthenticationFragment)?.View;
+            Looper.MainLooper.RunUntil(() => SignIn()?.FindViewById(Resource.Id.WarpdriveTransitionView).Visibility == ViewStates.Gone, 15000);
+            var signInView = SignIn().FindViewById<WebView>(Resource.Id.WarpDriveWebView);
+            Assert.True(signInView.Page.Type("wdc_username", user));
+            Assert.True(signInView.Page.Type("wdc_password", password));
 
-            var session = System.Web.HttpUtility.ParseQueryString(signInPage.Query)["session"];
             using var browser = new HttpClient();
-            var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["session"] = session, ["username"] = user, ["password"] = password });
-            var answer = browser.PostAsync(new Uri(signInPage, "signin"), form).Result.Content.ReadAsStringAsync().Result;
-            SignInView().NavigateFromPage(JsonDocument.Parse(answer).RootElement.GetProperty("location").GetString());
+            var form = new FormUrlEncodedContent(signInView.Page.FormFields("wdc_form"));
+            var answer = browser.PostAsync(new Uri(new Uri(signInView.Page.Url), "signin"), form).Result.Content.ReadAsStringAsync().Result;
+            signInView.NavigateFromPage(JsonDocument.Parse(answer).RootElement.GetProperty("location").GetString());
         }
 
         [Fact]

@@ -91,7 +91,7 @@ namespace WorkSpacesClient.Windows
             builder.RegisterType<WorkSpacesClient.Gtk.Infrastructure.GtkTimeZoneService>().As<ITimeZoneService>().SingleInstance();
             builder.RegisterType<WindowsPerformanceCounter>().As<IPerformanceCounter>().SingleInstance();
             builder.RegisterType<DefaultCertStoreGateway>().As<ICertStoreGateway>();
-            builder.RegisterType<NullSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
+            builder.RegisterType<WindowsSecureDataProtector>().As<ISecureDataProtector>().SingleInstance();
             builder.RegisterType<EmptyDesktopUpdateInteractor>().As<IDesktopUpdateInteractor>();
             builder.RegisterType<EmptyAddInsManager>().As<IAddInsManager>().SingleInstance();
             builder.RegisterType<HelperManager>().As<IHelperManager>().SingleInstance();

@@ -88,7 +88,18 @@ namespace WorkSpacesClient.Windows.UseCases.MenuUseCase
 
         public void NavigateToRebootUseCase() => NoPage(nameof(NavigateToRebootUseCase));
         public void NavigateToRebuildUseCase() => NoPage(nameof(NavigateToRebuildUseCase));
-        public void NavigateToEndPoolsSessionUseCase(bool shouldQuit) => NoPage(nameof(NavigateToEndPoolsSessionUseCase));
+        /// <summary>
+        /// There is no end-session page; Quit (shouldQuit) still quits the client as Quit does.
+        /// </summary>
+        public void NavigateToEndPoolsSessionUseCase(bool shouldQuit)
+        {
+            if (shouldQuit)
+            {
+                QuitWorkspace();
+                return;
+            }
+            NoPage(nameof(NavigateToEndPoolsSessionUseCase));
+        }
         public void ShowChangeComputeTypeDialog() => NoPage(nameof(ShowChangeComputeTypeDialog));
         public void NavigateToSwitchRunningModeUseCase() => NoPage(nameof(NavigateToSwitchRunningModeUseCase));
         public void NavigateToIncreaseVolumeSizeUseCase() => NoPage(nameof(NavigateToIncreaseVolumeSizeUseCase));

@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Runtime.InteropServices;
 using System.Security;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
 using System.Windows.Controls;
@@ -21,6 +24,8 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
         private readonly ExtendedWebView2 _webView = new ExtendedWebView2();
         private readonly TextBlock _legalText = new TextBlock { TextWrapping = System.Windows.TextWrapping.Wrap };
         private readonly CheckBox _rememberMe = new CheckBox();
+        private readonly RSA _passwordKey = RSA.Create(2048);
+        private readonly string _passwordRequestId = Guid.NewGuid().ToString("N");
 
         public WarpDriveAuthenticationWebView()
         {
@@ -81,12 +86,39 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
         }
 
         /// <summary>
-        /// The page gets no unload script and posts no encrypted password: the presenter then
-        /// reads the form itself.
+        /// The page keeps the password field encrypted (RSA-OAEP) with this view's public key as it is
+        /// typed, and posts the user name with it when it unloads (the sign-in form is sent), under this
+        /// view's request id.
         /// </summary>
-        public string GetOnBeforeUnloadScript() => string.Empty;
+        public string GetOnBeforeUnloadScript() => $$"""
+            (function () { var enc = '', req = '{{_passwordRequestId}}';
+              var key = crypto.subtle.importKey('spki', Uint8Array.from(atob('{{Convert.ToBase64String(_passwordKey.ExportSubjectPublicKeyInfo())}}'), c => c.charCodeAt(0)), { name: 'RSA-OAEP', hash: 'SHA-256' }, false, ['encrypt']);
+              document.addEventListener('input', function (e) { if (e.target.id !== 'wdc_password') return; var v = e.target.value;
+                key.then(k => crypto.subtle.encrypt({ name: 'RSA-OAEP' }, k, new TextEncoder().encode(v))).then(c => { enc = btoa(String.fromCharCode.apply(null, new Uint8Array(c))); }); }, true);
+              window.addEventListener('beforeunload', function () { var u = document.getElementById('wdc_username');
+                callNative(JSON.stringify({ action: 'COLLECT_USERNAME_PASSWORD', request: req, data: JSON.stringify({ username: encodeURIComponent(u ? u.value : ''), password: enc }) })); });
+            })();
+            """;
 
-        public SecureString OnCollectUserNamePasswordReturned(string requestId, string encryptedPassword) => null;
+        /// <summary>
+        /// The password the page posted for this view's request, decrypted; null for another request or none.
+        /// </summary>
+        public SecureString OnCollectUserNamePasswordReturned(string requestId, string encryptedPassword)
+        {
+            if (requestId != _passwordRequestId || string.IsNullOrEmpty(encryptedPassword))
+            {
+                return null;
+            }
+            var plain = _passwordKey.Decrypt(Convert.FromBase64String(encryptedPassword), RSAEncryptionPadding.OaepSHA256);
+            var password = new SecureString();
+            foreach (var c in Encoding.UTF8.GetString(plain))
+            {
+                password.AppendChar(c);
+            }
+            Array.Clear(plain);
+            password.MakeReadOnly();
+            return password;
+        }
 
         public async Task<string> GetBrowserHtml()
         {
@@ -115,14 +147,29 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
         }
 
         /// <summary>
-        /// The first certificate with a private key in the user's personal store, or null.
+        /// The certificate the user picks from the personal store in Windows' certificate dialog, or
+        /// null when the dialog is cancelled.
         /// </summary>
         public X509Certificate2 GetUserSelectedCertificate()
         {
             using var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);
-            return store.Certificates.FirstOrDefault(certificate => certificate.HasPrivateKey);
+            var window = Dispatcher.Invoke(() => new System.Windows.Interop.WindowInteropHelper(System.Windows.Window.GetWindow(this)).Handle);
+            var context = CryptUIDlgSelectCertificateFromStore(store.StoreHandle, window, null, null, 0, 0, IntPtr.Zero);
+            if (context == IntPtr.Zero)
+            {
+                return null;
+            }
+            var certificate = new X509Certificate2(context);
+            CertFreeCertificateContext(context);
+            return certificate;
         }
+
+        [DllImport("cryptui.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr CryptUIDlgSelectCertificateFromStore(IntPtr certStore, IntPtr parent, string title, string displayString, uint dontUseColumn, uint flags, IntPtr reserved);
+
+        [DllImport("crypt32.dll")]
+        private static extern bool CertFreeCertificateContext(IntPtr context);
 
         public async Task<IEnumerable<Cookie>> GetCookies(Uri uri)
         {
@@ -137,6 +184,7 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
         public void Dispose()
         {
             _webView.Dispose();
+            _passwordKey.Dispose();
         }
     }
 }

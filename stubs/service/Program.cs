@@ -114,6 +114,11 @@ namespace ServiceStandIn
         public string WorkSpaceOperatingSystemType { get; set; }
         public string WorkSpaceOperatingSystemName { get; set; }
 
+        /// <summary>
+        /// The protocol the workspace streams with: PCOIP (when not given), WSP or DCV.
+        /// </summary>
+        public string Protocol { get; set; }
+
         [JsonIgnore] public DateTime SettlesAt { get; set; }
 
         /// <summary>
@@ -145,6 +150,7 @@ namespace ServiceStandIn
 
         private readonly ServiceData _data;
         private readonly SessionProvision _sessionProvision;
+        private readonly HighlanderAllocation _highlander = new();
         private readonly ConcurrentDictionary<string, RegistrationCode> _sessions = new();
         private readonly ConcurrentDictionary<string, User> _authCodes = new();
         private readonly ConcurrentDictionary<string, User> _tokens = new();
@@ -316,7 +322,7 @@ namespace ServiceStandIn
                 switch (Text(action?["ActionType"]))
                 {
                     case "CONNECT":
-                        return Connect(workspace, user, host);
+                        return Connect(workspace, user, host, action);
                     case "REBOOT" or "REBUILD" when workspace.State != "AVAILABLE":
                         return Refused("WORKSPACE_INVALID_STATE", "The workspace is " + workspace.State + ".");
                     case "REBOOT":
@@ -345,9 +351,10 @@ namespace ServiceStandIn
 
         /// <summary>
         /// CONNECT on a stopped workspace starts it and asks the client to retry; once it is
-        /// available the answer redirects the client to the session-provision address.
+        /// available the answer redirects the client to the session-provision address (PCoIP), or
+        /// carries the WSP gateways or DCV endpoints for a workspace of those protocols.
         /// </summary>
-        private object Connect(Workspace workspace, User user, string host)
+        private object Connect(Workspace workspace, User user, string host, JsonNode action)
         {
             if (workspace.State == "STOPPED")
             {
@@ -362,6 +369,11 @@ namespace ServiceStandIn
             if (workspace.State != "AVAILABLE")
             {
                 return Refused("WORKSPACE_INVALID_STATE", "The workspace is " + workspace.State + ".");
+            }
+
+            if (workspace.Protocol is "WSP" or "DCV")
+            {
+                return _highlander.Connect(workspace, user, host, Text(action?["ActionUserInput"]?["Protocol"]), Text(action?["ActionClientInput"]?["ClientVersion"]));
             }
 
             var gateway = new
@@ -453,7 +465,7 @@ namespace ServiceStandIn
                 },
                 ActionsAuthorized = new object[]
                 {
-                    new { ActionType = "CONNECT", ActionUserInput = new { Protocols = new { Values = new[] { "PCOIP" } } } },
+                    new { ActionType = "CONNECT", ActionUserInput = new { Protocols = new { Values = new[] { workspace.Protocol is "WSP" or "DCV" ? "Highlander" : "PCOIP" } } } },
                     new { ActionType = "REBOOT" },
                     new { ActionType = "REBUILD" },
                     new { ActionType = "MODIFY_RUNNING_MODE_PROPERTIES", ActionUserInput = new { NewRunningMode = new { Values = _data.RunningModes } } },

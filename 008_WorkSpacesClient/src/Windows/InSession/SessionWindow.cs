@@ -207,7 +207,8 @@ namespace WorkSpacesClient.Windows.InSession
         }
 
         /// <summary>
-        /// The window draws from its own bitmap, whose buffer the protocol writes into.
+        /// The window draws from its own bitmap (32-bit BGR, the fourth byte unused), whose buffer the
+        /// protocol writes into.
         /// </summary>
         public void SetImageBuffer(IntPtr ptr)
         {
@@ -220,7 +221,7 @@ namespace WorkSpacesClient.Windows.InSession
         {
             Dispatcher.Invoke(() =>
             {
-                _bitmap = new WriteableBitmap(width, height, 96, 96, PixelFormats.Bgra32, null);
+                _bitmap = new WriteableBitmap(width, height, 96, 96, PixelFormats.Bgr32, null);
                 _image.Source = _bitmap;
                 LocalImageDimension = new Rectangle(0, 0, width, height);
             });

@@ -152,7 +152,7 @@ namespace WorkSpacesClient.Windows.InSession.Highlander
 
         /// <summary>
         /// A session window draws from its own bitmap (SessionWindow.SetImageBuffer takes no foreign
-        /// buffer), so the changed area of the library's frame (BGRA, the agent's width) is copied in.
+        /// buffer), so the changed area of the library's frame (32-bit BGRX, the agent's width) is copied in.
         /// </summary>
         protected override void UpdateDisplayInDirtyRect(int index, IntPtr data, Rectangle? dirtyRect)
         {

@@ -21,7 +21,7 @@ namespace WorkSpacesClient.Windows.InSession.Pcoip
     /// PCoIP protocol adapter of the Windows client, as the Linux one (WindowsPcoipProtocolAdapter) over the
     /// platform-neutral PCoIP binding (014): 002, the Windows version of the binding, has no P/Invoke class.
     /// SDK callbacks arrive on native threads and are moved to the WPF dispatcher before they touch windows;
-    /// calls into the SDK send the topology, keyboard and mouse input. Each session window's bitmap (BGRA)
+    /// calls into the SDK send the topology, keyboard and mouse input. Each session window's bitmap (32-bit BGR)
     /// is the buffer the SDK draws into, handed over after each topology change.
     /// </summary>
     public class WindowsPcoipProtocolAdapter : IProtocolAdapter, ISessionMetricsAdapter

@@ -99,14 +99,26 @@ namespace Droid.Tests
         }
 
         [Fact]
-        public void ConnectingShowsTheSessionAndDisconnectingEndsIt()
+        public void ConnectingShowsTheSessionWhereATapLandsAndDisconnectingEndsIt()
         {
             var activity = Start(out _);
             RegisterAndSignIn(activity, "bob", "bob-pass");
 
             Looper.MainLooper.RunUntil(() => Page(activity) is InSessionFragment, 20000);
-            var session = Assert.IsType<InSessionFragment>(Page(activity));
-            Assert.Equal(Resources.System.DisplayMetrics.WidthPixels, session.View.Width);
+            var session = Assert.IsType<InSessionFragment>(Page(activity)).inSessionView;
+
+            // A tap on the session goes to the host at the place tapped: once the host's picture
+            // shows, its frame changes there (the native stand-in marks a press), and not elsewhere.
+            int x = session.Width / 4, y = session.Height / 4;
+            int Frame(int vx, int vy) => session.ProjectedBitmap.GetPixel(vx * session.ProjectedBitmap.Width / session.Width, vy * session.ProjectedBitmap.Height / session.Height);
+            Looper.MainLooper.RunUntil(() => session.ProjectedBitmap != null && Frame(3 * x, 3 * y) != 0, 5000);
+            int tapped = Frame(x, y), elsewhere = Frame(3 * x, 3 * y);
+            var time = SystemClock.UptimeMillis();
+            session.DispatchTouchEvent(MotionEvent.Obtain(time, time, MotionEventActions.Down, x, y, 0));
+            session.DispatchTouchEvent(MotionEvent.Obtain(time, time + 50, MotionEventActions.Up, x, y, 0));
+            Looper.MainLooper.RunUntil(() => Frame(x, y) != tapped, 5000);
+            Assert.NotEqual(tapped, Frame(x, y));
+            Assert.Equal(elsewhere, Frame(3 * x, 3 * y));
 
             // Back in a session asks whether to disconnect; Yes ends the session.
             var dialogs = AlertDialog.Shown.Count;

@@ -120,18 +120,18 @@ namespace DcvWpf
     /// </summary>
     public class DcvSession
     {
+        private readonly string _server;
+        private readonly string _sessionId;
         private readonly string _authToken;
         private readonly List<Monitor> _monitors = new List<Monitor>();
 
         public DcvSession(string server, string sessionId, string authToken)
         {
-            Server = server;
-            SessionId = sessionId;
+            _server = server;
+            _sessionId = sessionId;
             _authToken = authToken;
         }
 
-        public string Server { get; }
-        public string SessionId { get; }
         public IReadOnlyList<Monitor> Monitors => _monitors;
         public IAudioComponent Audio { get; } = new NoAudio();
         public IStreamingComponent Webcam { get; } = new NoWebcam();
@@ -142,13 +142,13 @@ namespace DcvWpf
 
         public Task ConnectAsync(IEnumerable<Monitor> monitors)
         {
-            if (string.IsNullOrEmpty(Server) || string.IsNullOrEmpty(_authToken))
+            if (string.IsNullOrEmpty(_server) || string.IsNullOrEmpty(_authToken))
             {
                 Disconnected?.Invoke(this, "no server or token");
                 return Task.CompletedTask;
             }
             _monitors.AddRange(monitors);
-            System.Diagnostics.Trace.WriteLine($"DCV connected to {Server} session {SessionId} with {_monitors.Count} monitor(s)");
+            System.Diagnostics.Trace.WriteLine($"DCV connected to {_server} session {_sessionId} with {_monitors.Count} monitor(s)");
             Connected?.Invoke(this, System.EventArgs.Empty);
             return Task.CompletedTask;
         }
@@ -158,7 +158,7 @@ namespace DcvWpf
             var monitor = _monitors[index];
             var display = new System.Windows.Controls.TextBlock
             {
-                Text = $"{Server} session {SessionId} display {index}: {monitor.Width}x{monitor.Height}",
+                Text = $"{_server} session {_sessionId} display {index}: {monitor.Width}x{monitor.Height}",
                 Background = System.Windows.Media.Brushes.SteelBlue,
             };
             display.MouseMove += (sender, e) => System.Diagnostics.Trace.WriteLine($"DCV pointer {index} {e.GetPosition(display)}");

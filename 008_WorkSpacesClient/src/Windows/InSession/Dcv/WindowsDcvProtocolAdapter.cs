@@ -21,7 +21,7 @@ namespace WorkSpacesClient.Windows.InSession.Dcv
     /// webcam and USB through DcvAVPlugin. DCV takes the pointer in its own displays; keys come from the
     /// session windows. The session ending on the DCV side closes the in-session windows.
     /// </summary>
-    public partial class WindowsDcvProtocolAdapter : IProtocolAdapter, ISessionMetricsAdapter
+    public class WindowsDcvProtocolAdapter : IProtocolAdapter, ISessionMetricsAdapter
     {
         private readonly IWpfWindowManager _windowManager;
         private readonly ProtocolMetricsCalculator _metricsCalculator = new ProtocolMetricsCalculator();

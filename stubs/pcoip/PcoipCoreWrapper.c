@@ -1,6 +1,6 @@
 /* Stand-in for the native PCoIP client library (libPcoipCoreWrapper.so), which is not available here.
  * It exports only the SWIG entry points (CSharp_<name>) that the Linux and Android front-ends' PCoIP
- * adapters call through the 014 binding: it takes the connect call, reports the connection state through the
+ * adapters call through the 014 binding and the macOS one through the 018 binding: it takes the connect call, reports the connection state through the
  * registered callback, answers a topology request with the displays asked for, fills each display
  * buffer it is handed with a visible pattern, takes key and mouse input (logged, and drawn into the
  * frame: a block per key press, a square where a button goes down), gives the session's pointer shape and
@@ -35,7 +35,7 @@ typedef struct { display_topology topology; } display_setting;
 typedef struct { char *connect_tag, *hostname, *ip_addr, *port, *session_id, *sni; } client_target;
 typedef struct { unsigned int num_alt_targets; int valid; } alt_targets;
 typedef struct { int valid; char *create_time, *expiry_time, *data; } gateway_ticket;
-typedef struct { unsigned int feature_flags; char *usb_list; } init_data;
+typedef struct { unsigned int feature_flags, vendor_token_size; char *usb_list, *vendor_token; } init_data;
 typedef struct { unsigned int *pixels; int w, h; refresh_cb refresh; void *arg; } display_buffer;
 /* shape type 0 = alpha (RGBA), with hot spot, size and bit depths, then the pixels */
 typedef struct { int type; unsigned char hot_x, hot_y, w, h, and_depth, xor_depth; unsigned char *data; unsigned int size; } cursor_shape;
@@ -50,6 +50,7 @@ static long generation;
 static volatile sig_atomic_t link_dropped, link_back;
 static long long connect_ms, established_ms, first_image_ms;
 static FILE *log_file;
+static char session_log_id[128];
 
 static long long now_ms(void)
 {
@@ -68,6 +69,7 @@ static void log_line(const char *format, ...)
     va_end(args);
     if (log_file) {
         va_start(args, format);
+        if (session_log_id[0]) fprintf(log_file, "[%s] ", session_log_id);
         vfprintf(log_file, format, args);
         fprintf(log_file, "\n");
         fflush(log_file);
@@ -85,9 +87,11 @@ EXPORT void SWIGRegisterStringCallback_PcoipCoreWrapper(void *a) {}
 
 /* The records the adapter fills before it connects or asks for a topology. */
 EXPORT init_data *CSharp_new_PcoipClientInitData(void) { return calloc(1, sizeof(init_data)); }
-EXPORT void CSharp_delete_PcoipClientInitData(init_data *p) { if (p) { free(p->usb_list); free(p); } }
+EXPORT void CSharp_delete_PcoipClientInitData(init_data *p) { if (p) { free(p->usb_list); free(p->vendor_token); free(p); } }
 EXPORT void CSharp_PcoipClientInitData_feature_flags_set(init_data *p, unsigned int v) { p->feature_flags = v; }
 EXPORT void CSharp_PcoipClientInitData_usb_whiteblack_list_filename_set(init_data *p, const char *v) { free(p->usb_list); p->usb_list = copy(v); }
+EXPORT void CSharp_PcoipClientInitData_vendorToken_set(init_data *p, const char *v) { free(p->vendor_token); p->vendor_token = copy(v); }
+EXPORT void CSharp_PcoipClientInitData_vendorTokenSize_set(init_data *p, unsigned int v) { p->vendor_token_size = v; }
 
 EXPORT client_target *CSharp_new_sPCOIP_CLIENT_TARGET(void) { return calloc(1, sizeof(client_target)); }
 EXPORT void CSharp_delete_sPCOIP_CLIENT_TARGET(client_target *p)
@@ -137,7 +141,7 @@ EXPORT unsigned int *CSharp_new_unsigned_intp(void) { return calloc(1, sizeof(un
 EXPORT void CSharp_delete_unsigned_intp(unsigned int *p) { free(p); }
 
 /* Session. */
-EXPORT int CSharp_pcoip_client_log_init(const char *name, const char *folder, int level)
+static void open_log(const char *name, const char *folder)
 {
     if (log_file) { fclose(log_file); log_file = NULL; }
     if (name && folder) {
@@ -149,8 +153,36 @@ EXPORT int CSharp_pcoip_client_log_init(const char *name, const char *folder, in
         snprintf(path, sizeof path, "%s/%s.log", folder, name);
         log_file = fopen(path, "a");
     }
+}
+
+EXPORT int CSharp_pcoip_client_log_init(const char *name, const char *folder, int level)
+{
+    open_log(name, folder);
     log_line("log level %d", level);
     return 0;
+}
+
+/* The macOS adapter's event log: the file <app_name>.log in the folder (none when file logging is off), the
+ * level its lines are filtered at, and the session id each line of the file carries. */
+EXPORT int CSharp_tera_event_init_defaults_ext(const char *app_name, const char *folder, const char *trace_tag,
+    int show_sys_info, int show_paths, int enable_stdio, int enable_syslog, int disable_file_log, unsigned int days_to_keep, int discrete)
+{
+    session_log_id[0] = 0;
+    open_log(disable_file_log ? NULL : app_name, folder);
+    log_line("event log %s, kept %u days", log_file ? app_name : "off", days_to_keep);
+    return 0;
+}
+
+EXPORT int CSharp_tera_event_set_filter_mode(int mode)
+{
+    log_line("log level %d", mode);
+    return 0;
+}
+
+EXPORT void CSharp_tera_event_set_session_log_id(const char *id)
+{
+    snprintf(session_log_id, sizeof session_log_id, "%s", id ? id : "");
+    log_line("session log id %s", session_log_id);
 }
 
 EXPORT int CSharp_pcoip_client_init(init_data *data)
@@ -287,6 +319,19 @@ EXPORT void CSharp_pcoip_client_disconnect(void)
     pthread_mutex_unlock(&lock);
 }
 
+/* The library shuts down: a live session ends as on disconnect, the callbacks and display buffers are let go and
+ * the log file is closed. */
+EXPORT void CSharp_pcoip_client_exit(void)
+{
+    CSharp_pcoip_client_disconnect();
+    pthread_mutex_lock(&lock);
+    memset(buffers, 0, sizeof buffers);
+    pthread_mutex_unlock(&lock);
+    log_line("exit");
+    open_log(NULL, NULL);
+    session_log_id[0] = 0;
+}
+
 /* The host takes the displays the client asks for, as they are. */
 EXPORT void CSharp_pcoip_client_display_topology_request(unsigned int num, display_setting *displays, unsigned int primary, int mode)
 {
@@ -373,12 +418,13 @@ EXPORT void CSharp_pcoip_client_mouse_send_absolute(int x, int y, int wheel, uns
 {
     pthread_mutex_lock(&lock);
     display_buffer *b = &buffers[0];
-    int pressed = buttons & ~last_buttons, ok = connected && b->pixels && pressed;
+    int pressed = buttons & ~last_buttons, held = buttons | last_buttons, ok = connected && b->pixels && pressed;
     int px = (int)((long long)x * (b->w - 1) / 65535), py = (int)((long long)y * (b->h - 1) / 65535);
     last_buttons = buttons;
     if (ok) fill(b, px - 6, py - 6, 12, 12, 0xffffff);
     pthread_mutex_unlock(&lock);
-    if (pressed || wheel) log_line("mouse %d,%d wheel %d buttons %u", x, y, wheel, buttons);
+    /* a press, a move with a button held, a release (a drag), or the wheel; plain moves are not logged */
+    if (held || wheel) log_line("mouse %d,%d wheel %d buttons %u", x, y, wheel, buttons);
     if (ok) refresh(0, px - 6, py - 6, 12, 12);
 }
 

@@ -64,20 +64,25 @@ namespace AppKit
         public static NSScreen[] Screens { get; set; } = { new NSScreen { Frame = new CGRect(0, 0, 1920, 1080) } };
         public static NSScreen MainScreen => Screens.FirstOrDefault();
         public CGRect Frame { get; set; }
+        /// <summary>Pixels a point: 1, or 2 on a high-resolution display.</summary>
+        public NFloat BackingScaleFactor { get; set; } = 1;
     }
 
     public class NSWindow : NSObject
     {
         private NSViewController _contentViewController;
+        public NSView ContentView { get; set; } = new NSView();
 
-        /// <summary>The window shows the controller's view, which loads it.</summary>
+        /// <summary>The window shows the controller's view (its content view), which loads it.</summary>
         public NSViewController ContentViewController
         {
             get => _contentViewController;
             set
             {
                 _contentViewController = value;
-                if (value != null) value.View.Window = this;
+                if (value == null) return;
+                value.View.Window = this;
+                ContentView = value.View;
             }
         }
         public bool IsVisible { get; private set; }

@@ -1,5 +1,6 @@
 // Stand-in for the macOS host (Xamarin.Mac Foundation): plain managed objects in place of the
-// Objective-C ones. There is one thread of the host here, so main-thread calls run at once.
+// Objective-C ones. The main thread is the one that runs the main run loop (NSRunLoop.Main.RunUntil, the
+// host's part): work other threads hand to it waits there; before the loop first runs, it runs at once.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -57,10 +58,11 @@ namespace Foundation
         internal static NSObject FromHandle(IntPtr handle) =>
             Objects.TryGetValue(handle, out var reference) && reference.TryGetTarget(out var target) ? target : null;
 
-        /// <summary>The host's main thread is the caller's thread here.</summary>
-        public void InvokeOnMainThread(Action action) => action();
+        /// <summary>Runs the action on the main thread and waits for it.</summary>
+        public void InvokeOnMainThread(Action action) => NSRunLoop.Main.Send(action);
 
-        public void BeginInvokeOnMainThread(Action action) => action();
+        /// <summary>Hands the action to the main thread's run loop.</summary>
+        public void BeginInvokeOnMainThread(Action action) => NSRunLoop.Main.Post(action);
 
         public virtual void AwakeFromNib() { }
 
@@ -78,12 +80,88 @@ namespace Foundation
 
     public class NSCoder : NSObject { }
 
+    public class NSDate : NSObject
+    {
+        private NSDate(DateTime utc) { Utc = utc; }
+        public DateTime Utc { get; }
+        public static NSDate Now => new NSDate(DateTime.UtcNow);
+        public static NSDate FromTimeIntervalSinceNow(double seconds) => new NSDate(DateTime.UtcNow.AddSeconds(seconds));
+    }
+
+    /// <summary>
+    /// The main run loop: the thread that runs it is the main thread; the work other threads hand to it
+    /// (and what awaits on it resume with) runs there, in order. Before it first runs, work runs at once
+    /// on the caller's thread.
+    /// </summary>
+    public class NSRunLoop : NSObject
+    {
+        private readonly BlockingCollection<Action> _work = new();
+        private Thread _thread;
+
+        public static NSRunLoop Main { get; } = new NSRunLoop();
+
+        public bool IsMainThread => _thread == null || _thread == Thread.CurrentThread;
+
+        /// <summary>Runs the work handed to the main thread until the date has come.</summary>
+        public void RunUntil(NSDate date)
+        {
+            _thread = Thread.CurrentThread;
+            SynchronizationContext.SetSynchronizationContext(new MainThreadContext(this));
+            for (var left = date.Utc - DateTime.UtcNow; _work.TryTake(out var action, left > TimeSpan.Zero ? left : TimeSpan.Zero); left = date.Utc - DateTime.UtcNow)
+            {
+                action();
+                if (left <= TimeSpan.Zero) return;
+            }
+        }
+
+        internal void Post(Action action)
+        {
+            if (_thread == null) action();
+            else _work.Add(action);
+        }
+
+        internal void Send(Action action)
+        {
+            if (IsMainThread)
+            {
+                action();
+                return;
+            }
+            Exception error = null;
+            using var done = new ManualResetEventSlim();
+            _work.Add(() =>
+            {
+                try { action(); }
+                catch (Exception e) { error = e; }
+                finally { done.Set(); }
+            });
+            done.Wait();
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        private sealed class MainThreadContext : SynchronizationContext
+        {
+            private readonly NSRunLoop _loop;
+            public MainThreadContext(NSRunLoop loop) { _loop = loop; }
+            public override void Post(SendOrPostCallback d, object state) => _loop._work.Add(() => d(state));
+            public override void Send(SendOrPostCallback d, object state) => _loop.Send(() => d(state));
+            public override SynchronizationContext CreateCopy() => this;
+        }
+    }
+
     public class NSString : NSObject
     {
         private readonly string _value;
         public NSString(string value) { _value = value; }
         public override string ToString() => _value;
         public static implicit operator string(NSString value) => value?._value;
+    }
+
+    public class NSNumber : NSObject
+    {
+        public NSNumber(bool value) { BoolValue = value; }
+        public bool BoolValue { get; }
+        public override string ToString() => BoolValue ? "1" : "0";
     }
 
     public class NSAttributedString : NSObject

@@ -285,13 +285,19 @@ namespace WebKit
         public NSUrlRequest Request { get; }
     }
 
-    /// <summary>The host's web engine is not rebuilt: the view asks its navigation delegate, as WebKit
-    /// does, then keeps the page it was asked to load; there is no script engine, so scripts give
-    /// no result.</summary>
+    /// <summary>
+    /// The host's web engine is not rebuilt: the view asks its navigation delegate, as WebKit does, then
+    /// loads the page (stubs/web's WebPage: fetched and parsed, keeping what is typed into its fields) and
+    /// answers scripts from it (a string, a number or null, as WebKit gives them; a script it cannot
+    /// answer fails). The page's own scripts do not run: a host plays their part (e.g. posts a form's
+    /// fields as its submit handler does and loads the address that comes back).
+    /// </summary>
     public class WKWebView : AppKit.NSView
     {
         private const string DecidePolicySelector = "webView:decidePolicyForNavigationAction:decisionHandler:";
         public NSUrl Url { get; private set; }
+        /// <summary>The page shown; a host types into its fields (Page.Type) as a user does.</summary>
+        public WebStandIn.WebPage Page { get; private set; } = WebStandIn.WebPage.Blank;
         public IWKNavigationDelegate NavigationDelegate { get; set; }
 
         public void LoadRequest(NSUrlRequest request)
@@ -300,11 +306,27 @@ namespace WebKit
             var decide = NavigationDelegate?.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
                 .FirstOrDefault(m => m.GetCustomAttributes(typeof(ExportAttribute), true).OfType<ExportAttribute>().Any(a => a.Selector == DecidePolicySelector));
             decide?.Invoke(NavigationDelegate, new object[] { this, new WKNavigationAction(request), new Action<WKNavigationActionPolicy>(policy => allowed = policy == WKNavigationActionPolicy.Allow) });
-            if (allowed) Url = request.Url;
+            if (!allowed) return;
+            Url = request.Url;
+            Page = WebStandIn.WebPage.Load(request.Url.AbsoluteString);
         }
 
-        public System.Threading.Tasks.Task<NSObject> EvaluateJavaScriptAsync(string javascript) =>
-            System.Threading.Tasks.Task.FromResult<NSObject>(null);
+        public System.Threading.Tasks.Task<NSObject> EvaluateJavaScriptAsync(string javascript)
+        {
+            try
+            {
+                return System.Threading.Tasks.Task.FromResult<NSObject>(Page.Evaluate(javascript) switch
+                {
+                    string text => new NSString(text),
+                    bool value => new NSNumber(value),
+                    _ => null,
+                });
+            }
+            catch (Exception e) when (e is NotSupportedException || e is InvalidOperationException)
+            {
+                return System.Threading.Tasks.Task.FromException<NSObject>(e);
+            }
+        }
     }
 }
 

@@ -3,27 +3,31 @@ using WorkSpacesClient.Common.InSession;
 using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.UseCases.Authenticate;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
+using WorkSpacesClient.macOS.UseCases.SessionEndedUseCase;
 
 namespace WorkSpacesClient.macOS.InSession
 {
     /// <summary>
-    /// Where the app goes when a session ends: the macOS client has no session-ended or status
-    /// page, so a closed session returns to sign-in and a failure to the error page.
+    /// Where the app goes when a session ends: a closed session to the session-ended page (unless
+    /// the app is quitting), a failure to the error page; the macOS client has no status page, so a
+    /// workspace status returns to sign-in.
     /// </summary>
     public class MacInSessionRouter : IInSessionRouter
     {
         private readonly IAuthenticateRouter _authenticateRouter;
+        private readonly SessionEndedRouter _sessionEndedRouter;
 
-        public MacInSessionRouter(IAuthenticateRouter authenticateRouter)
+        public MacInSessionRouter(IAuthenticateRouter authenticateRouter, SessionEndedRouter sessionEndedRouter)
         {
             _authenticateRouter = authenticateRouter;
+            _sessionEndedRouter = sessionEndedRouter;
         }
 
         public void SessionClosed(DisconnectReason reason, string reasonDetails)
         {
             if (reasonDetails != "quit")
             {
-                _authenticateRouter.NavigateToBeginPreSessionUseCase();
+                _sessionEndedRouter.NavigateToSessionEndedUseCase(reason, reasonDetails);
             }
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
@@ -76,15 +75,11 @@ namespace WorkSpacesClient.macOS.Infrastructure
 
         public string LogFolder => Path.Combine(AppDataFolder, "logs") + Path.DirectorySeparatorChar;
 
+        /// <summary>Opens the address in the user's default app for it (browser, mail).</summary>
         public void LaunchUrl(string url)
         {
             Log.Debug("about to launch url " + url);
-            var startInfo = new ProcessStartInfo("open");
-            if (url != null)
-            {
-                startInfo.ArgumentList.Add(url);
-            }
-            Process.Start(startInfo);
+            AppKit.NSWorkspace.SharedWorkspace.OpenUrl(new NSUrl(url));
         }
 
         public string HostOS => "macOS";

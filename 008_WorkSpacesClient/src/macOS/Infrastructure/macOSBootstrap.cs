@@ -20,6 +20,7 @@ using WorkSpacesClient.Common.UseCases.MenuUseCase;
 using WorkSpacesClient.Common.UseCases.MenuUseCase.MenuActions;
 using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
+using WorkSpacesClient.Common.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.Common.UseCases.SmartCardPinUseCase;
 using WorkSpacesClient.Common.UseCases.StartupUseCase;
@@ -40,6 +41,7 @@ using WorkSpacesClient.macOS.UseCases.MenuUseCase;
 using WorkSpacesClient.macOS.UseCases.PcoipSessionProvisionUseCase;
 using WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.macOS.UseCases.Authenticate;
+using WorkSpacesClient.macOS.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.macOS.UseCases.SmartCardPinUseCase;
 using WorkSpacesClient.macOS.UseCases.StartupUseCase;
 using WorkSpacesClient.macOS.WindowManager;
@@ -76,6 +78,7 @@ namespace WorkSpacesClient.macOS
             builder.RegisterType<ErrorRouter>().As<IErrorRouter>();
             builder.RegisterType<HighlanderHomerunRouter>().As<IHighlanderHomerunRouter>();
             builder.RegisterType<SmartCardPinRouter>().As<ISmartCardPinRouter>();
+            builder.RegisterType<SessionEndedRouter>().AsSelf().As<ISessionEndedRouter>();
             builder.RegisterType<SmartCardService>().SingleInstance();
 
             builder.RegisterType<WorkSpacesMenu>().As<IMenuPresenterOutput>().SingleInstance();

@@ -96,11 +96,20 @@ namespace WorkSpacesClient.macOS.WindowManager
 
         public override void recoverFullScreenOnSelectedMonitorsMode() => EnterFullScreenOnSelectedMonitorsMode(true);
 
+        /// <summary>
+        /// A window at the saved position; a position no screen shows (none saved yet) gives the
+        /// primary screen's area.
+        /// </summary>
         protected override void CreateSessionWindow(WindowPosition windowPosition)
         {
+            var screens = GetScreens();
+            if (windowPosition == null || !IsPositionValid(screens.Select(s => s.Bounds).ToList(), windowPosition.Position, true))
+            {
+                windowPosition = new WindowPosition(screens.First().Bounds, windowPosition?.IsMaximized ?? false);
+            }
             var window = new MacStreamingWindow(windowPosition) { IsPrimary = _sessionWindows.Count == 0 };
             _sessionWindows.Add(window);
-            window.SetPosition(windowPosition ?? new WindowPosition(GetScreens().First().Bounds, false));
+            window.SetPosition(windowPosition);
         }
 
         protected override void updateSessionWindow() => showForm();

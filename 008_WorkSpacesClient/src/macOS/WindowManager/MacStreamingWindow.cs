@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.InteropServices;
 using AppKit;
 using CoreGraphics;
@@ -17,6 +18,7 @@ namespace WorkSpacesClient.macOS.WindowManager
     {
         private IntPtr _imageBuffer;
         private int _bufferSize;
+        private Size _drawingAreaSize;
         private bool _ownsImageBuffer;
         private WindowPosition _position;
 
@@ -38,9 +40,18 @@ namespace WorkSpacesClient.macOS.WindowManager
         public string TransitionViewText { get; private set; }
         public Rectangle? LastDirtyArea { get; private set; }
 
-        public double GetXDpi() => 72;
+        /// <summary>The scale of the screen the window is on: pixels a point (2 on a high-resolution display).</summary>
+        public double GetXDpi() => ScreenScale();
 
-        public double GetYDpi() => 72;
+        public double GetYDpi() => ScreenScale();
+
+        private double ScreenScale()
+        {
+            var r = LocalCachedWindowDimensions;
+            var screen = NSScreen.Screens.FirstOrDefault(s => s.Frame.X <= r.X && r.X < s.Frame.Right && s.Frame.Y <= r.Y && r.Y < s.Frame.Bottom)
+                ?? NSScreen.MainScreen;
+            return screen == null ? 1 : (double)screen.BackingScaleFactor;
+        }
 
         public void CloseWindow()
         {
@@ -104,6 +115,7 @@ namespace WorkSpacesClient.macOS.WindowManager
         public void SetDrawingAreaSize(int width, int height)
         {
             LocalImageDimension = new Rectangle(0, 0, width, height);
+            _drawingAreaSize = new Size(width, height);
             var size = width * height * 4;
             if (size == _bufferSize) return;
             ResetImageSource();
@@ -112,6 +124,21 @@ namespace WorkSpacesClient.macOS.WindowManager
             _ownsImageBuffer = true;
         }
 
-        public void UpdateDirtyArea(Rectangle? drawingRectangle) => LastDirtyArea = drawingRectangle;
+        /// <summary>
+        /// Shows the frame the protocol drew into the buffer (32-bit pixels, blue byte first) as the content
+        /// view's layer image, at the screen's scale.
+        /// </summary>
+        public void UpdateDirtyArea(Rectangle? drawingRectangle)
+        {
+            LastDirtyArea = drawingRectangle;
+            var size = _drawingAreaSize;
+            if (_imageBuffer == IntPtr.Zero || size.Width <= 0 || size.Height <= 0) return;
+            using var colorSpace = CGColorSpace.CreateDeviceRGB();
+            using var context = new CGBitmapContext(_imageBuffer, size.Width, size.Height, 8, size.Width * 4, colorSpace,
+                CGImageAlphaInfo.NoneSkipFirst | (CGImageAlphaInfo)CGBitmapFlags.ByteOrder32Little);
+            ContentView.WantsLayer = true;
+            ContentView.Layer.Contents = context.ToImage();
+            ContentView.Layer.ContentsScale = (nfloat)ScreenScale();
+        }
     }
 }

@@ -21,7 +21,10 @@ namespace WorkSpacesClient.macOS.UseCases.ErrorUseCase
 
         public void NavigateToReconnect() => _authenticateRouter.NavigateToReauthenticate();
 
-        /// <summary>The macOS client has no smart-card PIN page.</summary>
-        public void NavigateToPinPage() { }
+        /// <summary>
+        /// Back to the smart-card PIN page after the card's sign-in failed: preparing the workspace again
+        /// opens it with the workspace's resource.
+        /// </summary>
+        public void NavigateToPinPage() => _authenticateRouter.NavigateToAuthenticationCompleteUseCase();
     }
 }

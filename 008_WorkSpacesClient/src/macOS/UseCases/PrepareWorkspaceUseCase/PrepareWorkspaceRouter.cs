@@ -1,4 +1,3 @@
-using System;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.Authenticate;
@@ -8,7 +7,11 @@ using WorkSpacesClient.Common.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.macOS.Infrastructure;
 using WorkSpacesClient.macOS.InSession;
+using WorkSpacesClient.Common.Protocol;
+using WorkSpacesClient.Common.UseCases.SmartCardPinUseCase;
 using WorkSpacesClient.macOS.UseCases.PcoipSessionProvisionUseCase;
+using WorkSpacesClient.macOS.UseCases.SessionEndedUseCase;
+using WorkSpacesClient.macOS.UseCases.SmartCardPinUseCase;
 
 namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
 {
@@ -21,11 +24,14 @@ namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
         private readonly IAuthenticateRouter _authenticateRouter;
         private readonly MacSessionFactory _macSessionFactory;
 
-        public PrepareWorkspaceRouter(RouterService routerService, IAuthenticateRouter authenticateRouter, MacSessionFactory macSessionFactory)
+        private readonly SessionEndedRouter _sessionEndedRouter;
+
+        public PrepareWorkspaceRouter(RouterService routerService, IAuthenticateRouter authenticateRouter, MacSessionFactory macSessionFactory, SessionEndedRouter sessionEndedRouter)
         {
             _routerService = routerService;
             _authenticateRouter = authenticateRouter;
             _macSessionFactory = macSessionFactory;
+            _sessionEndedRouter = sessionEndedRouter;
         }
 
         public void NavigateToBeginPreSessionUseCase() => _authenticateRouter.NavigateToBeginPreSessionUseCase();
@@ -47,10 +53,12 @@ namespace WorkSpacesClient.macOS.UseCases.PrepareWorkspaceUseCase
             _routerService.NavigateTo<PcoipSessionProvisionViewController, SessionProvisionPresenter, ISessionProvisionPresenterInput, ISessionProvisionPresenterOutput>(
                 (vc, p) => p.Initialise(pcoipAllocatedResource));
 
-        /// <summary>The macOS client has no session-ended page: the user signs in again.</summary>
-        public void NavigateToSessionEndedUseCase() => _authenticateRouter.NavigateToBeginPreSessionUseCase();
+        /// <summary>The user cancelled the workspace's preparation.</summary>
+        public void NavigateToSessionEndedUseCase() => _sessionEndedRouter.NavigateToSessionEndedUseCase(DisconnectReason.UserInitiated);
 
-        /// <summary>The macOS client has no smart-card PIN page.</summary>
-        public void NavigateToSmartCardPinUseCase(BrokerAllocateResourceResponseDto brokerAllocateResource) => throw new NotSupportedException();
+        /// <summary>A smart-card sign-in asks for the card's PIN before the session streams its resource.</summary>
+        public void NavigateToSmartCardPinUseCase(BrokerAllocateResourceResponseDto brokerAllocateResource) =>
+            _routerService.NavigateTo<PickCertViewController, SmartCardPinPresenter, ISmartCardPinPresenterInput, ISmartCardPinPresenterOutput>(
+                (vc, p) => p.SetAllocatedResource(brokerAllocateResource));
     }
 }

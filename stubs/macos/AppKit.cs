@@ -35,10 +35,25 @@ namespace AppKit
         public NSMenu Menu { get; set; } = new NSMenu();
         public static void Init() { }
 
-        /// <summary>Asks the delegate whether to quit; when it answers Now, the app quits.</summary>
+        private bool _terminateLater;
+
+        /// <summary>Asks the delegate whether to quit; when it answers Now, the app quits; Later waits for its reply.</summary>
         public void Terminate(NSObject sender)
         {
-            if (Delegate?.ApplicationShouldTerminate(this) == NSApplicationTerminateReply.Later) return;
+            _terminateLater = Delegate?.ApplicationShouldTerminate(this) == NSApplicationTerminateReply.Later;
+            if (!_terminateLater) Quit();
+        }
+
+        /// <summary>The delegate's answer to a quit it put off: quit, or carry on.</summary>
+        public void ReplyToApplicationShouldTerminate(bool shouldTerminate)
+        {
+            if (!_terminateLater) return;
+            _terminateLater = false;
+            if (shouldTerminate) Quit();
+        }
+
+        private void Quit()
+        {
             Delegate?.WillTerminate(new NSNotification("NSApplicationWillTerminateNotification", this));
             Terminated = true;
         }

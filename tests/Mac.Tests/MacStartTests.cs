@@ -33,7 +33,7 @@ namespace Mac.Tests
         /// <summary>
         /// What macOS does when the app starts, for a new user (own settings folder), and what the
         /// user does: registers a code, signs in on the sign-in page, streams the available workspace,
-        /// types a key and disconnects. The host's part is only that: run the main run loop, type,
+        /// types a key, disconnects and quits. The host's part is only that: run the main run loop, type,
         /// press. One launch a process: the app's static helpers belong to one launch.
         /// </summary>
         [Fact]
@@ -87,6 +87,10 @@ namespace Mac.Tests
             Assert.Equal("WSlocal+ABC123", ended.RegistrationCodeLabel.StringValue);
             Assert.Equal(LocalizedStrings.BACK_TO_LOGIN_PAGE, ended.LinkButton.Title);
             Assert.Empty(windows.SessionWindows);
+
+            // Quit waits for the protocol library to exit, then the app ends.
+            MenuEntry(LocalizedStrings.QUIT_WORKSPACE).PerformActivate();
+            RunUntil(() => NSApplication.SharedApplication.Terminated);
         }
 
         private static byte[] Pixels(CoreAnimation.CALayer layer) => ((CGImage)layer.Contents).DataProvider.CopyData().ToArray();

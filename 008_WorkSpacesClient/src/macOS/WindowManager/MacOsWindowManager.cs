@@ -32,6 +32,19 @@ namespace WorkSpacesClient.macOS.WindowManager
             : base(stateManager, inSessionRouter, disconnectEvent, protocolManager, dialogService, settingsInteractor,
                 menuInteractor, sessionManager, inSessionInteractor, connectAttempt, resourceManager)
         {
+            stateManager.StateChanged += OnExitPending;
+        }
+
+        /// <summary>
+        /// Quit during or after a session answers Later; once the protocol library has exited
+        /// (ExitPending), the app is told it may quit.
+        /// </summary>
+        private void OnExitPending(object sender, StateManagerArgs args)
+        {
+            if (args.UpdatingState == WorkspaceAppState.ExitPending && args.CurrentStates[WorkspaceAppState.ExitPending])
+            {
+                NSApplication.SharedApplication.BeginInvokeOnMainThread(() => NSApplication.SharedApplication.ReplyToApplicationShouldTerminate(true));
+            }
         }
 
         public bool InSessionKeyboardHandlingEnabled { get; set; }

@@ -80,6 +80,24 @@ namespace WorkSpacesClient.Common.InSession.Highlander
         {
             _highlanderWrapper.set_option(HighlanderConstants.SetOptionControlSchemeChannel, value);
         }
+        /// <summary>
+        /// The library laid the screens out anew (its layout mapped by the platform's binding): each
+        /// window gets its area and a view of that size, and frames are drawn from then on.
+        /// </summary>
+        protected void ApplyScreenLayout(List<Topology> topologies)
+        {
+            _windowManager.ExecuteOnMainThread(() =>
+            {
+                _windowManager.RealignWindowOrderBasedOnRetrievedTopologies(topologies);
+                for (var index = 0; index < topologies.Count; index++)
+                {
+                    var area = topologies[index].ScreenArea;
+                    _windowManager.SetAgentPerceivedWindowDimension(index, area);
+                    _windowManager.UpdateWindowViewSize(index, new Rectangle(0, 0, area.Width, area.Height));
+                }
+                _sizeCallbackOnce = true;
+            });
+        }
         private int GetWSPLogLevelInt()
         {
             // Debug protocol logging maps to level 3, and every other setting maps to 2.

@@ -131,21 +131,8 @@ namespace WorkSpacesClient.Windows.InSession.Highlander
         }
 
         /// <summary>The library laid the screens out anew: each window gets its area and a bitmap of that size.</summary>
-        private void ScreenLayoutChanged(IntPtr screenLayout, IntPtr customBuffers)
-        {
-            var topologies = HighlanderTopologyMapper.MapCgclScreenLayoutToTopologies(screenLayout);
-            _wpfWindowManager.ExecuteOnMainThread(() =>
-            {
-                _wpfWindowManager.RealignWindowOrderBasedOnRetrievedTopologies(topologies);
-                for (var index = 0; index < topologies.Count; index++)
-                {
-                    var area = topologies[index].ScreenArea;
-                    _wpfWindowManager.SetAgentPerceivedWindowDimension(index, area);
-                    _wpfWindowManager.UpdateWindowViewSize(index, new Rectangle(0, 0, area.Width, area.Height));
-                }
-                _sizeCallbackOnce = true;
-            });
-        }
+        private void ScreenLayoutChanged(IntPtr screenLayout, IntPtr customBuffers) =>
+            ApplyScreenLayout(HighlanderTopologyMapper.MapCgclScreenLayoutToTopologies(screenLayout));
 
         protected override Rectangle GetFinalRect(IntPtr dirtyRectanglesPtr, int numberOfRectangles) =>
             HighlanderMappers.DirtyRectanglesFromHighlander(dirtyRectanglesPtr, numberOfRectangles).GetCompleteDirtyRectangle();

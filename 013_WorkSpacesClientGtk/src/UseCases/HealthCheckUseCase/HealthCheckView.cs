@@ -152,10 +152,8 @@ namespace WorkSpacesClient.Gtk.UseCases.HealthCheckUseCase
             _networkText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_NETWORK;
             _internetText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_INTERNET;
             _workSpacesText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_WORKSPACES;
-            // These in-progress labels keep the unformatted port placeholder; the port is only
-            // filled in once a status is loaded.
-            _tcpText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_TCP;
-            _udpText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_UDP;
+            _tcpText.Text = string.Format(LocalizedStrings.CONNECTION_IN_PROGRESS_TCP, PORT_TCP);
+            _udpText.Text = string.Format(LocalizedStrings.CONNECTION_IN_PROGRESS_UDP, PORT_UDP);
             _roundTripTimeText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_ROUND_TRIP_TIME;
         }
 

@@ -171,12 +171,12 @@ namespace WorkSpacesClient.Droid.UseCases.HealthCheckUseCase
             var tcpLayout = (ViewGroup)view.FindViewById(Resource.Id.tcpIncludeLayout);
             _tcpImage = (ImageView)tcpLayout.FindViewById(Resource.Id.roundedImageIcon);
             _tcpText = (TextView)tcpLayout.FindViewById(Resource.Id.roundedImageText);
-            _tcpText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_TCP;
+            _tcpText.Text = string.Format(LocalizedStrings.CONNECTION_IN_PROGRESS_TCP, PORT_TCP);
 
             var udpLayout = (ViewGroup)view.FindViewById(Resource.Id.udpIncludeLayout);
             _udpImage = (ImageView)udpLayout.FindViewById(Resource.Id.roundedImageIcon);
             _udpText = (TextView)udpLayout.FindViewById(Resource.Id.roundedImageText);
-            _udpText.Text = LocalizedStrings.CONNECTION_IN_PROGRESS_UDP;
+            _udpText.Text = string.Format(LocalizedStrings.CONNECTION_IN_PROGRESS_UDP, PORT_UDP);
 
             var roundTripTimeLayout = (ViewGroup)view.FindViewById(Resource.Id.roundTripIncludeLayout);
             _roundTripTimeImage = (ImageView)roundTripTimeLayout.FindViewById(Resource.Id.roundedImageIcon);

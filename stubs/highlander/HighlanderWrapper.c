@@ -63,7 +63,7 @@ typedef struct {
 } connection_params;
 typedef struct { int fps; double mean_rtt, mean_loss_percentage, bw_mbps; } cgcl_metrics;
 
-static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
+static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER, log_lock = PTHREAD_MUTEX_INITIALIZER;
 static pthread_cond_t wake = PTHREAD_COND_INITIALIZER;
 static connection_cb on_connection; static int_cb on_disconnection, on_host_state; static network_cb on_network;
 static notification_cb on_notification; static delta_cb on_delta; static layout_cb on_layout;
@@ -76,6 +76,7 @@ static int layout_wanted;
 static cgcl_frame_buffer frames[MAX_SCREENS];
 static dirty_rect rects[MAX_SCREENS][MAX_RECTS];
 static int rect_count[MAX_SCREENS];
+static int released[MAX_SCREENS];
 static int keys_down;
 static long frames_sent;
 static long long connected_ms;
@@ -91,6 +92,7 @@ static long long now_ms(void)
 static void log_line(const char *format, ...)
 {
     va_list args;
+    pthread_mutex_lock(&log_lock);
     va_start(args, format);
     fprintf(stderr, "highlander stand-in: ");
     vfprintf(stderr, format, args);
@@ -103,6 +105,7 @@ static void log_line(const char *format, ...)
         fflush(log_file);
         va_end(args);
     }
+    pthread_mutex_unlock(&log_lock);
 }
 
 static char *copy(const char *s) { return s ? strdup(s) : NULL; }
@@ -213,10 +216,10 @@ EXPORT int CSharp_set_option(const char *name, const char *value)
 {
     log_line("option %s = %s", name ? name : "(null)", value ? value : "(null)");
     if (name && value && strcmp(name, "SetOptionLogFolder") == 0) {
-        pthread_mutex_lock(&lock);
+        pthread_mutex_lock(&log_lock);
         if (log_file) fclose(log_file);
         log_file = fopen(value, "a");
-        pthread_mutex_unlock(&lock);
+        pthread_mutex_unlock(&log_lock);
         return log_file != NULL;
     }
     return 1;
@@ -260,7 +263,7 @@ static void paint(int s)
 /* Lays the screens out anew (under the lock); the caller reports the layout afterwards. */
 static void apply_layout(void)
 {
-    for (unsigned int s = 0; s < MAX_SCREENS; s++) { free(frames[s].buffer); frames[s].buffer = NULL; rect_count[s] = 0; }
+    for (unsigned int s = 0; s < MAX_SCREENS; s++) { free(frames[s].buffer); frames[s].buffer = NULL; rect_count[s] = 0; released[s] = 0; }
     screen_count = wanted_count;
     for (unsigned int s = 0; s < screen_count; s++) {
         screens[s] = wanted[s];
@@ -312,7 +315,7 @@ static void *session(void *arg)
             pthread_mutex_lock(&lock);
         }
         for (unsigned int s = 0; s < screen_count && !layout_wanted; s++) {
-            if (!rect_count[s] || !frames[s].buffer) continue;
+            if (!rect_count[s] || !frames[s].buffer || released[s]) continue;
             dirty_rect sent[MAX_RECTS];
             int count = rect_count[s];
             memcpy(sent, rects[s], sizeof(dirty_rect) * count);
@@ -324,13 +327,12 @@ static void *session(void *arg)
             pthread_mutex_lock(&lock);
         }
         int pending = layout_wanted;
-        for (unsigned int s = 0; s < screen_count; s++) pending |= rect_count[s] && frames[s].buffer;
+        for (unsigned int s = 0; s < screen_count; s++) pending |= rect_count[s] && frames[s].buffer && !released[s];
         if (!pending && !stop_requested) pthread_cond_wait(&wake, &lock);
     }
+    /* the buffers stay until the next layout: the client may still hold the last frame it was handed */
     connected = 0;
     running = 0;
-    for (unsigned int s = 0; s < MAX_SCREENS; s++) { free(frames[s].buffer); frames[s].buffer = NULL; }
-    screen_count = 0;
     pthread_mutex_unlock(&lock);
     log_line("disconnected");
     on_network(NET_DISCONNECTED_NORMALLY);
@@ -410,8 +412,9 @@ EXPORT int CSharp_request_size(int width, int height)
 EXPORT int CSharp_release_frame_buffer(int index)
 {
     pthread_mutex_lock(&lock);
-    int known = index >= 0 && index < (int)screen_count && frames[index].buffer;
-    if (known) { free(frames[index].buffer); frames[index].buffer = NULL; rect_count[index] = 0; }
+    /* no more frames for that screen; its memory goes with the next layout, as the client may still show it */
+    int known = index >= 0 && index < (int)screen_count && frames[index].buffer && !released[index];
+    if (known) { released[index] = 1; rect_count[index] = 0; }
     pthread_mutex_unlock(&lock);
     log_line("frame buffer %d released%s", index, known ? "" : " (none held)");
     return known ? CGCL_OK : CGCL_ERR_INVALID_PARAM;

@@ -123,17 +123,20 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             }
         }
 
-        /// <summary>Ends the session; the task completes once DCV reports it disconnected.</summary>
-        public Task DisconnectSession()
+        /// <summary>
+        /// Ends the session; once DCV reports it disconnected, the window manager lets the adapter go
+        /// (so a later quit need not wait for it).
+        /// </summary>
+        public async Task DisconnectSession()
         {
             _userDisconnected = true;
             MetricTracker?.Stop();
-            if (_connection == null || _connection.Status == DcvCocoaClientStatus.Disconnected)
+            if (_connection != null && _connection.Status != DcvCocoaClientStatus.Disconnected)
             {
-                return Task.CompletedTask;
+                _connection.Disconnect();
+                await _disconnected.Task;
             }
-            _connection.Disconnect();
-            return _disconnected.Task;
+            _windowManager.DisconnectComplete();
         }
 
         public void CleanupResourcesForWindow(int index) => _connection?.Display.Views.ElementAtOrDefault(index)?.RemoveFromSuperview();

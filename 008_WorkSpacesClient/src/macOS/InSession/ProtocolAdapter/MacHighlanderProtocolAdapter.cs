@@ -139,21 +139,8 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
         }
 
         /// <summary>The library laid the screens out anew: each window gets its area and buffer size.</summary>
-        private void ScreenLayoutChanged(IntPtr screenLayout, IntPtr customBuffers)
-        {
-            var topologies = HighlanderTopologyMapper.MapCgclScreenLayoutToTopologies(screenLayout);
-            _macWindowManager.ExecuteOnMainThread(() =>
-            {
-                _macWindowManager.RealignWindowOrderBasedOnRetrievedTopologies(topologies);
-                for (var index = 0; index < topologies.Count; index++)
-                {
-                    var area = topologies[index].ScreenArea;
-                    _macWindowManager.SetAgentPerceivedWindowDimension(index, area);
-                    _macWindowManager.UpdateWindowViewSize(index, new Rectangle(0, 0, area.Width, area.Height));
-                }
-                _sizeCallbackOnce = true;
-            });
-        }
+        private void ScreenLayoutChanged(IntPtr screenLayout, IntPtr customBuffers) =>
+            ApplyScreenLayout(HighlanderTopologyMapper.MapCgclScreenLayoutToTopologies(screenLayout));
 
         private void MouseIconChanged(byte format, uint cursorId, IntPtr data, uint hotSpotX, uint hotSpotY, uint width, uint height, uint dataSize)
         {

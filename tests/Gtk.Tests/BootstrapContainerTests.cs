@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using Autofac;
-using Autofac.Core;
 using WorkSpacesClient.Gtk;
 using Xunit;
 
@@ -22,32 +19,7 @@ namespace Gtk.Tests
         public void EveryRegisteredServiceResolves()
         {
             var container = new GtkBootstrap(new WindowWithoutDisplay()).GetContainer();
-            var failures = new List<string>();
-            foreach (var registration in container.ComponentRegistry.Registrations)
-            {
-                foreach (var service in registration.Services)
-                {
-                    try
-                    {
-                        if (service is KeyedService keyed)
-                        {
-                            container.ResolveKeyed(keyed.ServiceKey, keyed.ServiceType);
-                        }
-                        else if (service is TypedService typed)
-                        {
-                            container.Resolve(typed.ServiceType);
-                        }
-                    }
-                    catch (DependencyResolutionException e) when (HasNoLinuxScreen(e))
-                    {
-                    }
-                    catch (Exception e)
-                    {
-                        failures.Add($"{service.Description}: {e.Message}");
-                    }
-                }
-            }
-            Assert.Empty(failures);
+            Assert.Empty(ContainerResolution.Failures(container, HasNoLinuxScreen));
         }
 
         private static readonly string[] UseCasesWithoutLinuxScreen =

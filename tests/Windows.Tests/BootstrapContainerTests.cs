@@ -1,5 +1,5 @@
 using Autofac;
-using Autofac.Core;
+using Gtk.Tests;
 using Xunit;
 using HelperBootstrap = WorkSpacesClient.Windows.Helper.WindowsBootstrap;
 using ServiceBootstrap = WorkSpacesClient.Windows.Service.WindowsBootstrap;
@@ -24,32 +24,7 @@ namespace Windows.Tests
 
         private static void AssertEveryServiceResolves(IContainer container)
         {
-            var failures = new List<string>();
-            foreach (var registration in container.ComponentRegistry.Registrations)
-            {
-                foreach (var service in registration.Services)
-                {
-                    try
-                    {
-                        if (service is KeyedService keyed)
-                        {
-                            container.ResolveKeyed(keyed.ServiceKey, keyed.ServiceType);
-                        }
-                        else if (service is TypedService typed)
-                        {
-                            container.Resolve(typed.ServiceType);
-                        }
-                    }
-                    catch (DependencyResolutionException e) when (!OperatingSystem.IsWindows() && StopsAtMachineTemp(e))
-                    {
-                    }
-                    catch (Exception e)
-                    {
-                        failures.Add($"{service.Description}: {e.Message}");
-                    }
-                }
-            }
-            Assert.Empty(failures);
+            Assert.Empty(ContainerResolution.Failures(container, e => !OperatingSystem.IsWindows() && StopsAtMachineTemp(e)));
         }
 
         private static bool StopsAtMachineTemp(Exception e)

@@ -85,7 +85,7 @@ namespace Android.Widget
                 text = value ?? "";
                 foreach (var w in watchers.ToList()) w.OnTextChanged(new Java.Lang.String(text), 0, before.Length, text.Length);
                 TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before.Length, text.Length));
-                var editable = new Editable(text);
+                var editable = new PlainText(text);
                 foreach (var w in watchers.ToList()) w.AfterTextChanged(editable);
             }
         }

@@ -11,6 +11,7 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using System.Windows.Controls;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
+using WorkSpacesClient.Common.Utils;
 using WorkSpacesClient.Windows.UI.WebControl;
 
 namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
@@ -76,13 +77,7 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
         public async Task<SecureString> RetrievePasswordAsync(string js)
         {
             var result = await EvaluateJavaScriptAsync(js).ConfigureAwait(true);
-            var password = new SecureString();
-            foreach (var c in JsonSerializer.Deserialize<string>(string.IsNullOrEmpty(result) ? "\"\"" : result) ?? string.Empty)
-            {
-                password.AppendChar(c);
-            }
-            password.MakeReadOnly();
-            return password;
+            return (JsonSerializer.Deserialize<string>(string.IsNullOrEmpty(result) ? "\"\"" : result) ?? string.Empty).ToSecureString();
         }
 
         /// <summary>
@@ -110,13 +105,8 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
                 return null;
             }
             var plain = _passwordKey.Decrypt(Convert.FromBase64String(encryptedPassword), RSAEncryptionPadding.OaepSHA256);
-            var password = new SecureString();
-            foreach (var c in Encoding.UTF8.GetString(plain))
-            {
-                password.AppendChar(c);
-            }
+            var password = Encoding.UTF8.GetString(plain).ToSecureString();
             Array.Clear(plain);
-            password.MakeReadOnly();
             return password;
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Threading.Tasks;
 using Autofac;
 using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase;
@@ -20,7 +19,8 @@ namespace Gtk.Tests
         [Fact]
         public async Task ViewShowsTheSizesThePresenterHandsIt()
         {
-            StartGtk();
+            var arguments = GtkDisplay.Prepare();
+            global::Gtk.Application.Init("Gtk.Tests", ref arguments);
             var program = new GtkBootstrap(new WindowWithoutDisplay()).GetContainer()
                 .BeginLifetimeScope(b => b.RegisterInstance<IIncreaseVolumeSizeInteractor>(new OfferedSizes()));
             var presenter = program.Resolve<IncreaseVolumeSizePresenter>();
@@ -34,20 +34,6 @@ namespace Gtk.Tests
             Assert.Contains("60", view.RootSizeLabel);
             Assert.Contains("40", view.UserSizeLabel);
             Assert.Matches(@"\bC\b.*\b60\b.*\b120\b", view.IncreaseVolumeSizeLabel);
-        }
-
-        /// <summary>GTK on a display: the one there is, else an Xvfb display that ends with its last client.</summary>
-        private static void StartGtk()
-        {
-            var arguments = Array.Empty<string>();
-            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
-            {
-                var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1280x800x24 -nolisten tcp -terminate")
-                    { RedirectStandardOutput = true });
-                arguments = new[] { "--display", ":" + xvfb.StandardOutput.ReadLine() };
-            }
-            GtkNativeLibraries.Register();
-            global::Gtk.Application.Init("Gtk.Tests", ref arguments);
         }
 
         private class OfferedSizes : IIncreaseVolumeSizeInteractor

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -8,7 +7,6 @@ using Autofac;
 using Gtk;
 using Gtk.Tests;
 using WorkSpacesClient.Common.Protocol;
-using WorkSpacesClient.Gtk;
 using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Gtk.WindowManager;
@@ -82,20 +80,11 @@ namespace Streaming.Tests
         }
 
         /// <summary>
-        /// GTK's main loop on a thread of its own, as Program runs it; with no display, an Xvfb one is started.
+        /// GTK's main loop on a thread of its own, as Program runs it (on an Xvfb display when there is none).
         /// </summary>
         private static readonly Lazy<Task> Gtk = new(() =>
         {
-            var arguments = Array.Empty<string>();
-            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
-            {
-                // Xvfb picks a free display, tells its number once it is ready, and ends when its last client goes.
-                var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1280x800x24 -nolisten tcp -terminate")
-                    { RedirectStandardOutput = true });
-                arguments = new[] { "--display", ":" + xvfb.StandardOutput.ReadLine() };
-            }
-
-            GtkNativeLibraries.Register();
+            var arguments = GtkDisplay.Prepare();
             var started = new TaskCompletionSource();
             new Thread(() =>
             {

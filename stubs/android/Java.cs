@@ -303,7 +303,6 @@ namespace Java.Nio
         public static ByteBuffer AllocateDirect(int capacity) => new ByteBuffer(capacity);
         public IntPtr GetDirectBufferAddress() => address;
         public ByteBuffer Rewind() => this;
-        public byte[] ToArray() { var data = new byte[Capacity]; System.Runtime.InteropServices.Marshal.Copy(address, data, 0, Capacity); return data; }
     }
 }
 

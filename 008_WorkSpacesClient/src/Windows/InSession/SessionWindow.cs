@@ -268,7 +268,9 @@ namespace WorkSpacesClient.Windows.InSession
             menuCoordinator?.FillMenu(_fullScreenMenu);
             if (menuCoordinator != null)
             {
-                menuCoordinator.MenuRendered += (sender, e) => menuCoordinator.FillMenu(_fullScreenMenu);
+                EventHandler refill = (sender, e) => menuCoordinator.FillMenu(_fullScreenMenu);
+                menuCoordinator.MenuRendered += refill;
+                Closed += (sender, e) => menuCoordinator.MenuRendered -= refill;
             }
         }
 

@@ -1,4 +1,3 @@
-using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.BaseWorkspaceStatusUseCase;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Windows.UI;
@@ -17,7 +16,6 @@ namespace WorkSpacesClient.Windows.UseCases.ErrorUseCase
 
         public ErrorUiContextDTO ErrorContext { get; private set; }
         public RelayCommand RefreshCommand { get; private set; }
-        public string RefreshButtonText => LocalizedStrings.REFRESH_BUTTON;
         public bool IsRefreshButtonVisible { get => _isRefreshButtonVisible; set => SetProperty(ref _isRefreshButtonVisible, value); }
 
         public void SetErrorContext(ErrorUiContextDTO context)

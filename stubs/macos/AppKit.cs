@@ -316,8 +316,7 @@ namespace AppKit
             Activated?.Invoke(this, EventArgs.Empty);
             if (Target != null && Action != null)
             {
-                var method = Target.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
-                    .FirstOrDefault(m => m.GetCustomAttributes(typeof(ExportAttribute), true).OfType<ExportAttribute>().Any(a => a.Selector == Action.Name));
+                var method = ExportedMethod(Target, Action.Name);
                 method?.Invoke(Target, method.GetParameters().Length == 0 ? null : new object[] { this });
             }
         }

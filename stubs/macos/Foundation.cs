@@ -58,6 +58,11 @@ namespace Foundation
         internal static NSObject FromHandle(IntPtr handle) =>
             Objects.TryGetValue(handle, out var reference) && reference.TryGetTarget(out var target) ? target : null;
 
+        /// <summary>The target's method exported under the selector (the one a message with it reaches), or null.</summary>
+        internal static System.Reflection.MethodInfo ExportedMethod(object target, string selector) =>
+            target?.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                .FirstOrDefault(m => m.GetCustomAttributes(typeof(ExportAttribute), true).OfType<ExportAttribute>().Any(a => a.Selector == selector));
+
         /// <summary>Runs the action on the main thread and waits for it.</summary>
         public void InvokeOnMainThread(Action action) => NSRunLoop.Main.Send(action);
 

@@ -303,8 +303,7 @@ namespace WebKit
         public void LoadRequest(NSUrlRequest request)
         {
             var allowed = true;
-            var decide = NavigationDelegate?.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
-                .FirstOrDefault(m => m.GetCustomAttributes(typeof(ExportAttribute), true).OfType<ExportAttribute>().Any(a => a.Selector == DecidePolicySelector));
+            var decide = ExportedMethod(NavigationDelegate, DecidePolicySelector);
             decide?.Invoke(NavigationDelegate, new object[] { this, new WKNavigationAction(request), new Action<WKNavigationActionPolicy>(policy => allowed = policy == WKNavigationActionPolicy.Allow) });
             if (!allowed) return;
             Url = request.Url;

@@ -396,8 +396,7 @@ namespace ServiceStandIn
 
         private object GetHeartBeatInfo(JsonNode body, string baseUrl)
         {
-            var token = Text(body?["AuthToken"]?["Value"]) ?? "";
-            if (!_tokens.ContainsKey(token))
+            if (TokenUser(body) == null)
             {
                 return Refused("UNAUTHORIZED_REQUEST", "The token is not valid.");
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.InSession;
@@ -7,6 +6,7 @@ using WorkSpacesClient.Common.InSession.Audio;
 using WorkSpacesClient.Common.InSession.Highlander;
 using WorkSpacesClient.Common.InSession.Highlander.Message;
 using WorkSpacesClient.Common.Protocol;
+using WorkSpacesClient.Common.Utils;
 
 /// <summary>
 /// What the Windows and macOS WSP (Highlander) adapters share over this binding: the library's
@@ -54,7 +54,6 @@ public abstract class HighlanderWrapperProtocolAdapterBase : HighlanderProtocolA
 
     public override void InitializeConnectionUsingWsBrokerResource()
     {
-        var authBlob = _wsbrokerResource.AuthBlob == null ? null : Marshal.PtrToStringUni(Marshal.SecureStringToGlobalAllocUnicode(_wsbrokerResource.AuthBlob));
         Connect(new CGCLConnectionParams
         {
             websocket_addr = _wsbrokerResource.CgsAddress,
@@ -66,7 +65,7 @@ public abstract class HighlanderWrapperProtocolAdapterBase : HighlanderProtocolA
             host_addr = _wsbrokerResource.CghAddress,
             host_domain = _wsbrokerResource.Domain,
             host_username = _wsbrokerResource.Username,
-            auth_blob = authBlob
+            auth_blob = _wsbrokerResource.AuthBlob?.FromSecureString()
         });
     }
 

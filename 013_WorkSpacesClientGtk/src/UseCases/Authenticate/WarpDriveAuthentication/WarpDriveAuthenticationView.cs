@@ -10,6 +10,7 @@ using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Gtk.Infrastructure;
+using WorkSpacesClient.Common.Utils;
 
 namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
 {
@@ -148,12 +149,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
 
         public Task<System.Security.SecureString> RetrievePasswordAsync(string js)
         {
-            var password = new System.Security.SecureString();
-            foreach (var c in _passwordEntry.Text)
-            {
-                password.AppendChar(c);
-            }
-            return Task.FromResult(password);
+            return Task.FromResult(StringUtils.ToSecureString(_passwordEntry.Text));
         }
 
         public void ShowConnectionAliasRegion(string regionName)

@@ -16,6 +16,7 @@ using WorkSpacesClient.Gtk.Infrastructure;
 using WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.GtkWebKitWebViewControl;
 using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
 using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
+using WorkSpacesClient.Common.Utils;
 using Path = System.IO.Path;
 using System.Security.Cryptography.X509Certificates;
 
@@ -306,12 +307,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
         /// </summary>
         public async Task<System.Security.SecureString> RetrievePasswordAsync(string js)
         {
-            var password = new System.Security.SecureString();
-            foreach (var c in await _webKitWebView.ExecuteJavascriptWithResult(js) ?? string.Empty)
-            {
-                password.AppendChar(c);
-            }
-            return password;
+            return StringUtils.ToSecureString(await _webKitWebView.ExecuteJavascriptWithResult(js));
         }
 
         public void ShowConnectionAliasRegion(string regionName)

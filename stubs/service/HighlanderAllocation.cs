@@ -29,13 +29,13 @@ namespace ServiceStandIn
         {
             if (protocol != "HIGHLANDER")
             {
-                return Refused("INVALID_INPUT", "This workspace streams with " + workspace.Protocol + ".");
+                return Broker.Refused("INVALID_INPUT", "This workspace streams with " + workspace.Protocol + ".");
             }
 
             var dcv = workspace.Protocol == "DCV";
             if (dcv && !(int.TryParse(clientVersion?.Split('.')[0], out var major) && major >= 2))
             {
-                return Refused("INVALID_INPUT", "This workspace needs a client that streams DCV.");
+                return Broker.Refused("INVALID_INPUT", "This workspace needs a client that streams DCV.");
             }
 
             var sessionId = Guid.NewGuid().ToString();
@@ -90,7 +90,5 @@ namespace ServiceStandIn
 
             return new { ActionResult = new { ResultType = "SUCCESS_REDIRECT", ResultValues = values } };
         }
-
-        private static object Refused(string code, string message) => new { Code = code, Message = message };
     }
 }

@@ -501,7 +501,7 @@ namespace ServiceStandIn
 
         private User TokenUser(JsonNode body) => _tokens.TryGetValue(Text(body?["AuthToken"]?["Value"]) ?? "", out var user) ? user : null;
 
-        private static object Refused(string code, string message) => new { Code = code, Message = message };
+        internal static object Refused(string code, string message) => new { Code = code, Message = message };
 
         private static object Done(string resultType) => new { ActionResult = new { ResultType = resultType } };
 

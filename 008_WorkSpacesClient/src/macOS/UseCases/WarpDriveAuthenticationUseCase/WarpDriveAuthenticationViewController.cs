@@ -17,6 +17,7 @@ using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
+using WorkSpacesClient.Common.Utils;
 using WorkSpacesClient.macOS.Infrastructure;
 using WorkSpacesClient.macOS.UI;
 using WorkSpacesClient.macOS.UseCases.SmartCardPinUseCase;
@@ -114,12 +115,7 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
 
         public async Task<SecureString> RetrievePasswordAsync(string js)
         {
-            var password = new SecureString();
-            foreach (var c in await EvaluateJavaScriptAsync(js).ConfigureAwait(true) ?? string.Empty)
-            {
-                password.AppendChar(c);
-            }
-            return password;
+            return StringUtils.ToSecureString(await EvaluateJavaScriptAsync(js).ConfigureAwait(true));
         }
 
         public Task<string> RetrievePageContentAsync() => EvaluateJavaScriptAsync(JavascriptInjector.RetrievePageContent);

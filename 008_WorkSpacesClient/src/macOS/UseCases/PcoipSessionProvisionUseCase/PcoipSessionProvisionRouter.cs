@@ -3,22 +3,26 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.UseCases.Authenticate;
 using WorkSpacesClient.Common.UseCases.ErrorUseCase;
 using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
+using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.macOS.InSession;
+using WorkSpacesClient.macOS.UseCases.SessionEndedUseCase;
 
 namespace WorkSpacesClient.macOS.UseCases.PcoipSessionProvisionUseCase
 {
     /// <summary>
-    /// From a provisioned PCoIP session to its streaming windows, or back to a sign-in page.
+    /// From a provisioned PCoIP session to its streaming windows, or to the session-ended or a sign-in page.
     /// </summary>
     public class PcoipSessionProvisionRouter : ISessionProvisionRouter
     {
         private readonly IAuthenticateRouter _authenticateRouter;
         private readonly MacSessionFactory _macSessionFactory;
+        private readonly SessionEndedRouter _sessionEndedRouter;
 
-        public PcoipSessionProvisionRouter(IAuthenticateRouter authenticateRouter, MacSessionFactory macSessionFactory)
+        public PcoipSessionProvisionRouter(IAuthenticateRouter authenticateRouter, MacSessionFactory macSessionFactory, SessionEndedRouter sessionEndedRouter)
         {
             _authenticateRouter = authenticateRouter;
             _macSessionFactory = macSessionFactory;
+            _sessionEndedRouter = sessionEndedRouter;
         }
 
         public void NavigateToReconnectUseCase() => _authenticateRouter.NavigateToReauthenticate();
@@ -39,7 +43,6 @@ namespace WorkSpacesClient.macOS.UseCases.PcoipSessionProvisionUseCase
             _macSessionFactory.ConstructPcoipSession(resource);
         }
 
-        /// <summary>The macOS client has no session-ended page: the user signs in again.</summary>
-        public void NavigateToSessionEndedUseCase() => _authenticateRouter.NavigateToBeginPreSessionUseCase();
+        public void NavigateToSessionEndedUseCase() => _sessionEndedRouter.NavigateToSessionEndedUseCase(DisconnectReason.UserInitiated);
     }
 }

@@ -335,7 +335,7 @@ namespace AndroidX.DrawerLayout.Widget
         public bool IsDrawerOpen(int gravity) => open;
         public void OpenDrawer(int gravity) { if (open) return; open = true; DrawerOpened?.Invoke(this, new DrawerOpenedEventArgs(GetChildAt(1))); }
         public void CloseDrawer(int gravity) { if (!open) return; open = false; DrawerClosed?.Invoke(this, new DrawerClosedEventArgs(GetChildAt(1))); }
-        public void CloseDrawers() => CloseDrawer(GravityFlags.Start == 0 ? 0 : 8388611);
+        public void CloseDrawers() => CloseDrawer(AndroidX.Core.View.GravityCompat.Start);
         public override bool OnTouchEvent(MotionEvent e) => open;
     }
 }

@@ -33,7 +33,7 @@ namespace Java.Interop
     {
         public JniObjectReference PeerReference { get; }
         public string Name { get; }
-        internal JniPeerType(string name) { Name = name; PeerReference = new JniObjectReference(JniPeerMembers.NextHandle()); }
+        internal JniPeerType(string name) { Name = name; PeerReference = new JniObjectReference(JniHandles.Next()); }
     }
 
     /// <summary>Handles stand for objects: a counter gives each a number, and a table maps it back.</summary>
@@ -56,8 +56,6 @@ namespace Java.Interop
 
     public class JniPeerMembers
     {
-        internal static IntPtr NextHandle() => JniHandles.Next();
-
         public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
         {
             JniPeerTypeName = jniPeerTypeName;
@@ -79,7 +77,7 @@ namespace Java.Interop
 
         public sealed class JniInstanceMethods
         {
-            public unsafe JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => new JniObjectReference(NextHandle());
+            public unsafe JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => new JniObjectReference(JniHandles.Next());
             public unsafe void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
             public unsafe void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
             public unsafe void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }

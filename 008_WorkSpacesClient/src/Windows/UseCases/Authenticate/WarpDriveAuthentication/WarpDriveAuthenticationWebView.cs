@@ -17,8 +17,9 @@ using WorkSpacesClient.Windows.UI.WebControl;
 namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
 {
     /// <summary>
-    /// The sign-in page: the service's sign-in form in a WebView2, with its legal text and the
-    /// remember-me choice. Navigations and script messages go to the view model.
+    /// The sign-in page: the service's sign-in form in a WebView2, with its legal text, the
+    /// remember-me choice, the update banner and the way to change the registration code.
+    /// Navigations and script messages go to the view model.
     /// </summary>
     public class WarpDriveAuthenticationWebView : UserControl, IWarpDriveAuthenticationWebView
     {
@@ -31,8 +32,19 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
         public WarpDriveAuthenticationWebView()
         {
             var panel = new DockPanel();
+            var banner = new StackPanel();
+            banner.SetBinding(VisibilityProperty, new System.Windows.Data.Binding(nameof(WarpDriveAuthenticationWebViewModel.IsClientUpdateBannerVisible)) { Converter = new BooleanToVisibilityConverter() });
+            banner.Children.Add(Bound(new TextBlock(), TextBlock.TextProperty, nameof(WarpDriveAuthenticationWebViewModel.PrimaryLabel)));
+            banner.Children.Add(Bound(new TextBlock(), TextBlock.TextProperty, nameof(WarpDriveAuthenticationWebViewModel.SecondaryLabel)));
+            banner.Children.Add(Bound(new Button { Command = WarpDriveAuthenticationWebViewModel.OpenReleaseNotesCommand }, ContentProperty, nameof(WarpDriveAuthenticationWebViewModel.ReleaseNotesButtonText)));
+            banner.Children.Add(Bound(new Button { Content = "X" }, Button.CommandProperty, nameof(WarpDriveAuthenticationWebViewModel.DismissBannerCommand)));
+            var changeCode = Bound(Bound(new Button(), ContentProperty, nameof(WarpDriveAuthenticationWebViewModel.ChangeRegistrationCodeText)), Button.CommandProperty, nameof(WarpDriveAuthenticationWebViewModel.SelectRegistrationCodeCommand));
+            DockPanel.SetDock(banner, Dock.Top);
+            DockPanel.SetDock(changeCode, Dock.Bottom);
             DockPanel.SetDock(_legalText, Dock.Bottom);
             DockPanel.SetDock(_rememberMe, Dock.Bottom);
+            panel.Children.Add(banner);
+            panel.Children.Add(changeCode);
             panel.Children.Add(_legalText);
             panel.Children.Add(_rememberMe);
             panel.Children.Add(_webView);
@@ -49,6 +61,12 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
                 _webView.CoreWebView2.NavigationCompleted += async (s, e) => await (ViewModel?.PageLoadedAsync() ?? Task.CompletedTask).ConfigureAwait(true);
                 _webView.CoreWebView2.WebMessageReceived += (s, e) => ViewModel?.JavaScriptMessageReceived(e.TryGetWebMessageAsString());
             };
+        }
+
+        private static T Bound<T>(T element, System.Windows.DependencyProperty property, string path) where T : System.Windows.FrameworkElement
+        {
+            element.SetBinding(property, path);
+            return element;
         }
 
         private WarpDriveAuthenticationWebViewModel ViewModel => DataContext as WarpDriveAuthenticationWebViewModel;

@@ -126,9 +126,9 @@ namespace WorkSpacesClient.Windows.InSession
             _image.InvalidateVisual();
         }
 
-        public double GetXDpi() => VisualTreeHelper.GetDpi(this).PixelsPerInchX;
+        public double GetXDpi() => VisualTreeHelper.GetDpi(this).DpiScaleX;
 
-        public double GetYDpi() => VisualTreeHelper.GetDpi(this).PixelsPerInchY;
+        public double GetYDpi() => VisualTreeHelper.GetDpi(this).DpiScaleY;
 
         public void CloseWindow()
         {

@@ -19,7 +19,7 @@ namespace Foundation
     }
 
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property)]
-    public sealed class ExportAttribute : Attribute
+    public class ExportAttribute : Attribute
     {
         public ExportAttribute(string selector) { Selector = selector; }
         public string Selector { get; }
@@ -29,10 +29,9 @@ namespace Foundation
     public sealed class OutletAttribute : Attribute { }
 
     [AttributeUsage(AttributeTargets.Method)]
-    public sealed class ActionAttribute : Attribute
+    public sealed class ActionAttribute : ExportAttribute
     {
-        public ActionAttribute(string selector) { Selector = selector; }
-        public string Selector { get; }
+        public ActionAttribute(string selector) : base(selector) { }
     }
 
     public class NSObject : IDisposable
@@ -288,6 +287,18 @@ namespace Foundation
         public void SetEventHandler(NSObject handler, Selector handleEventSelector, AEEventClass eventClass, AEEventID eventID)
         {
             Handlers[(eventClass, eventID)] = (handler, handleEventSelector);
+        }
+
+        /// <summary>
+        /// What macOS does when a link of the app's scheme is opened elsewhere (the browser): the app gets a
+        /// get-URL event holding the link, on the main thread, through the handler registered for it.
+        /// </summary>
+        public void OpenUrl(string url)
+        {
+            var (target, selector) = Handlers[(AEEventClass.Internet, AEEventID.GetUrl)];
+            var evt = new NSAppleEventDescriptor();
+            evt.Add(new NSAppleEventDescriptor(url));
+            NSRunLoop.Main.Post(() => ExportedMethod(target, selector.Name).Invoke(target, new object[] { evt, new NSAppleEventDescriptor() }));
         }
     }
 

@@ -1,10 +1,12 @@
 // Stand-in for the macOS host (Xamarin.Mac AppKit): views, controls, menus and the application
-// object as plain managed objects that keep their state. Nothing is drawn; there are no nib files,
-// so a view controller's view is built in code (LoadView).
+// object as plain managed objects that keep their state. Nothing is drawn; a view controller's nib
+// is read from the Interface Builder file (.xib) the app ships (LoadView).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using CoreAnimation;
 using CoreGraphics;
@@ -17,6 +19,7 @@ namespace AppKit
     public enum NSWindowOrderingMode : long { Below = -1, Out = 0, Above = 1 }
     public enum NSCellStateValue : long { Mixed = -1, Off = 0, On = 1 }
     public enum NSBezelStyle : ulong { Rounded = 1, RoundRect = 12 }
+    public enum NSButtonType : ulong { MomentaryLightButton = 0, Switch = 3 }
     public enum NSTextAlignment : ulong { Left = 0, Right = 1, Center = 2, Justified = 3, Natural = 4 }
     public enum NSLineBreakMode : ulong { ByWordWrapping = 0, CharWrapping = 1, Clipping = 2, TruncatingTail = 4 }
     public enum NSLayoutAttribute : long { NoAttribute = 0, Left = 1, Right = 2, Top = 3, Bottom = 4, Leading = 5, Trailing = 6, Width = 7, Height = 8 }
@@ -241,25 +244,41 @@ namespace AppKit
         }
 
         /// <summary>
-        /// Loads the view the way a nib does, with no nib file: the root view is the class
-        /// registered under the nib's name (else a plain NSView), each outlet gets a new control of
-        /// its type inside it, then AwakeFromNib runs.
+        /// Loads the nib as the host does, from the file the app ships under the nib's name (none: a plain
+        /// view): each view in it is made, of its custom class (the one registered under that name) or the
+        /// AppKit class its element names, inside its superview; then the outlets are set, each control's
+        /// action is aimed at its target, and AwakeFromNib runs.
         /// </summary>
         public virtual void LoadView()
         {
-            var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-            var rootType = NibName == null ? null : GetType().Assembly.GetTypes().FirstOrDefault(t =>
-                typeof(NSView).IsAssignableFrom(t) && t.GetCustomAttribute<RegisterAttribute>()?.Name == NibName);
-            _view = rootType == null ? new NSView() : (NSView)Activator.CreateInstance(rootType, NSObject.NewHandle());
-            for (var type = GetType(); type != typeof(NSViewController); type = type.BaseType)
+            var path = Path.Combine(AppContext.BaseDirectory, NibName + ".xib");
+            _view = new NSView();
+            var objects = new Dictionary<string, NSObject> { ["-2"] = this };
+            var nib = NibName != null && File.Exists(path) ? XDocument.Load(path) : new XDocument(new XElement("document"));
+            foreach (var element in nib.Descendants().Where(e => e.Parent?.Name == "subviews" || e.Parent?.Name == "views" || e.Name == "customView"))
             {
-                foreach (var outlet in type.GetProperties(flags | BindingFlags.DeclaredOnly).Where(p => p.GetCustomAttribute<OutletAttribute>() != null && p.CanWrite))
+                var customClass = (string)element.Attribute("customClass");
+                var name = element.Name.LocalName;
+                var view = customClass == null
+                    ? (NSView)Activator.CreateInstance(typeof(NSView).Assembly.GetType("AppKit.NS" + char.ToUpper(name[0]) + name[1..]) ?? typeof(NSView))
+                    : (NSView)Activator.CreateInstance(GetType().Assembly.GetTypes().First(t => t.GetCustomAttribute<RegisterAttribute>()?.Name == customClass), NSObject.NewHandle());
+                var frame = element.Element("rect");
+                if (frame != null) view.Frame = new CGRect((double)frame.Attribute("x"), (double)frame.Attribute("y"), (double)frame.Attribute("width"), (double)frame.Attribute("height"));
+                if ((string)element.Element(name + "Cell")?.Attribute("type") == "check") ((NSButton)view).SetButtonType(NSButtonType.Switch);
+                objects[(string)element.Attribute("id")] = view;
+                if (objects.GetValueOrDefault((string)element.Parent.Parent?.Attribute("id") ?? "") is NSView superview) superview.AddSubview(view);
+            }
+            foreach (var connection in nib.Descendants("connections").Elements())
+            {
+                var source = objects[(string)connection.Parent.Parent.Attribute("id")];
+                if (connection.Name == "action")
                 {
-                    if (outlet.GetValue(this) != null || outlet.PropertyType.GetConstructor(Type.EmptyTypes) == null) continue;
-                    var control = Activator.CreateInstance(outlet.PropertyType);
-                    outlet.SetValue(this, control);
-                    if (control is NSView view) _view.AddSubview(view);
+                    ((NSControl)source).Target = objects[(string)connection.Attribute("target")];
+                    ((NSControl)source).Action = new Selector((string)connection.Attribute("selector"));
                 }
+                else if ((string)connection.Attribute("property") == "view") _view = (NSView)objects[(string)connection.Attribute("destination")];
+                else source.GetType().GetProperty((string)connection.Attribute("property"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                    .SetValue(source, objects[(string)connection.Attribute("destination")]);
             }
             AwakeFromNib();
         }
@@ -309,10 +328,11 @@ namespace AppKit
         public string AccessibilityTitle { get; set; }
         public event EventHandler Activated;
 
-        /// <summary>What a click does: the Activated handlers, then the target's exported action.</summary>
+        /// <summary>What a click does: a check box turns, the Activated handlers run, then the target's exported action.</summary>
         public void PerformClick(NSObject sender)
         {
             if (!Enabled) return;
+            if (this is NSButton { ButtonType: NSButtonType.Switch } box) box.State = box.State == NSCellStateValue.On ? NSCellStateValue.Off : NSCellStateValue.On;
             Activated?.Invoke(this, EventArgs.Empty);
             if (Target != null && Action != null)
             {
@@ -333,6 +353,9 @@ namespace AppKit
         public NSCellStateValue State { get; set; }
         public bool Bordered { get; set; } = true;
         public NSBezelStyle BezelStyle { get; set; }
+        internal NSButtonType ButtonType { get; private set; }
+        /// <summary>A check box (Switch) turns its state on or off when clicked.</summary>
+        public void SetButtonType(NSButtonType type) => ButtonType = type;
         public void SizeToFit() { }
     }
 
@@ -365,6 +388,8 @@ namespace AppKit
     {
         public string Value { get; set; } = "";
     }
+
+    public class NSTextView : NSText { }
 
     public class NSMenuItem : NSObject
     {

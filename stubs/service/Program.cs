@@ -41,6 +41,7 @@ namespace ServiceStandIn
             app.MapGet("/connectivity", () => "healthy");
             app.MapGet("/signin", (string session) => Results.Content(SignInPage.Html(session), "text/html"));
             app.MapPost("/signin", async (HttpRequest request) => Results.Json(broker.SignIn(await request.ReadFormAsync())));
+            broker.Sso.Map(app);
             app.MapGet("/customizations/{org}", (string org) => broker.OrganizationFile(org, o => o.Customization));
             app.MapGet("/properties/{realm}/{region}/{org}/wproperties.json", (string org) => broker.OrganizationFile(org, o => o.Properties));
             app.MapPost("/configuration/GetLocalizationAssets", broker.LocalizationAssetsAsync);
@@ -81,6 +82,11 @@ namespace ServiceStandIn
         /// A broker error code that GetAuthInfo answers for this code instead of its sign-in methods.
         /// </summary>
         public string Refuse { get; set; }
+
+        /// <summary>
+        /// GetAuthInfo offers single sign-on through the browser (SsoSignIn.cs) instead of the sign-in page.
+        /// </summary>
+        public bool Sso { get; set; }
     }
 
     public class Organization
@@ -151,6 +157,7 @@ namespace ServiceStandIn
         private readonly ServiceData _data;
         private readonly SessionProvision _sessionProvision;
         private readonly HighlanderAllocation _highlander = new();
+        public SsoSignIn Sso { get; }
         private readonly ConcurrentDictionary<string, RegistrationCode> _sessions = new();
         private readonly ConcurrentDictionary<string, User> _authCodes = new();
         private readonly ConcurrentDictionary<string, User> _tokens = new();
@@ -158,6 +165,7 @@ namespace ServiceStandIn
         public Broker(ServiceData data)
         {
             _data = data;
+            Sso = new SsoSignIn(data);
             _sessionProvision = new SessionProvision();
         }
 
@@ -209,7 +217,7 @@ namespace ServiceStandIn
                 // also reconnect with it.
                 AuthMethods = new object[]
                 {
-                    new { AuthType = "OAUTH", MethodType = "USER", AuthProvider = "WARP_DRIVE", Url = baseUrl + "signin?session=" + sessionId },
+                    registration.Sso ? Sso.Method(registration, baseUrl) : new { AuthType = "OAUTH", MethodType = "USER", AuthProvider = "WARP_DRIVE", Url = baseUrl + "signin?session=" + sessionId },
                     new { AuthType = "TOKEN", MethodType = "USER" }
                 }
             };
@@ -252,6 +260,7 @@ namespace ServiceStandIn
             {
                 case ("OAUTH", "USER"):
                     _authCodes.TryRemove(token, out user);
+                    user ??= Sso.Redeem(token, Text(details?["State"]));
                     break;
                 case ("TOKEN", "REAUTHENTICATE"):
                     _tokens.TryGetValue(token, out user);

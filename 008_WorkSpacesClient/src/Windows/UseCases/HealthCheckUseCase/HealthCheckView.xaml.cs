@@ -1,7 +1,7 @@
 namespace WorkSpacesClient.Windows.UseCases.HealthCheckUseCase
 {
     /// <summary>
-    /// The health check dialog: region, the check results and round trip, the error, and the first commit's popup item (its rows and the service's messaging text), which hands itself to the view model.
+    /// The health check dialog: region, a row per check (its name and result), the error, and the first commit's popup item (its rows and the service's messaging text), which hands itself to the view model.
     /// </summary>
     public partial class HealthCheckView : System.Windows.Controls.UserControl
     {

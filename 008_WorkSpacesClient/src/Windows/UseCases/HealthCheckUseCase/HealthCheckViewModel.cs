@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
+using WorkSpacesClient.Common.Constants;
 using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
@@ -27,7 +29,8 @@ namespace WorkSpacesClient.Windows.UseCases.HealthCheckUseCase
     {
         private readonly IDevice _device;
         private IHealthCheckPopUpItem _view;
-        private List<HealthCheckResultType> _statuses = new List<HealthCheckResultType>();
+        private static readonly string[] CheckNames = { "NETWORK", "INTERNET", "WORKSPACES", "TCP", "UDP", "ROUND_TRIP_TIME" };
+        private List<string> _rows = new List<string>();
         private string _region;
         private string _roundTripTime;
         private string _dcvConnectionGatewayType;
@@ -46,7 +49,8 @@ namespace WorkSpacesClient.Windows.UseCases.HealthCheckUseCase
 
         public override string DialogTitle => LocalizedStrings.HEALTH_CHECK_DIALOG_TITLE;
 
-        public List<HealthCheckResultType> Statuses { get => _statuses; private set => SetProperty(ref _statuses, value); }
+        /// <summary>One text per check (the shared strings name the check and its result), as the Linux dialog shows them; while streaming only the round trip's.</summary>
+        public List<string> Rows { get => _rows; private set => SetProperty(ref _rows, value); }
         public string Region { get => _region; private set => SetProperty(ref _region, value); }
         public string RoundTripTime { get => _roundTripTime; set => SetProperty(ref _roundTripTime, value); }
         public string DcvConnectionGatewayType { get => _dcvConnectionGatewayType; set => SetProperty(ref _dcvConnectionGatewayType, value); }
@@ -65,7 +69,18 @@ namespace WorkSpacesClient.Windows.UseCases.HealthCheckUseCase
             return _view?.InitializeAsync(proxySettings, _device.AppDataFolder) ?? Task.CompletedTask;
         }
 
-        public void SetStatuses(List<HealthCheckResultType> statuses) => Statuses = statuses;
+        public void SetStatuses(List<HealthCheckResultType> statuses) => Rows = statuses.Take(CheckNames.Length)
+            .Select((status, i) => string.Format(LocalizedStrings.GetString(ResultPrefix(status) + CheckNames[i]) ?? string.Empty, HealthCheck.PCoIPTcpPort, RoundTripTime))
+            .Where((row, i) => !IsStreaming || i == (int)HealthCheck.HealthCheckName.RoundTripTime).ToList();
+
+        private static string ResultPrefix(HealthCheckResultType status) => status switch
+        {
+            HealthCheckResultType.Success => "CONNECTION_SUCCESS_",
+            HealthCheckResultType.Unknown => "CONNECTION_IN_PROGRESS_",
+            HealthCheckResultType.Warning => "NO_CONNECTION_WARNING_",
+            HealthCheckResultType.Unavailable => "CONNECTION_UNAVAILABLE_",
+            _ => "NO_CONNECTION_",
+        };
 
         public void SetRegion(string localizedRegion) => Region = localizedRegion;
 

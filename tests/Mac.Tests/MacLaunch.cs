@@ -41,12 +41,12 @@ namespace Mac.Tests
             return MainClass.Bootstrap.GetContainer();
         }
 
-        /// <summary>The user registers WSlocal+ABC123 once the registration page has its list.</summary>
-        public static void Register(RouterService router)
+        /// <summary>The user registers the code (WSlocal+ABC123 unless given) once the registration page has its list.</summary>
+        public static void Register(RouterService router, string code = "WSlocal+ABC123")
         {
             RunUntil(() => (router.CurrentViewController as RegistrationViewController)?.CachedRegistrationCodes != null);
             var registration = (RegistrationViewController)router.CurrentViewController;
-            registration.RegistrationCodeField.StringValue = "WSlocal+ABC123";
+            registration.RegistrationCodeField.StringValue = code;
             registration.RegisterButton.PerformClick(null);
         }
 

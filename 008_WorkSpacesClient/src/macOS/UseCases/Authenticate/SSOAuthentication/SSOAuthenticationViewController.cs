@@ -100,8 +100,7 @@ public class SSOAuthenticationViewController : BaseViewController<ISSOAuthentica
     {
         // Use the normal browser to save time in implementing broker app.
         var url = _cachedSsoUrl?.Url;
-        // With no cached link, open runs with no arguments instead of passing a null element.
-        Process.Start("open", url == null ? Array.Empty<string>() : new[] { url });
+        NSWorkspace.SharedWorkspace.OpenUrl(new NSUrl(url));
     }
 
     private void SetStrings()

@@ -1,5 +1,4 @@
 using WorkSpacesClient.Common.Infrastructure.Diagnostics;
-using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.UseCases.CoBrandingUseCase;
 using WorkSpacesClient.Common.UseCases.CommonGateways.ApiGateway.CustomizationService;
@@ -120,9 +119,8 @@ namespace WorkSpacesClient.Droid.Menu
                 emailAddress = _cobrandingInteractor.GetCachedAssets()?.SupportLinkUrl;
             }
 
-            // Any empty or whitespace-only target falls back to the feedback e-mail string built
-            // with the localized subject.
-            var sFeedbackEmail = String.IsNullOrWhiteSpace(emailAddress) ? _sendFeedback.GetEmailLaunchString(LocalizedStrings.MOBILE_MENU_SEND_SUPPORT_EMAIL_SUBJECT) : emailAddress;
+            // Any empty or whitespace-only target falls back to the feedback e-mail string.
+            var sFeedbackEmail = String.IsNullOrWhiteSpace(emailAddress) ? _sendFeedback.GetEmailLaunchString() : emailAddress;
             // The pattern only accepts a bare address with upper-case letters and no "mailto:"
             // prefix, so most targets reach the mail path through the flag rather than the match.
             if (Pattern.Matches(@"^[A-Z0-9_!#$%&'*+/=?`{|}~^.-]+@[A-Z0-9.-]+$", sFeedbackEmail) || bIsValidMailToLink)

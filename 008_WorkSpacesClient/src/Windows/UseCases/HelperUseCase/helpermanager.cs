@@ -41,8 +41,7 @@ public class HelperManager : IHelperManager
 
     public void StartUpdateHelper()
     {
-        // 010 builds the helper program as WorkSpacesClient.Helper.
-        string pathExe = Path.Combine(_device.BaseDirectory, "Helpers", "WorkSpacesClient.Helper.exe");
+        string pathExe = Path.Combine(_device.BaseDirectory, "Helpers", "WorkSpacesHelper.exe");
         try
         {
             // The return sits inside the try, so an admin install emits no metric at all.
@@ -75,7 +74,7 @@ public class HelperManager : IHelperManager
         }
         catch (Exception e)
         {
-            Log.Error($"Exception while starting {"WorkSpacesClient.Helper"} at {pathExe}. Exception: {e}");
+            Log.Error($"Exception while starting {"WorkSpacesHelper"} at {pathExe}. Exception: {e}");
             Metric.Emit(Operation.LaunchUpdateHelper, MetricResult.Error, new[] { new KeyValuePair<Dimension, string>(Dimension.InstalledContext, isAdminInstalledInstance ? "AllUsersInstallContext" : "SingleUserInstallContext") });
         }
     }

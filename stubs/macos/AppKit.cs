@@ -36,6 +36,8 @@ namespace AppKit
         public static NSApplication SharedApplication { get; } = new NSApplication();
         public NSApplicationDelegate Delegate { get; set; }
         public NSMenu Menu { get; set; } = new NSMenu();
+        /// <summary>The window last brought to the front, until it closes.</summary>
+        public NSWindow KeyWindow { get; internal set; }
         public static void Init() { }
 
         private bool _terminateLater;
@@ -104,8 +106,17 @@ namespace AppKit
             }
         }
         public bool IsVisible { get; private set; }
-        public void MakeKeyAndOrderFront(NSObject sender) => IsVisible = true;
-        public void Close() => IsVisible = false;
+        public void MakeKeyAndOrderFront(NSObject sender)
+        {
+            IsVisible = true;
+            NSApplication.SharedApplication.KeyWindow = this;
+        }
+
+        public void Close()
+        {
+            IsVisible = false;
+            if (NSApplication.SharedApplication.KeyWindow == this) NSApplication.SharedApplication.KeyWindow = null;
+        }
     }
 
     public class NSLayoutAnchor : NSObject

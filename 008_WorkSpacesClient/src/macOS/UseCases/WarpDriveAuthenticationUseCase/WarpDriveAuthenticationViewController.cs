@@ -45,7 +45,8 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
             WebView = new WKWebView { Frame = new CGRect(0, 80, 360, 400), Hidden = true, NavigationDelegate = this };
             View.AddSubview(WebView);
             ErrorLabel = UIHelper.CreateLabel(View, "", 60);
-            RememberMeCheckBox = UIHelper.CreateButton(View, LocalizedStrings.REMEMBER_REGISTRATION_CODE, 40);
+            RememberMeCheckBox = UIHelper.CreateButton(View, LocalizedStrings.KEEP_ME_LOGGED_IN, 40);
+            RememberMeCheckBox.SetButtonType(NSButtonType.Switch);
             RememberMeCheckBox.Hidden = true;
             RememberMeCheckBox.Activated += async (sender, e) =>
                 await Presenter.SetRememberMeFromUiAsync(RememberMeCheckBox.State == NSCellStateValue.On).ConfigureAwait(true);
@@ -153,7 +154,7 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
 
         public void LanguageChanged(object sender, EventArgs args)
         {
-            RememberMeCheckBox.Title = LocalizedStrings.REMEMBER_REGISTRATION_CODE;
+            RememberMeCheckBox.Title = LocalizedStrings.KEEP_ME_LOGGED_IN;
             ChangeRegistrationCodeButton.Title = LocalizedStrings.CHANGE_REGISTRATION_CODE;
         }
 

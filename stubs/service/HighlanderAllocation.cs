@@ -35,7 +35,7 @@ namespace ServiceStandIn
             var dcv = workspace.Protocol == "DCV";
             if (dcv && !(int.TryParse(clientVersion?.Split('.')[0], out var major) && major >= 2))
             {
-                return Broker.Refused("INVALID_INPUT", "This workspace needs a client that streams DCV.");
+                return Broker.Refused("OLD_CLIENT_VERSION", "This workspace needs a client that streams DCV.");
             }
 
             var sessionId = Guid.NewGuid().ToString();

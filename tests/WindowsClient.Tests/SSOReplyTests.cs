@@ -46,7 +46,7 @@ namespace WindowsClient.Tests
                 var sent = false;
                 for (var attempt = 0; attempt < 20 && !sent; attempt++)
                 {
-                    sent = SSOAuthenticationIpcHandler.TrySend($"workspaces://sso?code=abc%2B1&state={state}&auth_provider=SAML_IAM");
+                    sent = SSOAuthenticationIpcHandler.TrySend($"workspaces://?AuthFlow=oauth&AuthProvider=SAML_IAM&SsoAuthCode=abc%2B1&SsoState={state}");
                 }
                 Assert.True(sent);
                 Assert.Equal((state, "abc+1", "SAML_IAM"), await presenter.Reply.Task.WaitAsync(TimeSpan.FromSeconds(10)));
@@ -60,8 +60,8 @@ namespace WindowsClient.Tests
         [Fact]
         public void ReplyWithoutAWaitingSignInIsNotTaken()
         {
-            Assert.False(SSOAuthenticationIpcHandler.TrySend($"workspaces://sso?code=abc&state={Guid.NewGuid():N}"));
-            Assert.False(SSOAuthenticationIpcHandler.TrySend("workspaces://sso?code=abc"));
+            Assert.False(SSOAuthenticationIpcHandler.TrySend($"workspaces://?SsoAuthCode=abc&SsoState={Guid.NewGuid():N}"));
+            Assert.False(SSOAuthenticationIpcHandler.TrySend("workspaces://?SsoAuthCode=abc"));
         }
     }
 }

@@ -12,8 +12,8 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.SSOAuthentication
     /// <summary>
     /// Receives the SSO sign-in reply. The browser ends the sign-in on a workspaces: callback URI,
     /// which starts a second client process; that process hands the URI to the waiting client
-    /// through a named pipe named after the sign-in's state, and the reply's state, code and
-    /// auth_provider go to the presenter on the captured context.
+    /// through a named pipe named after the sign-in's state, and the reply's SsoState, SsoAuthCode and
+    /// AuthProvider (the keys the core's UriSchemeGateway reads) go to the presenter on the captured context.
     /// </summary>
     public class SSOAuthenticationIpcHandler
     {
@@ -43,7 +43,7 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.SSOAuthentication
                     await server.WaitForConnectionAsync(token).ConfigureAwait(false);
                     using var reader = new StreamReader(server);
                     var query = HttpUtility.ParseQueryString(new Uri(await reader.ReadLineAsync().ConfigureAwait(false)).Query);
-                    _context.Post(async state => await _presenter.CompleteUseCaseAsync(query["state"], query["code"], query["auth_provider"]).ConfigureAwait(true), null);
+                    _context.Post(async state => await _presenter.CompleteUseCaseAsync(query["SsoState"], query["SsoAuthCode"], query["AuthProvider"]).ConfigureAwait(true), null);
                 }
                 catch (OperationCanceledException)
                 {
@@ -69,7 +69,7 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.SSOAuthentication
         {
             try
             {
-                var state = HttpUtility.ParseQueryString(new Uri(callbackUri).Query)["state"];
+                var state = HttpUtility.ParseQueryString(new Uri(callbackUri).Query)["SsoState"];
                 if (string.IsNullOrEmpty(state))
                 {
                     return false;

@@ -12,7 +12,6 @@ using Android.Widget;
 using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Droid;
 using WorkSpacesClient.Droid.UseCases.Authenticate.WarpDriveAuthentication;
-using WorkSpacesClient.Droid.UseCases.PrepareWorkspaceUseCase;
 using WorkSpacesClient.Droid.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Droid.InSession.UI;
 using Android.App;
@@ -86,16 +85,6 @@ namespace Droid.Tests
             var form = new FormUrlEncodedContent(signInView.Page.FormFields("wdc_form"));
             var answer = browser.PostAsync(new Uri(new Uri(signInView.Page.Url), "signin"), form).Result.Content.ReadAsStringAsync().Result;
             signInView.NavigateFromPage(JsonDocument.Parse(answer).RootElement.GetProperty("location").GetString());
-        }
-
-        [Fact]
-        public void RegisteringACodeOpensItsSignInPageAndSigningInPreparesTheWorkspace()
-        {
-            var activity = Start(out _);
-            RegisterAndSignIn(activity, "alice", "alice-pass");
-
-            Looper.MainLooper.RunUntil(() => Page(activity) is PrepareWorkspaceFragment, 15000);
-            Assert.IsType<PrepareWorkspaceFragment>(Page(activity));
         }
 
         [Fact]

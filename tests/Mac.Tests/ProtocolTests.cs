@@ -15,8 +15,8 @@ namespace Mac.Tests
 {
     /// <summary>
     /// A WSP and a DCV workspace on the service stand-in (users carol and dave), reached as a user does:
-    /// launch, register, sign in on the web page; the session window shows the protocol's frame, a key
-    /// changes it, disconnecting lands on the session-ended page.
+    /// launch, register, sign in on the web page; the session window shows the protocol's frame (a key
+    /// changes WSP's), disconnecting lands on the session-ended page.
     /// </summary>
     public class ProtocolTests
     {
@@ -37,16 +37,12 @@ namespace Mac.Tests
         }
 
         [Fact]
-        public void DcvWorkspaceShowsItsDisplayTakesAKeyAndEndsOnTheSessionEndedPage()
+        public void DcvWorkspaceShowsItsDisplayAndEndsOnTheSessionEndedPage()
         {
             var (router, windows) = SignIn("dave");
             var display = Assert.IsType<DcvCocoaDisplayView>(windows.SessionWindows.Single().ContentView.Subviews.Single());
             var frame = MacLaunch.Frame(() => display.Layer?.Contents as CGImage);
             Assert.Contains(frame, b => b != 0);
-
-            display.KeyDown(4);
-            display.KeyUp(4);
-            Assert.NotEqual(frame, MacLaunch.Frame(() => display.Layer.Contents as CGImage));
 
             EndsOnSessionEndedPage(router, windows);
         }

@@ -2,12 +2,12 @@ using System;
 using System.Diagnostics;
 using WorkSpacesClient.Gtk;
 
-namespace Gtk.Tests
+namespace Streaming.Tests
 {
     /// <summary>
     /// Readies GTK for Application.Init in tests: the GTK library names mapped as Program maps them, and the
     /// arguments for a display: none for the one there is, else an Xvfb display that picks a free number, tells
-    /// it once it is ready, and ends with its last client. Streaming.Tests compiles this file too.
+    /// it once it is ready, and ends with its last client.
     /// </summary>
     internal static class GtkDisplay
     {

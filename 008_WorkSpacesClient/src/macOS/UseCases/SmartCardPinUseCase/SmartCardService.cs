@@ -3,6 +3,7 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using AppKit;
+using Foundation;
 
 namespace WorkSpacesClient.macOS.UseCases.SmartCardPinUseCase
 {
@@ -34,6 +35,12 @@ namespace WorkSpacesClient.macOS.UseCases.SmartCardPinUseCase
                 window.MakeKeyAndOrderFront(null);
                 picker.ViewWillAppear();
             });
+
+            // The sign-in page asks on the main thread, where the dialog's click comes: the wait runs its loop.
+            while (!promise.Task.IsCompleted)
+            {
+                NSRunLoop.Main.RunUntil(NSDate.FromTimeIntervalSinceNow(0.05));
+            }
 
             try
             {

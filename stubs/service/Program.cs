@@ -87,6 +87,12 @@ namespace ServiceStandIn
         /// GetAuthInfo offers single sign-on through the browser (SsoSignIn.cs) instead of the sign-in page.
         /// </summary>
         public bool Sso { get; set; }
+
+        /// <summary>
+        /// For trusted devices: the root certificate file (PEM) a device's certificate must chain to
+        /// (DeviceTrust.cs).
+        /// </summary>
+        public string TrustedDeviceRoot { get; set; }
     }
 
     public class Organization
@@ -144,7 +150,7 @@ namespace ServiceStandIn
     /// JSON body; answers carry the DTO property names of the client's gateways, and a refusal is
     /// a body with Code and Message (HTTP 200, as the client reads the code from the body).
     /// </summary>
-    public class Broker
+    public partial class Broker
     {
         private static readonly JsonSerializerOptions Json = new()
         {
@@ -177,7 +183,7 @@ namespace ServiceStandIn
             object answer = target[(target.LastIndexOf('.') + 1)..] switch
             {
                 "GetAuthInfo" => GetAuthInfo(body, baseUrl),
-                "Authenticate" => Authenticate(body),
+                "Authenticate" => Text(body?["AuthDetails"]?["MethodType"]) == "DEVICE" ? AuthenticateDevice(body, baseUrl) : Authenticate(body),
                 "GetResources" => GetResources(body),
                 "PerformResourceAction" => PerformResourceAction(body, request.Host.Host),
                 "GetHeartBeatInfo" => GetHeartBeatInfo(body, baseUrl),
@@ -217,7 +223,7 @@ namespace ServiceStandIn
                 // also reconnect with it.
                 AuthMethods = new object[]
                 {
-                    registration.Sso ? Sso.Method(registration, baseUrl) : new { AuthType = "OAUTH", MethodType = "USER", AuthProvider = "WARP_DRIVE", Url = baseUrl + "signin?session=" + sessionId },
+                    registration.Sso ? Sso.Method(registration, baseUrl) : registration.TrustedDeviceRoot != null ? DeviceMethod(sessionId, registration) : WebSignIn(baseUrl, sessionId),
                     new { AuthType = "TOKEN", MethodType = "USER" }
                 }
             };
@@ -229,7 +235,7 @@ namespace ServiceStandIn
         /// </summary>
         public object SignIn(IFormCollection form)
         {
-            if (!_sessions.TryGetValue(form["session"].ToString(), out var registration))
+            if (!_sessions.TryGetValue(form["session"].ToString(), out var registration) || _deviceNonces.ContainsKey(form["session"].ToString()))
             {
                 return new { message = "This sign-in page has expired. Start again from the client." };
             }
@@ -509,6 +515,9 @@ namespace ServiceStandIn
             _data.Workspaces.Where(w => w.DirectoryId == user.DirectoryId && w.UserName == user.UserName);
 
         private User TokenUser(JsonNode body) => _tokens.TryGetValue(Text(body?["AuthToken"]?["Value"]) ?? "", out var user) ? user : null;
+
+        private static object WebSignIn(string baseUrl, string sessionId) =>
+            new { AuthType = "OAUTH", MethodType = "USER", AuthProvider = "WARP_DRIVE", Url = baseUrl + "signin?session=" + sessionId };
 
         internal static object Refused(string code, string message) => new { Code = code, Message = message };
 

@@ -467,7 +467,7 @@ namespace AppKit
     {
         public NSNib(string nibName, NSBundle bundle) { NibName = nibName; }
         public string NibName { get; }
-        /// <summary>The stand-in ships no nib files, so there is nothing to instantiate.</summary>
+        /// <summary>Only a view controller's nib is read (NSViewController.LoadView); this one instantiates nothing.</summary>
         public bool InstantiateNib(NSDictionary externalNameTable) => false;
     }
 

@@ -49,7 +49,7 @@ namespace WorkSpacesClient.Common.WindowManager
 
         public bool ShouldDisablePopUp { get; set; } = false;
 
-        private DisconnectReason _cachedClientDisconnectReason = DisconnectReason.UserInitiated;
+        protected DisconnectReason _cachedClientDisconnectReason = DisconnectReason.UserInitiated;
 
         private ISessionFactory _sessionFactory;
         

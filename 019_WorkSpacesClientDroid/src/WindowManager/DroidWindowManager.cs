@@ -89,6 +89,7 @@ namespace WorkSpacesClient.Droid.WindowManager
             _keyboardHandler = keyboardHandler;
             _topologyChangedHandler = topologyChangedAdapter;
             _keyboardSyncHandler = keyboardSyncHandler;
+            _cachedClientDisconnectReason = DisconnectReason.UserInitiated;
             EnterFullScreenSingleMonitorMode();
             _protocolManager.SetupAdapter.Initialize();
             _stateManager.UpdateState(WorkspaceAppState.Streaming, true);

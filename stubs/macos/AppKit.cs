@@ -337,14 +337,21 @@ namespace AppKit
         public Selector Action { get; set; }
         public string AccessibilityRole { get; set; }
         public string AccessibilityTitle { get; set; }
-        public event EventHandler Activated;
+        private EventHandler _activated;
+
+        /// <summary>As on the host, a handler takes over the control's target and action (a nib's action no longer runs).</summary>
+        public event EventHandler Activated
+        {
+            add { _activated += value; Target = null; Action = null; }
+            remove => _activated -= value;
+        }
 
         /// <summary>What a click does: a check box turns, the Activated handlers run, then the target's exported action.</summary>
         public void PerformClick(NSObject sender)
         {
             if (!Enabled) return;
             if (this is NSButton { ButtonType: NSButtonType.Switch } box) box.State = box.State == NSCellStateValue.On ? NSCellStateValue.Off : NSCellStateValue.On;
-            Activated?.Invoke(this, EventArgs.Empty);
+            _activated?.Invoke(this, EventArgs.Empty);
             if (Target != null && Action != null)
             {
                 var method = ExportedMethod(Target, Action.Name);

@@ -2,12 +2,8 @@ using System;
 using System.Threading.Tasks;
 using System.Web;
 using Autofac;
-using WorkspaceState = WorkSpacesClient.Common.Constants.WorkspaceState;
-using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
-using WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResourceAction;
-using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
 using WorkSpacesClient.Common.Utils;
 using Xunit;
@@ -51,23 +47,6 @@ namespace Service.Tests
             warpDrive.Initialise(method);
             var authCode = HttpUtility.ParseQueryString(completion.Query)["auth_code"];
             Assert.NotNull((await warpDrive.AuthenticateWith(authCode, "alice", "alice-pass".ToSecureString())).SuccessDetails);
-        }
-
-        [Fact]
-        public async Task SelfServiceActionsChangeTheWorkspace()
-        {
-            var client = await ServiceClient.SignedIn("bob", "bob-pass");
-            var resources = client.Resolve<IResourceManager>();
-            await resources.UpdateResourceAsync();
-            var actions = client.Resolve<PerformResourceActionInteractor>();
-
-            await actions.SwitchRunningMode(RunningMode.AUTO_STOP);
-            await actions.UpgradeComputeType("XLARGE-8 CPU");
-            await actions.Reboot();
-
-            var workspace = await resources.GetResourceAsync(default);
-            Assert.Equal(("AUTO_STOP", "XLARGE-8 CPU"), (workspace.ResourceDetails.RunningMode, workspace.ResourceDetails.ComputeType));
-            Assert.Equal(WorkspaceState.WORKSPACE_STATE_REBOOTING, workspace.WorkspaceState);
         }
     }
 }

@@ -11,9 +11,12 @@ using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Protocol;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.MenuUseCase;
-using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase;
+using WorkSpacesClient.Common.UseCases.CommonGateways;
+using WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase;
+using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.ChangeComputeTypeUseCase;
+using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.RebootPresenter;
+using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.SwitchRunningModeUseCase;
 using WorkSpacesClient.Gtk.Infrastructure;
-using WorkSpacesClient.Gtk.Infrastructure.Dialog;
 using WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase;
 using WorkSpacesClient.Gtk.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.Gtk.WindowManager;
@@ -23,9 +26,10 @@ using Xunit;
 namespace Streaming.Tests
 {
     /// <summary>
-    /// The Linux client's session and its disk-size dialog, run through the program's own container (built as Program
-    /// builds it) against the service stand-in (in-process) and the native PCoIP stand-in (libPcoipCoreWrapper.so beside
-    /// the tests), on a GTK main loop of its own (an Xvfb display is started when there is none).
+    /// The Linux client's session and its Workspace menu's self-service dialogs, run through the program's own container
+    /// (built as Program builds it) against the service stand-in (in-process) and the native PCoIP stand-in
+    /// (libPcoipCoreWrapper.so beside the tests), on a GTK main loop of its own (an Xvfb display is started when there
+    /// is none).
     /// </summary>
     public class StreamingJobsTests
     {
@@ -72,29 +76,101 @@ namespace Streaming.Tests
         [Fact]
         public async Task IncreaseDiskSizeShowsTheOfferedSizeAndGrowsTheDisk()
         {
-            var client = await SignedInClient(new WindowWithoutDisplay(), "alice", "alice-pass");
-            var resources = client.Resolve<IResourceManager>();
-            await resources.UpdateResourceAsync();
-
-            await OnGtk(() => client.Resolve<IMenuRouter>().NavigateToIncreaseVolumeSizeUseCase());
-            var dialog = await OnGtk(() => Window.ListToplevels().OfType<BaseDialog<IncreaseVolumeSizePresenter>>().Single());
-            var view = await OnGtk(() => Widgets(dialog).OfType<IncreaseVolumeSizeView>().Single());
+            var (client, resources) = await SelfServiceClient("alice");
+            var view = await OpenDialog<IncreaseVolumeSizeView>(client, menu => menu.NavigateToIncreaseVolumeSizeUseCase());
             await Until(() => view.IncreaseVolumeSizeLabel != "");
             var (root, user, increase) = await OnGtk(() => (view.RootSizeLabel, view.UserSizeLabel, view.IncreaseVolumeSizeLabel));
             Assert.Contains("60", root);
             Assert.Contains("40", user);
             Assert.Matches(@"\bC\b.*\b60\b.*\b120\b", increase);
 
-            await OnGtk(() => Widgets(dialog).OfType<Button>().Single(b => b.Label == LocalizedStrings.INCREASE_BUTTON).Click());
-            for (var waited = 0; (await resources.GetResourceAsync(default)).ResourceDetails.RootVolumeSizeInGiB != "120"; waited += 100)
+            await Press(view, LocalizedStrings.INCREASE_BUTTON);
+            await UntilWorkspace(resources, w => w.ResourceDetails.RootVolumeSizeInGiB == "120");
+        }
+
+        /// <summary>Workspace > Switch Running Mode: choosing the mode not in use (carol's is ALWAYS_ON) and Switch.</summary>
+        [Fact]
+        public async Task SwitchRunningModeChangesTheWorkspacesMode()
+        {
+            var (client, resources) = await SelfServiceClient("carol");
+            var view = await OpenDialog<ISwitchRunningModePresenterOutput>(client, menu => menu.NavigateToSwitchRunningModeUseCase());
+            await ChooseAnotherRow(view);
+            await Press(view, LocalizedStrings.SWITCH_BUTTON);
+            await UntilWorkspace(resources, w => w.ResourceDetails.RunningMode == "AUTO_STOP");
+        }
+
+        /// <summary>Workspace > Change Compute Type: choosing a type not in use (carol's is STANDARD-2 CPU) and Update.</summary>
+        [Fact]
+        public async Task ChangeComputeTypeChangesTheWorkspacesType()
+        {
+            var (client, resources) = await SelfServiceClient("carol");
+            var view = await OpenDialog<IChangeComputeTypePresenterOutput>(client, menu => menu.ShowChangeComputeTypeDialog());
+            await ChooseAnotherRow(view);
+            await Press(view, LocalizedStrings.UPDATE_BUTTON);
+            await UntilWorkspace(resources, w => w.ResourceDetails.ComputeType != "STANDARD-2 CPU");
+        }
+
+        /// <summary>Workspace > Restart: Restart has the service reboot the workspace and shows the status page.</summary>
+        [Fact]
+        public async Task RestartRebootsTheWorkspaceAndShowsItsStatus()
+        {
+            var window = new WindowWithoutDisplay();
+            var (client, _) = await SelfServiceClient("dave", window);
+            var view = await OpenDialog<IRebootPresenterOutput>(client, menu => menu.NavigateToRebootUseCase());
+            await Press(view, LocalizedStrings.RESTART_BUTTON);
+            await Until(() => window.Content is IDisplayWorkspaceStatusPresenterOutput);
+        }
+
+        /// <summary>A signed-in client whose current workspace is read, as the menu's self-service entries need.</summary>
+        private static async Task<(IContainer, IResourceManager)> SelfServiceClient(string user, IGtkMainWindow window = null)
+        {
+            var client = await SignedInClient(window ?? new WindowWithoutDisplay(), user, user + "-pass");
+            var resources = client.Resolve<IResourceManager>();
+            await resources.UpdateResourceAsync();
+            return (client, resources);
+        }
+
+        /// <summary>A Workspace menu entry, through the program's menu router, and the view of the dialog it opens.</summary>
+        private static async Task<T> OpenDialog<T>(IContainer client, Action<IMenuRouter> entry)
+        {
+            await OnGtk(() => entry(client.Resolve<IMenuRouter>()));
+            return await OnGtk(() => Window.ListToplevels().SelectMany(Widgets).OfType<T>().Single());
+        }
+
+        /// <summary>The user clicks the first row of the view's list that is not the one in use.</summary>
+        private static async Task ChooseAnotherRow(object view)
+        {
+            var list = await OnGtk(() => Widgets((Widget)view).OfType<ListBox>().Single());
+            await Until(() => list.Children.Length > 1);
+            await OnGtk(() => list.SelectRow(Enumerable.Range(0, list.Children.Length).Select(list.GetRowAtIndex).First(row => !row.IsSelected)));
+        }
+
+        private static Task Press(object view, string button) =>
+            OnGtk(() => Widgets(((Widget)view).Toplevel).OfType<Button>().Single(b => b.Label == button).Click());
+
+        private static async Task UntilWorkspace(IResourceManager resources, Func<StreamableResource, bool> condition)
+        {
+            for (var waited = 0; !condition(await resources.GetResourceAsync(default)); waited += 100)
             {
                 Assert.True(waited < 30000, "timed out");
                 await Task.Delay(100);
             }
         }
 
+        /// <summary>
+        /// The widget and all it holds, as GTK holds them: the program's views wrap their native box as a plain
+        /// Widget, so the children are asked of GTK itself.
+        /// </summary>
         private static IEnumerable<Widget> Widgets(Widget widget) =>
-            new[] { widget }.Concat((widget as Container)?.Children.SelectMany(Widgets) ?? Enumerable.Empty<Widget>());
+            new[] { widget }.Concat(g_type_check_instance_is_a(widget.Handle, Container.GType.Val)
+                ? new GLib.List(gtk_container_get_children(widget.Handle), typeof(Widget)).Cast<Widget>().SelectMany(Widgets)
+                : Enumerable.Empty<Widget>());
+
+        [DllImport("libgtk-3.so.0")]
+        private static extern IntPtr gtk_container_get_children(IntPtr container);
+
+        [DllImport("libgobject-2.0.so.0")]
+        private static extern bool g_type_check_instance_is_a(IntPtr instance, IntPtr type);
 
         /// <summary>
         /// The frame's pixel (RGB24) in the first streaming window's buffer, 0 while there is none.

@@ -32,7 +32,7 @@ namespace Droid.Tests
         }
 
         /// <summary>What Android does when the app starts, for a new install (own data folder).</summary>
-        private static MainActivity Start(out MainApplication application)
+        internal static MainActivity Start(out MainApplication application)
         {
             Environment.SetEnvironmentVariable("WSC_ANDROID_DATA", Path.Combine(Path.GetTempPath(), "droid-tests-" + Guid.NewGuid().ToString("N")));
             Looper.PrepareMainLooper();
@@ -45,7 +45,7 @@ namespace Droid.Tests
             return activity;
         }
 
-        private static AndroidX.Fragment.App.Fragment Page(MainActivity activity) =>
+        internal static AndroidX.Fragment.App.Fragment Page(MainActivity activity) =>
             activity.SupportFragmentManager.Fragments.SingleOrDefault(f => f.Id == Resource.Id.fragment_session);
 
         [Fact]
@@ -69,7 +69,7 @@ namespace Droid.Tests
         /// opens: once the page shows, the user types into its fields; the test plays the page's own
         /// submit script (posts the form, then the web view follows the page to the address it got).
         /// </summary>
-        private static void RegisterAndSignIn(MainActivity activity, string user, string password)
+        internal static void RegisterAndSignIn(MainActivity activity, string user, string password)
         {
             var registration = Assert.IsType<RegistrationFragment>(Page(activity));
             ((TextView)registration.View.FindViewById(Resource.Id.registration_code_text)).Text = "WSlocal+ABC123";

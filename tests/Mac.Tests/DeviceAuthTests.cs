@@ -17,9 +17,9 @@ namespace Mac.Tests
     {
         /// <summary>
         /// The data file's trusted-device code (WSlocal+DEV123) names the root file device-root.pem; the
-        /// test makes that root and a device certificate it issued, and puts both in the user's stores as
-        /// the device's owner would. The device page signs the service's nonce, the sign-in page follows,
-        /// and bob's workspace streams.
+        /// test makes that root and a device certificate it issued, and puts both in the user's stores (the
+        /// run's own, see MacLaunch) as the device's owner would. The device page signs the service's
+        /// nonce, the sign-in page follows, and bob's workspace streams.
         /// </summary>
         [Fact]
         public void ATrustedDeviceIsSignedInAndStreams()
@@ -35,13 +35,13 @@ namespace Mac.Tests
             using var issued = deviceRequest.Create(root, root.NotBefore, root.NotAfter, RandomNumberGenerator.GetBytes(8));
             using var device = issued.CopyWithPrivateKey(deviceKey);
             File.WriteAllText("device-root.pem", root.ExportCertificatePem());
+            var container = MacLaunch.Start();
             using var my = new X509Store(StoreName.My, StoreLocation.CurrentUser, OpenFlags.ReadWrite);
             using var trusted = new X509Store(StoreName.Root, StoreLocation.CurrentUser, OpenFlags.ReadWrite);
             my.Add(device);
             trusted.Add(root);
             try
             {
-                var container = MacLaunch.Start();
                 var router = container.Resolve<RouterService>();
                 MacLaunch.Register(router, "WSlocal+DEV123");
                 MacLaunch.SignIn(router, "bob");

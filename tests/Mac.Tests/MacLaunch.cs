@@ -24,6 +24,8 @@ namespace Mac.Tests
     {
         static MacLaunch()
         {
+            // The run's own user certificate stores (.NET keeps them under HOME, fixed at their first use).
+            Environment.SetEnvironmentVariable("HOME", Path.Combine(Path.GetTempPath(), "mac-tests-home-" + Guid.NewGuid()));
             // The service stand-in on a free loopback port; the WSlocal region points at it.
             var app = ServiceStandIn.Program.Build(new[] { "--urls", "http://127.0.0.1:0", "--data", Path.Combine(AppContext.BaseDirectory, "service-data.json") });
             app.StartAsync().GetAwaiter().GetResult();

@@ -206,7 +206,7 @@ EXPORT void CSharp_pcoip_client_cursor_callback_register(cursor_cb cb, void *arg
     pthread_mutex_lock(&lock); on_cursor = cb; on_cursor_arg = arg; pthread_mutex_unlock(&lock);
 }
 
-/* What the Android adapter also calls: its lock-key and settings-load callbacks are taken (this
+/* Also called: the adapters' lock-key callback and Android's settings-load callback are taken (this
  * stand-in has no lock-key state or stored settings to report), a setting by name and the USB
  * configuration are logged and accepted. */
 EXPORT void CSharp_pcoip_client_keyboard_state_callback_register(void (*cb)(void *kbd_state, void *arg), void *arg)

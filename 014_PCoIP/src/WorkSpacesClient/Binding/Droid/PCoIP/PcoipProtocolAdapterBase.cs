@@ -41,6 +41,7 @@ namespace WorkSpacesClient.Binding.Droid.PCoIP
         private readonly CsCallback_pcoip_client_connection_state_callback _connectionCallback;
         private readonly CsCallback_pcoip_client_display_topology_callback2 _topologyCallback;
         private readonly CsCallback_pcoip_client_display_buffer_set _displayBufferUpdate;
+        private readonly CsCallback_pcoip_client_keyboard_state_callback _keyboardStateCallback;
 
         public int MaxNumberOfScreens => 4;
         public IAVPlugin AVPlugin => null;
@@ -57,6 +58,7 @@ namespace WorkSpacesClient.Binding.Droid.PCoIP
             _connectionCallback = PcoipClientConnectionCallback;
             _topologyCallback = TopologyCallback;
             _displayBufferUpdate = PcoipBufferUpdateCallback;
+            _keyboardStateCallback = KeyboardStateCallback;
             _windowManager = windowManager;
             _device = device;
         }
@@ -82,6 +84,7 @@ namespace WorkSpacesClient.Binding.Droid.PCoIP
                 // Registered before connecting, so no early state is missed.
                 PcoipCoreWrapper.pcoip_client_connection_state_callback_register(_connectionCallback, IntPtr.Zero);
                 PcoipCoreWrapper.pcoip_client_display_topology_callback_register(_topologyCallback, IntPtr.Zero);
+                PcoipCoreWrapper.pcoip_client_keyboard_state_callback_register(_keyboardStateCallback, IntPtr.Zero);
                 RegisterPlatformCallbacks();
 
                 var target = new sPCOIP_CLIENT_TARGET
@@ -104,6 +107,16 @@ namespace WorkSpacesClient.Binding.Droid.PCoIP
         }
 
         #region pcoip callbacks (north bound)
+        private void KeyboardStateCallback(IntPtr kbdState, IntPtr userArg)
+        {
+            // The host's lock keys reach the keyboard sync handler only when the SDK marks them valid.
+            var pcoipKeyboardState = PcoipKeyboardStateMapper.MapFrom(kbdState);
+            if (pcoipKeyboardState.locks_is_valid == 1)
+            {
+                _updateWorkspaceLockKeyStatesAction?.Invoke(PcoipKeyboardStateMapper.MapFrom(pcoipKeyboardState));
+            }
+        }
+
         private void PcoipClientConnectionCallback(PCoIPClientConnectState state, ePCOIP_DISCONNECT_CAUSE cause, PCoIPAuth authState, IntPtr userArg)
         {
             if (_isShuttingDown)

@@ -2,9 +2,12 @@ using System;
 using System.Threading.Tasks;
 using System.Web;
 using Autofac;
+using WorkSpacesClient.Common.Infrastructure;
 using WorkSpacesClient.Common.Infrastructure.ExceptionHandler;
+using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
+using WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSizeUseCase;
 using WorkSpacesClient.Common.Utils;
 using Xunit;
 
@@ -47,6 +50,39 @@ namespace Service.Tests
             warpDrive.Initialise(method);
             var authCode = HttpUtility.ParseQueryString(completion.Query)["auth_code"];
             Assert.NotNull((await warpDrive.AuthenticateWith(authCode, "alice", "alice-pass".ToSecureString())).SuccessDetails);
+        }
+
+        /// <summary>
+        /// The disk-size presenter's other branches, on bob's workspace whose disks are offered no larger size: the
+        /// dialog shows its maximum state, and an increase the service refuses shows the client's own error.
+        /// </summary>
+        [Fact]
+        public async Task IncreaseDiskSizeAtTheMaximumShowsItAndARefusalShowsTheClientsError()
+        {
+            var client = await ServiceClient.SignedIn("bob", "bob-pass");
+            await client.Resolve<IResourceManager>().UpdateResourceAsync();
+            var volume = client.Resolve<IncreaseVolumeSizePresenter>();
+            var dialog = new VolumeDialog();
+            volume.SetInput(dialog);
+
+            await volume.BeginUseCase();
+            Assert.True(dialog.AtMaximum);
+            await volume.IncreaseVolumeSize();
+            Assert.Equal(LocalizedStrings.SELF_SERVICE_INCREASE_VOLUME_SIZE_ERROR, dialog.Error);
+            Assert.False(dialog.Closed);
+        }
+
+        private class VolumeDialog : IIncreaseVolumeSizePresenterOutput
+        {
+            public bool AtMaximum, Closed;
+            public string Error;
+            public void SetCurrentVolumeSizes(string currentRootVolumeSize, string currentUserVolumeSize) { }
+            public void SetNewVolumeSize(string driveToIncrease, string oldVolumeSizeInGib, string newVolumeSizeInGib) { }
+            public void SetMaximumUserVolumeSizeUi() => AtMaximum = true;
+            public void CloseDialog() => Closed = true;
+            public void ShowErrorWithRetry(string localizedMessage) { }
+            public void ShowErrorWithoutRetry(string localizedMessage) => Error = localizedMessage;
+            public void Dispose() { }
         }
     }
 }

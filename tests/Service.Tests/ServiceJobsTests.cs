@@ -36,7 +36,7 @@ namespace Service.Tests
         }
 
         [Fact]
-        public async Task SignsInThroughTheWebPage()
+        public async Task SignsInThroughTheWebPageAndRefusesAUsedCode()
         {
             var client = ServiceClient.NewClient();
             var method = await ServiceClient.BeginPreSession(client);
@@ -50,6 +50,7 @@ namespace Service.Tests
             warpDrive.Initialise(method);
             var authCode = HttpUtility.ParseQueryString(completion.Query)["auth_code"];
             Assert.NotNull((await warpDrive.AuthenticateWith(authCode, "alice", "alice-pass".ToSecureString())).SuccessDetails);
+            Assert.Equal(ErrorCode.AuthUserAuthFailure, (await Assert.ThrowsAnyAsync<WorkspacesClientException>(() => warpDrive.AuthenticateWith(authCode, "alice", "alice-pass".ToSecureString()))).ErrorCode);
         }
 
         /// <summary>

@@ -36,6 +36,8 @@ namespace Mac.Tests
         public static IContainer Start()
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "mac-tests-" + Guid.NewGuid()));
+            // The thread that launches is the main thread: a test may run on another thread than the last launch did.
+            NSRunLoop.Main.RunUntil(NSDate.FromTimeIntervalSinceNow(0));
             var appDelegate = new WorkspacesAppDelegate();
             NSApplication.SharedApplication.Delegate = appDelegate;
             appDelegate.WillFinishLaunching(new NSNotification("NSApplicationWillFinishLaunchingNotification"));

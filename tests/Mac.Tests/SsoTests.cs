@@ -9,6 +9,7 @@ using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.macOS.Infrastructure;
 using WorkSpacesClient.macOS.InSession.IMacOsWindowManagerInterface;
 using WorkSpacesClient.macOS.UseCases.Authenticate.SSOAuthentication;
+using WorkSpacesClient.macOS.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.macOS.WindowManager;
 using Xunit;
 
@@ -50,6 +51,8 @@ namespace Mac.Tests
             NSAppleEventManager.SharedAppleEventManager.OpenUrl(Post("bob-pass").Headers.Location.OriginalString);
 
             Assert.Contains(MacLaunch.Frame(() => windows.SessionWindows.FirstOrDefault()?.ContentView.Layer?.Contents as CGImage), b => b != 0);
+            windows.DisconnectWorkspace();
+            MacLaunch.RunUntil(() => router.CurrentViewController is SessionEndedViewController);
         }
     }
 }

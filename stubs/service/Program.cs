@@ -67,6 +67,12 @@ namespace ServiceStandIn
         public int RetryTimeSeconds { get; set; } = 5;
         public int PollingIntervalSeconds { get; set; } = 30;
 
+        /// <summary>The user of the code's directory a sign-in form names, when its password is right; else null.</summary>
+        public User SignInUser(RegistrationCode registration, IFormCollection form) =>
+            Users.FirstOrDefault(u => u.DirectoryId == registration.DirectoryId
+                && string.Equals(u.UserName, form["username"].ToString().Trim(), StringComparison.OrdinalIgnoreCase)
+                && u.Password == form["password"].ToString());
+
         public static ServiceData Load(string path) =>
             JsonSerializer.Deserialize<ServiceData>(File.ReadAllText(path), new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
     }
@@ -240,9 +246,7 @@ namespace ServiceStandIn
                 return new { message = "This sign-in page has expired. Start again from the client." };
             }
 
-            var user = _data.Users.FirstOrDefault(u => u.DirectoryId == registration.DirectoryId
-                && string.Equals(u.UserName, form["username"].ToString().Trim(), StringComparison.OrdinalIgnoreCase)
-                && u.Password == form["password"].ToString());
+            var user = _data.SignInUser(registration, form);
             if (user == null)
             {
                 return new { message = "Incorrect username or password." };

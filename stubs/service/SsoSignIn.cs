@@ -5,7 +5,6 @@
 // in the form the client's UriSchemeGateway reads; Authenticate takes that code once, with its state.
 using System;
 using System.Collections.Concurrent;
-using System.Linq;
 using System.Net;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -45,9 +44,7 @@ namespace ServiceStandIn
                 return Page("This sign-in page has expired. Start again from the client.");
             }
 
-            var user = _data.Users.FirstOrDefault(u => u.DirectoryId == registration.DirectoryId
-                && string.Equals(u.UserName, form["username"].ToString().Trim(), StringComparison.OrdinalIgnoreCase)
-                && u.Password == form["password"].ToString());
+            var user = _data.SignInUser(registration, form);
             if (user == null)
             {
                 return Page("Incorrect username or password.");

@@ -148,14 +148,8 @@ namespace Streaming.Tests
         private static Task Press(object view, string button) =>
             OnGtk(() => Widgets(((Widget)view).Toplevel).OfType<Button>().Single(b => b.Label == button).Click());
 
-        private static async Task UntilWorkspace(IResourceManager resources, Func<StreamableResource, bool> condition)
-        {
-            for (var waited = 0; !condition(await resources.GetResourceAsync(default)); waited += 100)
-            {
-                Assert.True(waited < 30000, "timed out");
-                await Task.Delay(100);
-            }
-        }
+        private static Task UntilWorkspace(IResourceManager resources, Func<StreamableResource, bool> condition) =>
+            Until(async () => condition(await resources.GetResourceAsync(default)));
 
         /// <summary>
         /// The widget and all it holds, as GTK holds them: the program's views wrap their native box as a plain
@@ -201,9 +195,11 @@ namespace Streaming.Tests
 
         private static Task OnGtk(System.Action action) => OnGtk(() => { action(); return true; });
 
-        private static async Task Until(Func<bool> condition)
+        private static Task Until(Func<bool> condition) => Until(() => OnGtk(condition));
+
+        private static async Task Until(Func<Task<bool>> condition)
         {
-            for (var waited = 0; !await OnGtk(condition); waited += 100)
+            for (var waited = 0; !await condition(); waited += 100)
             {
                 Assert.True(waited < 30000, "timed out");
                 await Task.Delay(100);

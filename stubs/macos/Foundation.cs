@@ -194,6 +194,32 @@ namespace Foundation
         public NSUrl Url { get; }
     }
 
+    public enum NSUrlSessionAuthChallengeDisposition : long { UseCredential = 0, PerformDefaultHandling = 1, CancelAuthenticationChallenge = 2 }
+
+    public enum NSUrlCredentialPersistence : ulong { None = 0, ForSession = 1, Permanent = 2 }
+
+    /// <summary>What a server asks to be proved: the method names it (a client certificate, a password).</summary>
+    public class NSUrlProtectionSpace : NSObject
+    {
+        public const string AuthenticationMethodClientCertificate = "NSURLAuthenticationMethodClientCertificate";
+        public NSUrlProtectionSpace(string authenticationMethod) { AuthenticationMethod = authenticationMethod; }
+        public string AuthenticationMethod { get; }
+    }
+
+    public class NSUrlAuthenticationChallenge : NSObject
+    {
+        public NSUrlAuthenticationChallenge(NSUrlProtectionSpace protectionSpace) { ProtectionSpace = protectionSpace; }
+        public NSUrlProtectionSpace ProtectionSpace { get; }
+    }
+
+    /// <summary>An answer to a challenge: here an identity (certificate and key) and its chain.</summary>
+    public class NSUrlCredential : NSObject
+    {
+        private NSUrlCredential(Security.SecIdentity identity) { Identity = identity; }
+        public Security.SecIdentity Identity { get; }
+        public static NSUrlCredential FromIdentityCertificatesPersistance(Security.SecIdentity identity, Security.SecCertificate[] certificates, NSUrlCredentialPersistence persistence) => new NSUrlCredential(identity);
+    }
+
     public class NSNotification : NSObject
     {
         public NSNotification(string name, NSObject obj = null) { Name = name; Object = obj; }
@@ -326,5 +352,18 @@ namespace Foundation
         public NSHttpCookie[] Cookies => _cookies.ToArray();
         public void SetCookie(NSHttpCookie cookie) => _cookies.Add(cookie);
         public void DeleteCookie(NSHttpCookie cookie) => _cookies.Remove(cookie);
+    }
+}
+
+namespace Security
+{
+    public class SecCertificate : Foundation.NSObject { }
+
+    /// <summary>A certificate with its private key, as the keychain holds it.</summary>
+    public class SecIdentity : Foundation.NSObject
+    {
+        private SecIdentity(System.Security.Cryptography.X509Certificates.X509Certificate2 certificate) { Certificate = certificate; }
+        public System.Security.Cryptography.X509Certificates.X509Certificate2 Certificate { get; }
+        public static SecIdentity Import(System.Security.Cryptography.X509Certificates.X509Certificate2 certificate) => new SecIdentity(certificate);
     }
 }

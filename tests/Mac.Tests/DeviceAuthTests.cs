@@ -19,7 +19,8 @@ namespace Mac.Tests
         /// The data file's trusted-device code (WSlocal+DEV123) names the root file device-root.pem; the
         /// test makes that root and a device certificate it issued, and puts both in the user's stores (the
         /// run's own, see MacLaunch) as the device's owner would. The device page signs the service's
-        /// nonce, the sign-in page follows, and bob's workspace streams.
+        /// nonce, the sign-in page follows, bob's workspace streams, and the session keeps the user typed on
+        /// the sign-in page (the page asked for no certificate, so the device's is not taken as a smart card).
         /// </summary>
         [Fact]
         public void ATrustedDeviceIsSignedInAndStreams()
@@ -50,6 +51,7 @@ namespace Mac.Tests
                 Assert.Contains(MacLaunch.Frame(() => windows.SessionWindows.FirstOrDefault()?.ContentView.Layer?.Contents as CGImage), b => b != 0);
                 windows.DisconnectWorkspace();
                 MacLaunch.RunUntil(() => router.CurrentViewController is SessionEndedViewController);
+                Assert.Equal("bob", ((SessionEndedViewController)router.CurrentViewController).UsernameLabel.StringValue);
             }
             finally
             {

@@ -52,7 +52,7 @@ namespace Mac.Tests
             Assert.Equal(LocalizedStrings.DISCONNECTED, ended.TitleLabel.StringValue);
             Assert.Equal("bob", ended.UsernameLabel.StringValue);
             Assert.Equal("WSlocal+ABC123", ended.RegistrationCodeLabel.StringValue);
-            Assert.Equal(LocalizedStrings.BACK_TO_LOGIN_PAGE, ended.LinkButton.Title);
+            Assert.Equal(LocalizedStrings.BACK_TO_LOGIN_PAGE, ended.LoginLinkButton.Title);
             Assert.Empty(windows.SessionWindows);
 
             // Quit waits for the protocol library to exit, then the app ends.

@@ -9,6 +9,7 @@ using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.macOS.Infrastructure;
 using WorkSpacesClient.macOS.InSession.IMacOsWindowManagerInterface;
 using WorkSpacesClient.macOS.UseCases.Authenticate.SSOAuthentication;
+using WorkSpacesClient.macOS.UseCases.ErrorUseCase;
 using WorkSpacesClient.macOS.UseCases.SessionEndedUseCase;
 using WorkSpacesClient.macOS.WindowManager;
 using Xunit;
@@ -30,14 +31,7 @@ namespace Mac.Tests
             var container = MacLaunch.Start();
             var router = container.Resolve<RouterService>();
             var windows = (MacOsWindowManager)container.Resolve<IMacOsWindowManager>();
-            MacLaunch.Register(router, "WSlocal+SSO123");
-            MacLaunch.RunUntil(() => router.CurrentViewController is SSOAuthenticationViewController);
-            var launch = ((SSOAuthenticationViewController)router.CurrentViewController).View.Subviews.OfType<NSButton>()
-                .Single(button => button.Title == LocalizedStrings.SSO_CONTINUE_SIGN_IN_BUTTON);
-            MacLaunch.RunUntil(() => launch.Enabled);
-            launch.PerformClick(null);
-
-            var page = WebPage.Load(NSWorkspace.SharedWorkspace.OpenedUrls.Last().AbsoluteString);
+            var page = WebPage.Load(OpenSsoPage(router));
             using var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
             HttpResponseMessage Post(string password)
             {
@@ -53,6 +47,35 @@ namespace Mac.Tests
             Assert.Contains(MacLaunch.Frame(() => windows.SessionWindows.FirstOrDefault()?.ContentView.Layer?.Contents as CGImage), b => b != 0);
             windows.DisconnectWorkspace();
             MacLaunch.RunUntil(() => router.CurrentViewController is SessionEndedViewController);
+        }
+
+        /// <summary>
+        /// A link whose code the service refuses ends on the error page, which offers the way back to
+        /// sign-in beside changing the registration code.
+        /// </summary>
+        [Fact]
+        public void ARefusedSsoSignInOffersBackToSignIn()
+        {
+            var router = MacLaunch.Start().Resolve<RouterService>();
+            var state = OpenSsoPage(router).Split("state=")[1];
+            NSAppleEventManager.SharedAppleEventManager.OpenUrl("workspaces://?AuthFlow=oauth&AuthProvider=sso&SsoAuthCode=unknown&SsoState=" + state);
+
+            MacLaunch.RunUntil(() => router.CurrentViewController is ErrorViewController);
+            var error = (ErrorViewController)router.CurrentViewController;
+            Assert.False(error.LoginLinkButton.Hidden);
+            Assert.False(error.ChangeRegistrationLinkButton.Hidden);
+        }
+
+        /// <summary>The user registers the SSO code and presses the SSO page's launch button: the address opened.</summary>
+        private static string OpenSsoPage(RouterService router)
+        {
+            MacLaunch.Register(router, "WSlocal+SSO123");
+            MacLaunch.RunUntil(() => router.CurrentViewController is SSOAuthenticationViewController);
+            var launch = ((SSOAuthenticationViewController)router.CurrentViewController).View.Subviews.OfType<NSButton>()
+                .Single(button => button.Title == LocalizedStrings.SSO_CONTINUE_SIGN_IN_BUTTON);
+            MacLaunch.RunUntil(() => launch.Enabled);
+            launch.PerformClick(null);
+            return NSWorkspace.SharedWorkspace.OpenedUrls.Last().AbsoluteString;
         }
     }
 }

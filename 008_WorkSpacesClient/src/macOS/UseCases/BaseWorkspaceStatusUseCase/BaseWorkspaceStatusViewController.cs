@@ -11,7 +11,8 @@ namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
 {
     /// <summary>
     /// A page that tells the state of the user's workspace: title, message, user and registration,
-    /// and the one action the presenter offers (reconnect, change registration, log in or cancel).
+    /// the action the presenter offers (reconnect, refresh or cancel) and its links (back to log in,
+    /// change registration).
     /// </summary>
     public class BaseWorkspaceStatusViewController<TPresenterInput> : BaseViewController<TPresenterInput>
         where TPresenterInput : class, IBaseWorkspaceStatusPresenterInput
@@ -21,10 +22,12 @@ namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
         public NSTextField UsernameLabel { get; private set; }
         public NSTextField RegistrationCodeLabel { get; private set; }
         public NSButton ActionButton { get; private set; }
-        public NSButton LinkButton { get; private set; }
+        public NSButton LoginLinkButton { get; private set; }
+        public NSButton ChangeRegistrationLinkButton { get; private set; }
         public bool ShowsErrorIcon { get; private set; }
         private System.Action _action;
-        private System.Action _linkAction;
+        private System.Action _loginLinkAction;
+        private System.Action _changeRegistrationLinkAction;
         public bool ShowsProgress { get; private set; }
 
         public override void LoadView()
@@ -35,11 +38,14 @@ namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
             UsernameLabel = UIHelper.CreateLabel(View, "", 320);
             RegistrationCodeLabel = UIHelper.CreateLabel(View, "", 290);
             ActionButton = UIHelper.CreateButton(View, "", 120);
-            LinkButton = UIHelper.CreateButton(View, "", 80);
+            LoginLinkButton = UIHelper.CreateButton(View, "", 80);
+            ChangeRegistrationLinkButton = UIHelper.CreateButton(View, "", 40);
             ActionButton.Hidden = true;
-            LinkButton.Hidden = true;
+            LoginLinkButton.Hidden = true;
+            ChangeRegistrationLinkButton.Hidden = true;
             ActionButton.Activated += (sender, e) => _action?.Invoke();
-            LinkButton.Activated += (sender, e) => _linkAction?.Invoke();
+            LoginLinkButton.Activated += (sender, e) => _loginLinkAction?.Invoke();
+            ChangeRegistrationLinkButton.Activated += (sender, e) => _changeRegistrationLinkAction?.Invoke();
         }
 
         protected virtual void OnCancel() { }
@@ -54,18 +60,21 @@ namespace WorkSpacesClient.macOS.UseCases.BaseWorkspaceStatusUseCase
 
         public void SetRegistrationCode(string registrationCode) => Labels().RegistrationCodeLabel.StringValue = registrationCode ?? "";
 
-        public void SetReconnectButton() => _action = Show(ActionButton, LocalizedStrings.RECONNECT, () => Presenter.NavigateToReconnectUseCase());
+        public void SetReconnectButton() => SetActionButton(LocalizedStrings.RECONNECT, () => Presenter.NavigateToReconnectUseCase());
 
-        public void SetChangeRegistrationLink() => _linkAction = Show(LinkButton, LocalizedStrings.CHANGE_REGISTRATION_CODE, () => Presenter.NavigateToRegistrationUseCase());
+        public void SetChangeRegistrationLink() => _changeRegistrationLinkAction = Show(ChangeRegistrationLinkButton, LocalizedStrings.CHANGE_REGISTRATION_CODE, () => Presenter.NavigateToRegistrationUseCase());
 
-        public void SetLoginLink() => _linkAction = Show(LinkButton, LocalizedStrings.BACK_TO_LOGIN_PAGE, () => Presenter.NavigateToBeginPreSessionUseCase());
+        public void SetLoginLink() => _loginLinkAction = Show(LoginLinkButton, LocalizedStrings.BACK_TO_LOGIN_PAGE, () => Presenter.NavigateToBeginPreSessionUseCase());
 
-        public void SetCancelButton() => _action = Show(ActionButton, LocalizedStrings.CANCEL_BUTTON, OnCancel);
+        public void SetCancelButton() => SetActionButton(LocalizedStrings.CANCEL_BUTTON, OnCancel);
+
+        protected void SetActionButton(string title, System.Action action) => _action = Show(ActionButton, title, action);
 
         public void HideActionButtonsAndLinks()
         {
             HideActionButton();
-            Labels().LinkButton.Hidden = true;
+            Labels().LoginLinkButton.Hidden = true;
+            ChangeRegistrationLinkButton.Hidden = true;
         }
 
         public void HideActionButton() => Labels().ActionButton.Hidden = true;

@@ -26,12 +26,14 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
 {
     /// <summary>
     /// The sign-in page: the service's web page in a web view, which stays hidden until the
-    /// presenter uncloaks it. A smart-card sign-in asks the smart card service for the certificate.
+    /// presenter uncloaks it. When the page asks for a client certificate (a smart-card sign-in), the
+    /// smart card service gives the user's pick, which answers the page and completes the sign-in.
     /// </summary>
     [Register("WarpDriveAuthenticationViewController")]
     public class WarpDriveAuthenticationViewController : BaseViewController<IWarpDriveAuthenticationPresenterInput>, IWarpDriveAuthenticationPresenterOutput, IWKNavigationDelegate
     {
         private SmartCardService _smartCardService;
+        private X509Certificate2 _pageCertificate;
         private IDevice _device;
 
         public WKWebView WebView { get; private set; }
@@ -108,6 +110,19 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
             }
         }
 
+        [Export("webView:didReceiveAuthenticationChallenge:completionHandler:")]
+        public void DidReceiveAuthenticationChallenge(WKWebView webView, NSUrlAuthenticationChallenge challenge, Action<NSUrlSessionAuthChallengeDisposition, NSUrlCredential> completionHandler)
+        {
+            if (challenge.ProtectionSpace.AuthenticationMethod != NSUrlProtectionSpace.AuthenticationMethodClientCertificate)
+            {
+                completionHandler(NSUrlSessionAuthChallengeDisposition.PerformDefaultHandling, null);
+                return;
+            }
+            _pageCertificate = _smartCardService?.SelectCertificate();
+            completionHandler(NSUrlSessionAuthChallengeDisposition.UseCredential, _pageCertificate == null ? null :
+                NSUrlCredential.FromIdentityCertificatesPersistance(Security.SecIdentity.Import(_pageCertificate), null, NSUrlCredentialPersistence.ForSession));
+        }
+
         public async Task<string> EvaluateJavaScriptAsync(string js)
         {
             var result = await WebView.EvaluateJavaScriptAsync(js).ConfigureAwait(true);
@@ -167,7 +182,8 @@ namespace WorkSpacesClient.macOS.UseCases.WarpDriveAuthenticationUseCase
             }
         }
 
-        public X509Certificate2 RetrieveSmartCardCert() => _smartCardService?.SelectCertificate();
+        /// <summary>The certificate picked when the page asked for one; none for a password sign-in.</summary>
+        public X509Certificate2 RetrieveSmartCardCert() => _pageCertificate;
 
         public void SetProxy(ProxySettings proxySettings)
         {

@@ -28,6 +28,7 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
         private readonly CheckBox _rememberMe = new CheckBox();
         private readonly RSA _passwordKey = RSA.Create(2048);
         private readonly string _passwordRequestId = Guid.NewGuid().ToString("N");
+        private X509Certificate2 _selectedCertificate;
 
         public WarpDriveAuthenticationWebView()
         {
@@ -60,6 +61,12 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
                 _webView.CoreWebView2.NavigationStarting += (s, e) => ViewModel?.WebPageNavigating(e.Uri, e);
                 _webView.CoreWebView2.NavigationCompleted += async (s, e) => await (ViewModel?.PageLoadedAsync() ?? Task.CompletedTask).ConfigureAwait(true);
                 _webView.CoreWebView2.WebMessageReceived += (s, e) => ViewModel?.JavaScriptMessageReceived(e.TryGetWebMessageAsString());
+                _webView.CoreWebView2.ClientCertificateRequested += (s, e) =>
+                {
+                    _selectedCertificate = PickCertificate();
+                    e.SelectedCertificate = e.MutuallyTrustedCertificates.FirstOrDefault(c => c.ToX509Certificate2().Thumbprint == _selectedCertificate?.Thumbprint);
+                    e.Handled = true;
+                };
             };
         }
 
@@ -154,11 +161,14 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.WarpDriveAuthentication
             _webView.CoreWebView2?.CookieManager.DeleteAllCookies();
         }
 
+        /// <summary>The certificate picked when the page asked for one; none for a password sign-in.</summary>
+        public X509Certificate2 GetUserSelectedCertificate() => _selectedCertificate;
+
         /// <summary>
         /// The certificate the user picks from the personal store in Windows' certificate dialog, or
         /// null when the dialog is cancelled.
         /// </summary>
-        public X509Certificate2 GetUserSelectedCertificate()
+        private X509Certificate2 PickCertificate()
         {
             using var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);

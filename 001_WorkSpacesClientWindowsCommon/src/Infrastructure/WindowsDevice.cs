@@ -237,11 +237,18 @@ namespace WorkSpacesClient.WindowsCommon.Infrastructure
         /// </summary>
         public static void ExecuteUrl(string url)
         {
-            Process.Start(new ProcessStartInfo
+            try
             {
-                FileName = url,
-                UseShellExecute = true
-            });
+                Process.Start(new ProcessStartInfo
+                {
+                    FileName = url,
+                    UseShellExecute = true
+                });
+            }
+            catch (Exception e)
+            {
+                Log.Error("Unable to open link due to: {0}", e.Message);
+            }
         }
 
         public string HostOS => "Windows";
@@ -281,9 +288,9 @@ namespace WorkSpacesClient.WindowsCommon.Infrastructure
                     // "https=host:port;http=host:port;ftp=host:port". Take the value for the
                     // HTTPS proxy if that's the case.
                     string[] proxyServers = proxyServer?.Split(';');
-                    // A single entry without ';' is used as-is. With several entries, only the
-                    // "https=" one is kept, and if none exists the address is null.
-                    if (proxyServers != null && proxyServers.Length > 1)
+                    // A single entry without '=' is used as-is. With several entries or a scheme
+                    // prefix, only the "https=" one is kept, and if none exists the address is null.
+                    if (proxyServers != null && (proxyServers.Length > 1 || proxyServer.Contains("=")))
                     {
                         proxyServer = proxyServers.FirstOrDefault((c) => c.StartsWith(HTTPS, StringComparison.InvariantCultureIgnoreCase));
                         proxyServer = proxyServer?.Substring(HTTPS.Length);

@@ -89,7 +89,7 @@ namespace WorkspacesClient.Binding.Windows
                 var setting = new sPCOIP_CLIENT_DISPLAY_SETTING();
                 var pcoipTopology = new sPCOIP_CLIENT_DISPLAY_TOPOLOGY
                 {
-                    rotation = PCoIPClientDisplayRotation.PCOIP_CLIENT_DISPLAY_ROTATION_0_DEG,
+                    rotation = MapRotationToPcoipRotation(topology.Rotation),
                     x = topology.ScreenArea.X,
                     y = topology.ScreenArea.Y,
                     w = topology.ScreenArea.Width,

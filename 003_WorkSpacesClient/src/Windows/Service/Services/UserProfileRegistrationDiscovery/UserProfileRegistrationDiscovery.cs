@@ -55,9 +55,9 @@ public class UserProfileRegistrationDiscovery : IUserProfileRegistrationDiscover
         // When SystemDrive is unset or empty, the fixed path below is used.
         if (!string.IsNullOrEmpty(systemDrive))
         {
-            // SystemDrive is normally "C:" with no separator; Path.Combine adds one, giving
-            // "C:\Users".
-            return Path.Combine(systemDrive, "Users");
+            // SystemDrive is normally "C:" with no separator; a root separator is appended before
+            // combining, giving "C:\Users".
+            return Path.Combine(systemDrive.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar, "Users");
         }
 
         // Fallback to standard Windows location

@@ -28,7 +28,8 @@ namespace WorkSpacesClient.Common.Protocol
                     {
                         // A cancelled source cannot be reset, so each enable gets a fresh one.
                         _cancellationTokenSource = new CancellationTokenSource();
-                        Task.Factory.StartNew(() => DequeueEvents());
+                        var token = _cancellationTokenSource.Token;
+                        Task.Factory.StartNew(() => DequeueEvents(token));
                     }
                     else
                     {
@@ -51,7 +52,7 @@ namespace WorkSpacesClient.Common.Protocol
             _queue.Add(action);
         }
 
-        private void DequeueEvents()
+        private void DequeueEvents(CancellationToken token)
         {
             while (true)
             {
@@ -59,12 +60,16 @@ namespace WorkSpacesClient.Common.Protocol
                 {
                     // When the token is cancelled, Take throws OperationCanceledException, which
                     // is what ends the loop.
-                    var action = _queue.Take(_cancellationTokenSource.Token);
+                    var action = _queue.Take(token);
                     action?.Invoke();
                 }
                 catch (OperationCanceledException)
                 {
                     break;
+                }
+                catch (Exception)
+                {
+                    // A failing action must not stop the actions queued after it.
                 }
             }
         }

@@ -400,13 +400,13 @@ namespace WorkSpacesClient.Common.Protocol
         private void GetAlignedSet(OrderedRectangle rec, IList<OrderedRectangle> list)
         {
             // Recursion can shrink the list below i. ElementAtOrDefault then yields null and the
-            // scan stops instead of throwing.
+            // scan moves down to the indices still in range instead of throwing.
             for (int i = _toBeAligned.Count - 1; i >= 0; i--)
             {
                 OrderedRectangle current = _toBeAligned.ElementAtOrDefault(i);
                 if (current == null)
                 {
-                    return;
+                    continue;
                 }
                 // A pending rectangle that overlaps another pending one is left out of the group,
                 // so Align separates it later instead of moving it together with the group.

@@ -216,7 +216,7 @@ namespace WorkSpacesClient.Windows.InSession.Dcv
             bool requestSet = false;
             // With no requested name, nothing matches and only the remember-state fallback
             // applies.
-            if (matchingDevices.Any())
+            if (matchingDevices?.Any() == true)
             {
                 Log.Debug($"Attaching requested webcam {deviceName} ({matchingDevices.First().DeviceID})");
                 requestSet = SetVideoDevice(matchingDevices.First().DeviceID.ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -276,7 +276,7 @@ namespace WorkSpacesClient.Windows.InSession.Dcv
                     return true;
 
                 var matchingDevices = _webcam?.Devices?.Where(device => device.DeviceID == uint.Parse(deviceId, System.Globalization.CultureInfo.InvariantCulture));
-                if (matchingDevices.Any())
+                if (matchingDevices?.Any() == true)
                 {
                     AttachWebcam(matchingDevices.First());
                     return true;
@@ -327,7 +327,7 @@ namespace WorkSpacesClient.Windows.InSession.Dcv
             // Presence is checked by device name rather than id, so a reconnected device with the
             // same name still counts as present.
             var allCurrentDevices = _webcam?.Devices?.Where(device => device.DeviceName == _attachedWebcam?.DeviceName);
-            if (allCurrentDevices.Any())
+            if (allCurrentDevices == null || allCurrentDevices.Any())
                 return;
 
             DetachCurrentWebcam();

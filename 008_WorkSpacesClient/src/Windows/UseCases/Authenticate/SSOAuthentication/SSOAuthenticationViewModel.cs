@@ -521,7 +521,14 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.SSOAuthentication
                 FileName = _ssoInitiateUrl?.Url,
                 UseShellExecute = true
             };
-            Process.Start(psi);
+            try
+            {
+                Process.Start(psi);
+            }
+            catch (Exception e)
+            {
+                Log.Error("Unable to open sign-in link due to: {0}", e.Message);
+            }
         }
 
         private void AdjustMainWindowHeight(bool isBannerVisible)

@@ -51,9 +51,9 @@ namespace WorkSpacesClient.macOS.InSession
                 if (int.TryParse(WspAudioParameters.AudioBufferSizeMilliSeconds, out AudioBufferSizeMilliSeconds))
                 {
                     // Scales the buffer count against a 300 ms baseline of MaxBuffers (5): 600 ms
-                    // gives 10 buffers, 100 ms gives 1; the cast truncates, so values under 60 ms
-                    // give 0 buffers and nothing is ever queued.
-                    maxBuffers = (int) ((AudioBufferSizeMilliSeconds / 300.0) * AudioBufferProperties.MaxBuffers);
+                    // gives 10 buffers; the cast truncates, and at least two buffers are kept because
+                    // playback starts only once two are queued.
+                    maxBuffers = Math.Max(2, (int) ((AudioBufferSizeMilliSeconds / 300.0) * AudioBufferProperties.MaxBuffers));
                     Log.Debug($"Audio buffer modified to be {AudioBufferSizeMilliSeconds} ms / {maxBuffers} buffers");
                 }
             }
@@ -79,6 +79,7 @@ namespace WorkSpacesClient.macOS.InSession
         /// Copies size bytes from native memory into the staging buffer, then moves data into a
         /// queue buffer.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void AddFrames(IntPtr frame, int size)
         {
             var managedBuffer = new byte[size];
@@ -99,6 +100,7 @@ namespace WorkSpacesClient.macOS.InSession
         /// <summary>
         /// Called by the queue when a buffer has played; resets it so it can be filled again.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void AudioBufferCompleted(object sender, BufferCompletedEventArgs args)
         {
             var freedBufferPtr = args.IntPtrBuffer;
@@ -123,6 +125,7 @@ namespace WorkSpacesClient.macOS.InSession
         /// enqueuing that buffer if the data would not fit. If no buffer is free the data stays in
         /// the staging buffer.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void EnqueueBufferIfFull(int size)
         {
             AudioBuffer buffer = GetNextAvailableBuffer();

@@ -132,11 +132,13 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Audio
 
             session?.StopRunning();
             output?.Dispose();
+            micInput?.Dispose();
             session?.Dispose();
             queue?.Dispose();
 
             session = null;
             output = null;
+            micInput = null;
             queue = null;
 
             _wasConnectedSubscription = null;
@@ -211,8 +213,9 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Audio
             AVCaptureConnection connection)
         {
             if (sampleBuffer == null) return;
+            using var sample = sampleBuffer;
 
-            var blockBuffer = sampleBuffer.GetDataBuffer();
+            using var blockBuffer = sampleBuffer.GetDataBuffer();
             nuint length = blockBuffer.DataLength;
             if (length == 0) return;
 

@@ -199,7 +199,7 @@ public class VideoInProtocolPlugin : NSObject, IPluginDetails, IAVCaptureVideoDa
     {
         Log.Info("Stopping the camera from emitting frames");
 
-        await _semaphore.WaitAsync();
+        await _semaphore.WaitAsync().ConfigureAwait(false);
         try
         {
             Log.Info("Stopping the camera from emitting frames - Inside Semaphore");
@@ -254,6 +254,7 @@ public class VideoInProtocolPlugin : NSObject, IPluginDetails, IAVCaptureVideoDa
         AVCaptureConnection connection)
     {
         if (sampleBuffer == null) return;
+        using var sample = sampleBuffer;
 
         var buffer = (CVPixelBuffer)sampleBuffer.GetImageBuffer();
 

@@ -36,8 +36,8 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Clipboard
         {
             var htmlString = Encoding.UTF8.GetString(macClipboardData);
 
-            // endIndex adds the fragment's character count, not its UTF-8 byte count.
-            var endIndex = startIndex + htmlString.Length;
+            // endIndex adds the fragment's UTF-8 byte count, since the offsets are byte offsets.
+            var endIndex = startIndex + Encoding.UTF8.GetByteCount(htmlString);
 
             StringBuilder builder = new StringBuilder();
             builder

@@ -32,9 +32,23 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Clipboard
 
             fileHeader.bfType = 0x4D42; // "BM"
             fileHeader.bfSize = (uint)returnValue.Length;
-            // Reads the DIB's first four bytes, its header size, and adds the file header size to
-            // get the pixel data offset.
+            // Reads the DIB's first four bytes, its header size, and adds any bit-field masks, the
+            // color table and the file header size to get the pixel data offset.
             var dataOffset = BitConverter.ToUInt32(returnValue, bitmapFileHeaderSize);
+            if (dataOffset == 12)
+            {
+                int coreBitCount = BitConverter.ToUInt16(returnValue, bitmapFileHeaderSize + 10);
+                dataOffset += (coreBitCount != 0 && coreBitCount <= 8) ? 3u * (1u << coreBitCount) : 0u;
+            }
+            else
+            {
+                int bitCount = BitConverter.ToUInt16(returnValue, bitmapFileHeaderSize + 14);
+                uint compression = BitConverter.ToUInt32(returnValue, bitmapFileHeaderSize + 16);
+                uint colorsUsed = dataOffset >= 36 ? BitConverter.ToUInt32(returnValue, bitmapFileHeaderSize + 32) : 0u;
+                if (dataOffset == 40 && compression == 3) dataOffset += 12;
+                else if (dataOffset == 40 && compression == 6) dataOffset += 16;
+                dataOffset += 4u * (colorsUsed != 0 ? colorsUsed : ((bitCount != 0 && bitCount <= 8) ? 1u << bitCount : 0u));
+            }
             fileHeader.bfOffBits = dataOffset + (uint)bitmapFileHeaderSize;
 
             var headerBytes = Serialiser.Serialise<BitmapFileHeader>(fileHeader);

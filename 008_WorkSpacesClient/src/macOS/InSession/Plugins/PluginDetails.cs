@@ -78,7 +78,7 @@ public class PluginDetails : IPluginDetails, IDisposable
         value = "";
 
         int requiredSize;
-        // Enumerate is bound without a null check, so a library lacking the entry point fails here
+        // Enumerate stays null when the library lacks the entry point, so such a library fails here
         // rather than at setup.
         if (!Enumerate(_thunk, property, index, null, out requiredSize))
         {
@@ -170,13 +170,16 @@ public class PluginDetails : IPluginDetails, IDisposable
             var deinitPtr = Dlfcn.dlsym(_libraryPointer, $"{Plugin.channel_name}_deinit");
             DeInit = Marshal.GetDelegateForFunctionPointer<CsCallback_PluginDeInit>(deinitPtr);
             var configurePtr = Dlfcn.dlsym(_libraryPointer, $"{Plugin.channel_name}_configure");
-            // Configure is optional; the other entry points are bound as found.
+            // Configure and Enumerate are optional; the other entry points are bound as found.
             if (configurePtr != IntPtr.Zero)
             {
                 Configure = Marshal.GetDelegateForFunctionPointer<CsCallback_PluginConfigure>(configurePtr);
             }
             var enumeratePtr = Dlfcn.dlsym(_libraryPointer, $"{Plugin.channel_name}_enumerate");
-            Enumerate = Marshal.GetDelegateForFunctionPointer<CsCallback_PluginEnumerate>(enumeratePtr);
+            if (enumeratePtr != IntPtr.Zero)
+            {
+                Enumerate = Marshal.GetDelegateForFunctionPointer<CsCallback_PluginEnumerate>(enumeratePtr);
+            }
             
             // Control registration is used for the pre-session smart card; all others register on
             // the session channel.

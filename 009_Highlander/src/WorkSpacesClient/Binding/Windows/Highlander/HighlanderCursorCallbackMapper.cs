@@ -11,7 +11,7 @@ namespace WorkSpacesClient.Binding.Windows.Highlander
         /// </summary>
         public static bool MapPointerToVisibility(IntPtr ptr)
         {
-            return (int)ptr != 0;
+            return ptr != IntPtr.Zero;
         }
 
         /// <summary>

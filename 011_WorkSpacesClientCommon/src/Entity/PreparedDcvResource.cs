@@ -230,9 +230,8 @@ namespace WorkSpacesClient.Common.Entity
                 }
                 else if (allocatedResource.LoginType == LoginType.Username)
                 {
-                    // An empty blob means the broker's own credentials are used for this login
-                    // type.
-                    AuthBlob = "";
+                    // This login type passes on the blob supplied by the broker.
+                    AuthBlob = allocatedResource.AuthBlob;
                     Log.Info("Using AuthBlob from Broker");
                 }
                 else if (allocatedResource.LoginType == LoginType.Seamless)

@@ -890,8 +890,9 @@ public static class Regions
                 true )},
 		{ "FRcmh", new Region(
 				Name: "FRcmh",
-				BrokerService: new IpFallbackEndpoint("https://ws-broker-service.us-east-2.amazonaws.com/",
-					"https://ws-broker-service.us-east-2.api.aws/"
+				BrokerService: new IpFallbackEndpoint(
+					"https://ws-broker-service-fips.us-east-2.amazonaws.com/",
+					"https://ws-broker-service-fips.us-east-2.api.aws/"
 				),
 				DrpService: new IpFallbackEndpoint("drp-cmh.amazonworkspaces.com", "drp-workspaces.us-east-2.api.aws"),
 				Stage: "prod",

@@ -57,9 +57,14 @@ namespace WorkSpacesClient.Common.Extensions
                 memoryStream.Position = 0;
                 using (var zipStream = new GZipStream(memoryStream, CompressionMode.Decompress))
                 {
-                    // A single Read may return fewer bytes than requested; any shortfall stays as
-                    // zero bytes in the resulting string.
-                    zipStream.Read(buffer, 0, buffer.Length);
+                    // A single Read may return fewer bytes than requested, so reading continues
+                    // until the buffer is full or the stream ends.
+                    int offset = 0;
+                    int read;
+                    while (offset < buffer.Length && (read = zipStream.Read(buffer, offset, buffer.Length - offset)) > 0)
+                    {
+                        offset += read;
+                    }
                 }
                 return Encoding.UTF8.GetString(buffer);
             }

@@ -6,7 +6,7 @@ namespace WorkSpacesClient.Common.Helpers
     public static class Serialiser
     {
         /// <summary>
-        /// T must have a marshalable layout. The true argument frees any prior contents of the
+        /// T must have a marshalable layout. The false argument leaves any prior contents of the
         /// buffer; a freshly allocated block holds garbage there.
         /// </summary>
         public static byte[] Serialise<T>(T objectToSerialise)
@@ -16,7 +16,7 @@ namespace WorkSpacesClient.Common.Helpers
             IntPtr buffer = Marshal.AllocHGlobal(rawsize);
             try
             {
-                Marshal.StructureToPtr(objectToSerialise, buffer, true);
+                Marshal.StructureToPtr(objectToSerialise, buffer, false);
                 Marshal.Copy(buffer, rawdatas, 0, rawsize);
             }
             finally

@@ -51,8 +51,8 @@ namespace WorkSpacesClient.Common.LogUploader
 
         public void Dispose()
         {
-            // Throws if StartListener was never called, because the timer is still null.
-            _logUploaderTimer.Stop();
+            // The timer is still null if StartListener was never called, so it is stopped only when present.
+            _logUploaderTimer?.Stop();
             Dispose(true);
         }
 
@@ -61,7 +61,7 @@ namespace WorkSpacesClient.Common.LogUploader
             if (_disposed) return;
             if (isDisposing)
             {
-                _logUploaderTimer.Dispose();
+                _logUploaderTimer?.Dispose();
                 _logUploaderTimer = null;
             }
 

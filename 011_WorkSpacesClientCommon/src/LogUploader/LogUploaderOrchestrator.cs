@@ -65,6 +65,7 @@ namespace WorkSpacesClient.Common.LogUploader
         public bool Start(HashSet<string> auxillaryLogTypes = null, bool auxillaryLogTypesOnly = false, string logUploaderMutexName = null)
         {
             // Catching all exceptions since Start is called within core start service procedure and failing to verify if the log uploader is enabled should not be a blocking starting requirement
+            bool runningFlagTaken = false;
             try
             {
                 if (!String.IsNullOrWhiteSpace(logUploaderMutexName))
@@ -97,6 +98,7 @@ namespace WorkSpacesClient.Common.LogUploader
                     }
 
                     isOrchestratorRunning = true;
+                    runningFlagTaken = true;
                 }
 
                 // The single instance mutex is only used on Windows
@@ -126,6 +128,14 @@ namespace WorkSpacesClient.Common.LogUploader
                 Metric.Emit(Operation.DiagnosticsUploaderOrchestratorStart, MetricResult.Fault,
                     new KeyValuePair<Dimension, string>(Dimension.Reason, e.ToString()), new KeyValuePair<Dimension, string>(Dimension.ExceptionMessage, e.Message));
                 Log.Error("Exception occurred while starting the log uploader orchestrator with message: {message}. The log uploader will not run until it is started again", e.Message);
+
+                if (runningFlagTaken)
+                {
+                    lock (orchestratorLock)
+                    {
+                        isOrchestratorRunning = false;
+                    }
+                }
 
                 try
                 {

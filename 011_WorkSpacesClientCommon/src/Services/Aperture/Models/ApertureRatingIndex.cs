@@ -33,13 +33,10 @@ namespace WorkSpacesClient.Common.Services.Aperture.Models
             var output = new List<string>(selectedValues.Count);
             foreach (var value in selectedValues)
             {
-                // Values that cannot be resolved are dropped, so the output can be shorter than
-                // the input, which shifts the positions of any later rows.
+                // Values that cannot be resolved are kept as empty strings, so the output stays
+                // the same length as the input and later rows keep their positions.
                 var normalized = ToColumnIndex(value, columnLabels);
-                if (normalized != null)
-                {
-                    output.Add(normalized);
-                }
+                output.Add(normalized ?? string.Empty);
             }
 
             return output;

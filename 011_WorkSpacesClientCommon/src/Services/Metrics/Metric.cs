@@ -84,7 +84,7 @@ namespace WorkSpacesClient.Common.Services.Metrics
         {
             if(operation.Result == MetricResult.Success)
             {
-                MetricsManager.Record(operation.Operation, operation.MetricName, operation.Value, operation.Dimensions.ToArray());
+                MetricsManager?.Record(operation.Operation, operation.MetricName, operation.Value, operation.Dimensions.ToArray());
             }
 
             Emit(operation.Operation, operation.Result, operation.Dimensions.ToArray());

@@ -49,8 +49,9 @@ namespace WorkSpacesClient.Common.Services.RemoteConfiguration
 
             // Both endpoints at their default tuple means the region carries no configuration
             // endpoint, so neither update runs.
-            if (configurationEndpoints.ipv4Endpoint == default((string, GenericEndpointType)) &&
-                configurationEndpoints.ipv6Endpoint == default((string, GenericEndpointType)))
+            if (configurationEndpoints == null ||
+                (configurationEndpoints.ipv4Endpoint == default((string, GenericEndpointType)) &&
+                configurationEndpoints.ipv6Endpoint == default((string, GenericEndpointType))))
             {
                 Log.Warning("Configuration endpoint is empty for region: " + eventArgs.Registration?.Region?.Name);
                 return;

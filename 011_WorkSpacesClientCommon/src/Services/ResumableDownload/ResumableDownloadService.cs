@@ -368,16 +368,26 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
                     DownloadFirstStarted = DateTimeOffset.UtcNow
                 };
 
-                await StreamToFileAsync(
-                    responseStream,
-                    fileStream,
-                    progressInfo,
-                    progressPath,
-                    totalBytes,
-                    currentAttempt,
-                    rateLimiter,
-                    progress,
-                    cancellationToken).ConfigureAwait(false);
+                try
+                {
+                    await StreamToFileAsync(
+                        responseStream,
+                        fileStream,
+                        progressInfo,
+                        progressPath,
+                        totalBytes,
+                        currentAttempt,
+                        rateLimiter,
+                        progress,
+                        cancellationToken).ConfigureAwait(false);
+                }
+                catch
+                {
+                    // The bytes written before the failure are recorded so the next attempt can
+                    // append to them.
+                    PersistProgress(progressPath, progressInfo);
+                    throw;
+                }
             }
         }
 
@@ -408,16 +418,26 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
                     DownloadFirstStarted = resumeContext.DownloadFirstStarted
                 };
 
-                await StreamToFileAsync(
-                    responseStream,
-                    fileStream,
-                    progressInfo,
-                    progressPath,
-                    totalBytes,
-                    currentAttempt,
-                    rateLimiter,
-                    progress,
-                    cancellationToken).ConfigureAwait(false);
+                try
+                {
+                    await StreamToFileAsync(
+                        responseStream,
+                        fileStream,
+                        progressInfo,
+                        progressPath,
+                        totalBytes,
+                        currentAttempt,
+                        rateLimiter,
+                        progress,
+                        cancellationToken).ConfigureAwait(false);
+                }
+                catch
+                {
+                    // The bytes written before the failure are recorded so the next attempt can
+                    // append to them.
+                    PersistProgress(progressPath, progressInfo);
+                    throw;
+                }
             }
         }
 

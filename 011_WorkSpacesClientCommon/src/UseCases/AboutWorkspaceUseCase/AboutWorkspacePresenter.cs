@@ -22,7 +22,7 @@ namespace WorkSpacesClient.Common.UseCases.AboutWorkspaceUseCase
         }
 
         /// <summary>
-        /// Populates the About Workspace UI with the product version and, when a session exists,
+        /// Populates the About Workspace UI with the product version and, when a session with a region exists,
         /// the download and terms links of its region
         /// </summary>
         public async Task BeginUseCase()
@@ -49,8 +49,8 @@ namespace WorkSpacesClient.Common.UseCases.AboutWorkspaceUseCase
                 BellatiaServiceTermsLink = string.Empty
             };
 
-            // The region links are filled in only when a session exists.
-            if (_sessionManager.CurrentSession != null)
+            // The region links are filled in only when a session with a region exists.
+            if (_sessionManager.CurrentSession?.RegistrationCode?.Region != null)
             {
                 var region = _sessionManager.CurrentSession.RegistrationCode?.Region;
 

@@ -104,7 +104,7 @@ namespace WorkSpacesClient.Common.UseCases.AddInsUseCase
         /// </summary>
         public bool IsFeatureEnabled => true;
 
-        public IEnumerable<AddInInfo> AddIns => AddInsDict.Values;
+        public IEnumerable<AddInInfo> AddIns => _addInsLock.WithinReadScope(() => _addInsDict.Values.ToList());
 
         /// <summary>
         /// Thread Safe AddIns Dictionary
@@ -339,7 +339,14 @@ namespace WorkSpacesClient.Common.UseCases.AddInsUseCase
 
             if (_autoLaunchEnabled)
             {
-                await RunAddInAutoActions(states, updatingState).ConfigureAwait(false);
+                try
+                {
+                    await RunAddInAutoActions(states, updatingState).ConfigureAwait(false);
+                }
+                catch (Exception exception)
+                {
+                    Log.Error("Exception while running add-in automatic actions.", exception);
+                }
             }
         }
 

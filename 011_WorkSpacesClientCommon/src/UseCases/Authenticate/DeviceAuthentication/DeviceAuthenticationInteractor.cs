@@ -127,9 +127,9 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.DeviceAuthentication
                         }
                     }
 
-                    // Null means the EC path was not taken or returned null; an empty non-null
-                    // list skips chain building and leaves signingCertificate null.
-                    if (chainOfTrust == null)
+                    // Null or empty means the EC path was not taken or found no chain; the
+                    // remaining roots are then tried with X509Chain.
+                    if (chainOfTrust.IsNullOrEmpty())
                     {
                         bool chainWasBuilt = false;
                         // Roots are tried in the server's order and the first root that yields a

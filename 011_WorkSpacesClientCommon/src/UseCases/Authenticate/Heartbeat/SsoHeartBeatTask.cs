@@ -78,6 +78,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.Heartbeat
             // Waits only for the initial setup task; a timer callback already running is not
             // awaited.
             _internalTask.Wait();
+            _heartbeatTimer?.Stop();
             Log.Info("heartbeat task stopped successfully.");
         }
 

@@ -68,6 +68,13 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.Reconnect
                     _authenticateManager.NavigateToErrorPage(ErrorContextDto);
                     return;
                 }
+                catch (Exception e)
+                {
+                    Log.Error("Reconnect authentication failed: " + e.Message);
+                    var ErrorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.AuthUnknown).GetErrorContext(ConnectionStep.Reconnect);
+                    _authenticateManager.NavigateToErrorPage(ErrorContextDto);
+                    return;
+                }
                 
                 // A null result is treated as an unknown authentication failure so the user still
                 // lands on an error page.

@@ -129,7 +129,18 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
             _clientCustomizationServiceGateway = clientCustomizationServiceGateway;
             _clientCustomizationCache = clientCustomizationCache;
             _loadingTimer = new System.Timers.Timer(_loadingTimerInterval);
-            _loadingTimer.Elapsed += async (sender, e) => await CheckPageLoadedAsync();
+            _loadingTimer.Elapsed += async (sender, e) =>
+            {
+                try
+                {
+                    await CheckPageLoadedAsync();
+                }
+                catch (Exception ex)
+                {
+                    Log.Error("Error while checking WarpDrive page load", ex);
+                    Interlocked.Exchange(ref _isPageLoading, 1);
+                }
+            };
             _localizationManager = localizationManager;
             _localizationManager.PropertyChanged += OnLanguageChanged;
             _cssTimer = new System.Timers.Timer(600);
@@ -1310,10 +1321,9 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
                         {
                             Log.Debug("Using legacy login workflow");
                             userName = await RetrieveUserNameAsync().ConfigureAwait(true);
-                            // Unlike the other branch, a null result from the script evaluation
-                            // throws here and skips CompleteUseCaseAsync, though the finally block
-                            // still emits the success metric.
-                            userName = userName.Trim();
+                            // As in the other branch, a null result from the script evaluation
+                            // is tolerated and falls through to the fallback values below.
+                            userName = userName?.Trim();
                             var password = await RetrievePasswordAsync().ConfigureAwait(true);
 
                             // Values captured earlier through the COLLECT_USERNAME_PASSWORD

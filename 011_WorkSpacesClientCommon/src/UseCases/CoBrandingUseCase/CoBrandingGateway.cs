@@ -157,8 +157,24 @@ namespace WorkSpacesClient.Common.UseCases.CoBrandingUseCase
             catch (Exception e)
             {
                 // Exceptions are logged and swallowed. The method then returns false, and a backup
-                // moved aside before the throw stays on disk.
+                // moved aside before the throw is moved back to the logo path.
                 Log.Error($"Error while downloading and saving assets: {e}");
+                if (!downloadSuccessful && System.IO.File.Exists(backupPath))
+                {
+                    try
+                    {
+                        if (System.IO.File.Exists(platformWsAssets.WorkSpaceBrandedUrlFullPath))
+                        {
+                            System.IO.File.Delete(platformWsAssets.WorkSpaceBrandedUrlFullPath);
+                        }
+
+                        System.IO.File.Move(backupPath, platformWsAssets.WorkSpaceBrandedUrlFullPath);
+                    }
+                    catch (Exception restoreException)
+                    {
+                        Log.Error($"Error while restoring back up file {backupPath}: {restoreException}");
+                    }
+                }
             }
             finally
             {

@@ -123,8 +123,8 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
             bool switchBackSurveyRequested = false;
 
             // Each flag check below reads args[index] again after earlier checks may have advanced
-            // index, so a value-taking flag that is the last argument makes index equal
-            // args.Length and the next read throws IndexOutOfRangeException.
+            // index, so the value-taking flags in the first group only consume a value when one
+            // follows.
             for (var index = 0; index < args.Length; index++)
             {
                 // Flags in this first group are matched ignoring case and are not exclusive: after
@@ -137,19 +137,19 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
 
                 // The proxy type is only captured here; it is parsed after the loop, and the
                 // server and port take effect only when that type is CustomProxy.
-                if (ProxyTypeArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase))
+                if (ProxyTypeArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase) && index < args.Length - 1)
                 {
                     index++;
                     proxyTypeCliArgument = args[index];
                 }
 
-                if (ProxyServerArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase))
+                if (ProxyServerArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase) && index < args.Length - 1)
                 {
                     index++;
                     proxyServerCliArgument = args[index];
                 }
 
-                if (ProxyPortArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase))
+                if (ProxyPortArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase) && index < args.Length - 1)
                 {
                     index++;
                     proxyPortCliArgument = args[index];
@@ -174,25 +174,25 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
 
                 // The four DCV options are stored as raw strings and converted after the loop, so
                 // a bad value is logged rather than stopping the scan.
-                if (DcvTransportTypeArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase))
+                if (DcvTransportTypeArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase) && index < args.Length - 1)
                 {
                     index++;
                     wspDcvTransportType = args[index];
                 }
 
-                if (DcvRendererTypeArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase))
+                if (DcvRendererTypeArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase) && index < args.Length - 1)
                 {
                     index++;
                     wspDcvRendererType = args[index];
                 }
 
-                if (DcvDecoderTypeArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase))
+                if (DcvDecoderTypeArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase) && index < args.Length - 1)
                 {
                     index++;
                     wspDcvDecoderType = args[index];
                 }
 
-                if (DcvMicrophoneSourceArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase))
+                if (DcvMicrophoneSourceArgs.Equals(args[index], StringComparison.CurrentCultureIgnoreCase) && index < args.Length - 1)
                 {
                     index++;
                     wspDcvMicrophoneSource = args[index];
@@ -245,14 +245,24 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
                     homeRunSmartCardLogon = true;
                     continue;
                 }
+                else if (UseStreamingConduit.Contains(args[index]))
+                {
+                    useStreamingConduit = true;
+                    continue;
+                }
+                else if (UseAuthenticationForSeamlessArgs.Contains(args[index]))
+                {
+                    useAuthenticationForSeamless = true;
+                    continue;
+                }
 
                 // When the current argument is the last one, only the conduit switch is looked
                 // for, because the value-taking flags in the else branch need a following
                 // argument.
                 if (index >= args.Length - 1)
                 {
-                    // The conduit switch is recognised only as the last argument; anywhere else it
-                    // reaches the else branch, matches nothing there, and is ignored.
+                    // The conduit switch is matched earlier in the loop, wherever it appears, so
+                    // this check is not reached for it.
                     if (UseStreamingConduit.Contains(args[index]))
                     {
                         useStreamingConduit = true;
@@ -360,8 +370,8 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
 
                     else if (UseAuthenticationForSeamlessArgs.Contains(args[index]))
                     {
-                        // This switch takes no value, but it is only reached when at least one
-                        // argument follows it.
+                        // This switch takes no value and is matched earlier in the loop, wherever
+                        // it appears.
                         useAuthenticationForSeamless = true;
                         continue;
                     }

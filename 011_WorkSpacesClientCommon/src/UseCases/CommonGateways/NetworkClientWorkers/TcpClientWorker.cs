@@ -47,7 +47,15 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.NetworkClientWorkers
                     NetworkStream stream = tcpClient.GetStream();
 
                     byte[] dataResponse = new byte[256];
-                    int bytes = await stream.ReadAsync(dataResponse, 0, dataResponse.Length).ConfigureAwait(false);
+                    Task<int> readTask = stream.ReadAsync(dataResponse, 0, dataResponse.Length);
+                    if (await Task.WhenAny(readTask, Task.Delay(timeout)).ConfigureAwait(false) != readTask)
+                    {
+                        readTask.ContinueWith(t => Log.Debug($"Timed-out ReadAsync faulted: {t.Exception?.InnerException}"), TaskContinuationOptions.OnlyOnFaulted);
+                        Log.Debug("Cannot connect TCP: read timed out");
+                        return false;
+                    }
+
+                    int bytes = await readTask.ConfigureAwait(false);
                     string responseString = Encoding.ASCII.GetString(dataResponse, 0, bytes);
 
                     return responseString != null && responseString.Contains("healthy");

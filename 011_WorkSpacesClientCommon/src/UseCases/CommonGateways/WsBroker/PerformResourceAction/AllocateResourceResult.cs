@@ -158,7 +158,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResour
 
                 // This parse is not caught, so malformed key text fails deserialization of the
                 // whole reply.
-                DestinationEncryptionPublicKey = JsonConvert.DeserializeObject<DestinationEncryptionPublicKey>(value);
+                DestinationEncryptionPublicKey = value == null ? null : JsonConvert.DeserializeObject<DestinationEncryptionPublicKey>(value);
             }
         }
 

@@ -86,6 +86,11 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker
             // The reply is logged before ThrowOnError so failed replies still show which URL
             // answered.
             LogGetResourcesResponse(httpResponse.Item2, response);
+            if (response == null)
+            {
+                Log.Error("GetResources returned no response");
+                throw new WorkspacesClientException(ErrorCode.GetResourceServerFailure);
+            }
             response.ThrowOnError();
 
             // The session context is updated only when the broker sends one; otherwise the

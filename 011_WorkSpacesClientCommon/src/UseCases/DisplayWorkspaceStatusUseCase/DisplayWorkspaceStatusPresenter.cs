@@ -145,7 +145,7 @@ namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase
 
         /// <summary>
         /// Runs as async void from an event, so exceptions here are not observed by the raiser,
-        /// including a TaskCanceledException from the delays after dispose.
+        /// including a TaskCanceledException from the compute type delay after dispose.
         /// </summary>
         private async void displayWorkspaceStatusInteractor_WorkspaceStateChanged(object sender, WorkspaceStateChangedEventArgs e)
         {
@@ -172,7 +172,14 @@ namespace WorkSpacesClient.Common.UseCases.DisplayWorkspaceStatusUseCase
                         // With remember-me on, the screen waits 30000 ms (30 s) after healthy
                         // before preparing the workspace; without it the user goes back to the
                         // pre-session flow at once.
-                        await Task.Delay(30000, _cancellationTokenSource.Token);
+                        try
+                        {
+                            await Task.Delay(30000, _cancellationTokenSource.Token);
+                        }
+                        catch (OperationCanceledException)
+                        {
+                            return;
+                        }
                         NavigateToPrepareWorkspaceUseCase();
                     }
                     else

@@ -265,6 +265,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             else if (HealthStatusIsDifferent(canNetworkConnect, _healthCheckSummary.GetStatus(HealthCheckName.Network))
                 && !canNetworkConnect.Equals(HealthCheckResultType.Success))
             {
+                _healthCheckSummary.SetStatus(HealthCheckName.Network, canNetworkConnect);
                 _healthCheckSummary.SetDependentChecksToStatus(HealthCheckName.Internet, HealthCheckResultType.Unavailable);
                 UpdateUIHealthCheckChanged();
             }
@@ -442,33 +443,40 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
         }
 
         /// <summary>
-        /// async void timer callback: an exception from the worker is not caught here.
+        /// async void timer callback: an exception from the worker is caught and logged here.
         /// </summary>
         private async void RunHealthChecks(object state)
         {
-            // Keeps the last known region if settings return null.
-            Region = _settingsInteractor.GetCurrentRegion() ?? Region;
-            HealthCheckResultType hcr;
-            if (this._stateManager.WorkspaceAppStates[WorkspaceAppState.Streaming])
+            try
             {
-                IsStreaming = true;
-                UpdateUIHealthCheckChanged();
-                // Publishes the streaming flag before the pass starts, since the streaming pass
-                // may not change any status.
-                hcr = await StreamingHealthChecksPass().ConfigureAwait(false);
-            }
-            else
-            {
-                IsStreaming = false;
-                hcr = await NonStreamingHealthChecksPass().ConfigureAwait(false);
-            }
+                // Keeps the last known region if settings return null.
+                Region = _settingsInteractor.GetCurrentRegion() ?? Region;
+                HealthCheckResultType hcr;
+                if (this._stateManager.WorkspaceAppStates[WorkspaceAppState.Streaming])
+                {
+                    IsStreaming = true;
+                    UpdateUIHealthCheckChanged();
+                    // Publishes the streaming flag before the pass starts, since the streaming pass
+                    // may not change any status.
+                    hcr = await StreamingHealthChecksPass().ConfigureAwait(false);
+                }
+                else
+                {
+                    IsStreaming = false;
+                    hcr = await NonStreamingHealthChecksPass().ConfigureAwait(false);
+                }
 
-            ProcessHealthCheckResult(hcr, HealthCheckName.General);
-            // Emit unhealthy=0 if success, unhealthy=1 otherwise
-            Metric.Emit(
-                Operation.HealthCheck,
-                MetricName.HcUnhealthy,
-                hcr.Equals(HealthCheckResultType.Success) ? 0 : 1);
+                ProcessHealthCheckResult(hcr, HealthCheckName.General);
+                // Emit unhealthy=0 if success, unhealthy=1 otherwise
+                Metric.Emit(
+                    Operation.HealthCheck,
+                    MetricName.HcUnhealthy,
+                    hcr.Equals(HealthCheckResultType.Success) ? 0 : 1);
+            }
+            catch (Exception ex)
+            {
+                Log.Error($"Running health checks failed: {ex.Message}");
+            }
         }
 
         private async Task<HealthCheckResultType> StreamingHealthChecksPass()

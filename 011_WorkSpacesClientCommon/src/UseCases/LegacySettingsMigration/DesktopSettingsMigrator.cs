@@ -306,7 +306,14 @@ namespace WorkSpacesClient.Common.UseCases.LegacySettingsMigration
             if (changed)
             {
                 userSettings.Version = 4;
-                await _settingPersistenceInteractor.SaveUserSettingsAsync(userSettings).ConfigureAwait(false);
+                try
+                {
+                    await _settingPersistenceInteractor.SaveUserSettingsAsync(userSettings).ConfigureAwait(false);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.Message);
+                }
             }
         }
 

@@ -111,7 +111,7 @@ namespace WorkSpacesClient.Common.UseCases.MenuUseCase.MenuGateway
                 return found;
             }
 
-            found = inputMenu.MenuItems.FirstOrDefault(m => FindMenuItem(m, identifier) != null);
+            found = inputMenu.MenuItems.Select(m => FindMenuItem(m, identifier)).FirstOrDefault(f => f != null);
             return found;
         }
 

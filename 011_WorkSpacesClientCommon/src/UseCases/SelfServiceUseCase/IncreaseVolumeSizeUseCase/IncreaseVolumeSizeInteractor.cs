@@ -48,14 +48,16 @@ namespace WorkSpacesClient.Common.UseCases.SelfServiceUseCase.IncreaseVolumeSize
 
         public DateTime GetIncreaseRootVolumeSizeAvailableTime()
         {
-            // A missing available time reaches DateTime.Parse as null and throws. A parsed value
+            // A missing available time is treated as already available. A parsed value
             // is converted to UTC, so it can be compared against UtcNow.
-            return DateTime.Parse(_increaseVolumeSizeAction.ActionUserInput?.NewRootVolumeSizeInGib?.AvailableTime).ToUniversalTime();
+            var availableTime = _increaseVolumeSizeAction.ActionUserInput?.NewRootVolumeSizeInGib?.AvailableTime;
+            return availableTime == null ? DateTime.MinValue : DateTime.Parse(availableTime).ToUniversalTime();
         }
 
         public DateTime GetIncreaseUserVolumeSizeAvailableTime()
         {
-            return DateTime.Parse(_increaseVolumeSizeAction.ActionUserInput?.NewUserVolumeSizeInGib?.AvailableTime).ToUniversalTime();
+            var availableTime = _increaseVolumeSizeAction.ActionUserInput?.NewUserVolumeSizeInGib?.AvailableTime;
+            return availableTime == null ? DateTime.MinValue : DateTime.Parse(availableTime).ToUniversalTime();
         }
 
         public async Task IncreaseVolumeSize(IncreaseVolumeSizePresenter.DriveToIncrease driveToIncrease, string newVolumeSizeInGib)

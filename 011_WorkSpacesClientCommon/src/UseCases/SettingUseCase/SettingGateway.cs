@@ -95,12 +95,21 @@ namespace WorkSpacesClient.Common.UseCases.SettingUseCase
 
       // Only an HTTP 200 response gets this far; the body is read as UTF-8 JSON with a top-level
       // object.
-      var responseText = Encoding.UTF8.GetString(fileDownloadResult.ResponseContentByteArray);
-      var json = JsonConvert.DeserializeObject<Dictionary<String, Object>>(responseText);
+      try
+      {
+        var responseText = Encoding.UTF8.GetString(fileDownloadResult.ResponseContentByteArray);
+        var json = JsonConvert.DeserializeObject<Dictionary<String, Object>>(responseText);
 
-      // Reconnect is blocked only when the key is present and true; an absent key allows it, and a
-      // value that is not a boolean throws here.
-      return !json.ContainsKey(ReconnectDisabled) || !(Boolean)json[ReconnectDisabled];
+        // Reconnect is blocked only when the key is present and true; an absent key allows it, and a
+        // value that is not a boolean is treated as an error below.
+        return !json.ContainsKey(ReconnectDisabled) || !(Boolean)json[ReconnectDisabled];
+      }
+      catch (Exception ex)
+      {
+        Log.Warning($"Unable to read reconnect setting from {rememberMeUri}: {ex.Message}");
+
+        return true;
+      }
     }
   }
 }

@@ -118,8 +118,9 @@ namespace WorkSpacesClient.Common.UseCases.StartupUseCase
         public string CsbUrl { get; set; }
         public string CsbUsername { get; set; }
         /// <summary>
-        /// Not JsonIgnore'd, so ToString writes this password into the output.
+        /// Left out of ToString's JSON so the password never reaches logs.
         /// </summary>
+        [JsonIgnore]
         public string CsbPassword { get; set; }
         public string HostIP { get; set; }
         public string Hostname { get; set; }

@@ -5,8 +5,8 @@ using ObjCRuntime;
 namespace Vallenor.Upsparkle
 {
 	/// <summary>
-	/// The native selector passes both strings by pointer for in-place rewriting; out here means
-	/// any incoming value is not readable, so both must be assigned.
+	/// The native selector passes both strings by pointer for in-place rewriting; ref here means
+	/// the incoming values can be read and then reassigned.
 	/// </summary>
 	[Protocol (Name = "SUVersionDisplay"),
 	 Model]
@@ -17,6 +17,6 @@ namespace Vallenor.Upsparkle
 		[Abstract]
 		[Export ("formatVersion:andVersion:")]
 		[Preserve (Conditional = true)]
-        void FormatVersion (out string inOutVersionA, out string inOutVersionB);
+        void FormatVersion (ref string inOutVersionA, ref string inOutVersionB);
 	}
 }

@@ -103,8 +103,8 @@ namespace WorkSpacesClient.Gtk.InSession
             var dataXor = _dataAnd.Skip(_dataAnd.Length / 2).Select(ReverseBits).ToArray();
             
             // Mask rows are padded to a multiple of 32 bits, so this many bits are skipped after
-            // each row; for width 20 it is 12, and for width 32 it is 32.
-            var pad = 32 - width % 32;
+            // each row; for width 20 it is 12, and for width 32 it is 0.
+            var pad = (32 - width % 32) % 32;
 
             // BitArray reads the lowest bit of each byte first, so the bytes were bit-reversed
             // above to read pixels left to right.

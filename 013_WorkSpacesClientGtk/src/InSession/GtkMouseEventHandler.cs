@@ -75,14 +75,14 @@ namespace WorkSpacesClient.Gtk.InSession
         {
             var mouseLocation = ScaledMouseLocation(x, y, agentPerceivedWindowDimensions, localImageDimension);
 
-            // The accumulators add the x and y pointer position, not the scroll deltas.
-            _scrollXAccumulate += x;
-            _scrollYAccumulate += y;
+            // The accumulators add the x and y scroll deltas.
+            _scrollXAccumulate += eventDeltaX;
+            _scrollYAccumulate += eventDeltaY;
             var mouse = MouseButtonsFromModifier(eventState);
 
             if (_scrollXAccumulate >= 1.0 || _scrollXAccumulate <= -1.0)
             {
-                mouse.MouseWheelChangedX = (int)eventDeltaX; // 1 = Move right, -1 = Move left
+                mouse.MouseWheelChangedX = (int)_scrollXAccumulate; // 1 = Move right, -1 = Move left
                 // Keeps the leftover fraction with its sign; 1.4 leaves 0.4, and -2.5 leaves -0.5.
                 _scrollXAccumulate %= 1.0;
             }
@@ -96,7 +96,7 @@ namespace WorkSpacesClient.Gtk.InSession
             // GTK and WinForms have the polarity flipped on this value
             if (_scrollYAccumulate >= 1.0 || _scrollYAccumulate <= -1.0)
             {
-                mouse.MouseWheelChangedY = -(int)eventDeltaY; // 1 = Move down, -1 = Move up
+                mouse.MouseWheelChangedY = -(int)_scrollYAccumulate; // 1 = Move down, -1 = Move up
                 _scrollYAccumulate %= 1.0;
             }
             else if (eventDeltaY >= 1.0 || eventDeltaY <= -1.0)

@@ -443,10 +443,14 @@ namespace WorkSpacesClient.Gtk.InSession
             {
                 // The dirty rectangle is in agent coordinates and is scaled into widget
                 // coordinates before the redraw is queued.
-                _drawingArea.QueueDrawArea((int)(drawingRectangle.Value.X * _xScaling),
-                    (int)(drawingRectangle.Value.Y * _yScaling),
-                    (int)(drawingRectangle.Value.Width * _xScaling),
-                    (int)(drawingRectangle.Value.Height * _yScaling)
+                var left = (int)Math.Floor(drawingRectangle.Value.X * _xScaling);
+                var top = (int)Math.Floor(drawingRectangle.Value.Y * _yScaling);
+                var right = (int)Math.Ceiling(drawingRectangle.Value.Right * _xScaling);
+                var bottom = (int)Math.Ceiling(drawingRectangle.Value.Bottom * _yScaling);
+                _drawingArea.QueueDrawArea(left,
+                    top,
+                    right - left,
+                    bottom - top
                     );
             }
             else

@@ -52,7 +52,7 @@ namespace WorkSpacesClient.Gtk.InSession
 
             IGtkKeyboardHandler gtkScanCodeKeyboardHandler = new GtkScanCodeKeyboardHandler(pcoipAdapter);
             GtkKeyboardSyncHandler keyboardSyncHandler =
-                new GtkKeyboardSyncHandler(pcoipAdapter, gtkScanCodeKeyboardHandler, _focusEvent, _windowManager as IToggleFullScreenMenuAction);
+                new GtkKeyboardSyncHandler(pcoipAdapter, _windowManager, gtkScanCodeKeyboardHandler, _focusEvent, _windowManager as IToggleFullScreenMenuAction);
 
             GtkMouseEventHandler mouseEventHandler = new GtkMouseEventHandler(pcoipAdapter);
 

@@ -19,9 +19,10 @@ namespace WorkSpacesClient.Gtk.InSession.Keyboard
         private readonly FocusEvent _focusEvent;
         private readonly IToggleFullScreenMenuAction _toggleFullScreenMenuAction;
 
-        public GtkKeyboardSyncHandler(IKeyboardLockKeySyncAdapter keyboardLockKeySyncAdapter, IGtkKeyboardHandler keyboardHandler, FocusEvent focusEvent, IToggleFullScreenMenuAction toggleFullScreenMenuAction)
+        public GtkKeyboardSyncHandler(IKeyboardLockKeySyncAdapter keyboardLockKeySyncAdapter, IMainThread mainThread, IGtkKeyboardHandler keyboardHandler, FocusEvent focusEvent, IToggleFullScreenMenuAction toggleFullScreenMenuAction)
         {
             _keyboardLockKeySyncAdapter = keyboardLockKeySyncAdapter;
+            _mainThread = mainThread;
             _keyboardHandler = keyboardHandler;
             _focusEvent = focusEvent;
             // The callback is registered before _lockKeyStates is assigned a few lines below. If

@@ -13,7 +13,7 @@ namespace WorkSpacesClient.Gtk.InSession.Keyboard
             { 132, 125 },
             { 97, 115 },
             { 211, 115 },
-            { 100, 57 },
+            { 100, 121 },
             { 107, 84 },
             { 102, 123 },
             { 101, 112 }

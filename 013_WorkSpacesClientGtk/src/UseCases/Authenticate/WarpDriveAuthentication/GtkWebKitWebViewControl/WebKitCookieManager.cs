@@ -46,9 +46,9 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
         public void EnablePersistenceOfCookies(string fileName)
         {
             var fileNamePtr = Marshaller.StringToPtrGStrdup(fileName);
-            // Passes the string "0" as the storage argument, which in WebKit's enum is the
+            // Passes the value 0 as the storage argument, which in WebKit's enum is the
             // text-file format.
-            var sqlitePtr = Marshaller.StringToPtrGStrdup(0.ToString());
+            var sqlitePtr = new IntPtr(0);
 
             webkit_cookie_manager_set_persistent_storage(_raw, fileNamePtr, sqlitePtr);
         }

@@ -261,12 +261,14 @@ namespace WorkSpacesClient.Gtk.UseCases.BaseStatusUseCase
                 // Limit the image to at most 330 width and 55 height
                 if (width > 330)
                 {
+                    height = Math.Max(1, height * 330 / width);
                     width = 330;
                     isSizeChanged = true;
                 }
 
                 if (height > 55)
                 {
+                    width = Math.Max(1, width * 55 / height);
                     height = 55;
                     isSizeChanged = true;
                 }

@@ -64,9 +64,12 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationUseCase
                 catch (Exception e)
                 {
                     Log.Error($"Unable to set logo from {_logoPath}. Using default logo path. {e}");
-                    // This assigns the property again, so if the default logo also fails to load
-                    // the setter keeps calling itself.
-                    LogoPath = DEFAULT_WS_LOGO_PATH;
+                    // This assigns the property again, unless the path that failed was already the
+                    // default logo.
+                    if (_logoPath != DEFAULT_WS_LOGO_PATH)
+                    {
+                        LogoPath = DEFAULT_WS_LOGO_PATH;
+                    }
                 }
             }
         }
@@ -314,11 +317,13 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationUseCase
                     // so doing it manually
                     if (wsLogoWidth > 330)
                     {
+                        wsLogoHeight = Math.Max(1, wsLogoHeight * 330 / wsLogoWidth);
                         wsLogoWidth = 330;
                         resizeImage = true;
                     }
                     if (wsLogoHeight > 55)
                     {
+                        wsLogoWidth = Math.Max(1, wsLogoWidth * 55 / wsLogoHeight);
                         wsLogoHeight = 55;
                         resizeImage = true;
                     }

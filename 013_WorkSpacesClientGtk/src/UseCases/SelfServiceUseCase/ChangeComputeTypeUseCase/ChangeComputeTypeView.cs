@@ -117,6 +117,10 @@ namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.ChangeComputeTypeUseC
 
         private void RowSelectedHandler(object sender, EventArgs args)
         {
+            if (_computeTypeListBox.SelectedRow == null)
+            {
+                return;
+            }
             var selected = _computeTypeListBox.SelectedRow.Index;
             _computeTypeListItems[selected].Select();
             _selectedOption = _computeTypeOptions[selected];

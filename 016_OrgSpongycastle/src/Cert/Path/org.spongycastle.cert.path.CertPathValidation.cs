@@ -43,10 +43,9 @@ namespace Org.Spongycastle.Cert.Path
 
 		static IntPtr Validate (IntPtr handle)
 		{
-			var v = global::Java.Lang.Object.GetObject<global::Org.Spongycastle.Cert.Path.ICertPathValidation> (handle, JniHandleOwnership.DoNotTransfer);
-			if (v == null)
-				throw new global::System.ArgumentException ("Unable to convert instance of type '" + global::Java.Lang.Object.GetObject<Java.Lang.Object> (handle, JniHandleOwnership.DoNotTransfer)!.GetType ().FullName + "' to interface type 'org.spongycastle.cert.path.CertPathValidation'. The type passed in must derive from or implement 'org.spongycastle.cert.path.CertPathValidation'.");
-			return v.ToLocalJniHandle ();
+			if (!JNIEnv.IsInstanceOf (handle, _members.JniPeerType.PeerReference.Handle))
+				throw new global::System.ArgumentException ("Unable to convert instance of type '" + JNIEnv.GetClassNameFromInstance (handle) + "' to interface type 'org.spongycastle.cert.path.CertPathValidation'. The type passed in must derive from or implement 'org.spongycastle.cert.path.CertPathValidation'.");
+			return handle;
 		}
 
 		protected override void Dispose (bool disposing)
@@ -57,7 +56,7 @@ namespace Org.Spongycastle.Cert.Path
 			base.Dispose (disposing);
 		}
 
-		public ICertPathValidationInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), JniHandleOwnership.TransferLocalRef)
+		public ICertPathValidationInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
 			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);

@@ -43,10 +43,9 @@ namespace Org.Spongycastle.Cms
 
 		static IntPtr Validate (IntPtr handle)
 		{
-			var v = global::Java.Lang.Object.GetObject<global::Org.Spongycastle.Cms.ICMSAttributeTableGenerator> (handle, JniHandleOwnership.DoNotTransfer);
-			if (v == null)
+			if (!JNIEnv.IsInstanceOf (handle, _members.JniPeerType.PeerReference.Handle))
 				throw new global::System.ArgumentException ("Unable to convert instance of type '" + global::Java.Lang.Object.GetObject<Java.Lang.Object> (handle, JniHandleOwnership.DoNotTransfer)!.GetType ().FullName + "' to interface type 'org.spongycastle.cms.CMSAttributeTableGenerator'. The type passed in must derive from or implement 'org.spongycastle.cms.CMSAttributeTableGenerator'.");
-			return v.ToLocalJniHandle ();
+			return JNIEnv.NewLocalRef (handle);
 		}
 
 		protected override void Dispose (bool disposing)

@@ -272,14 +272,14 @@ namespace WorkSpacesClient.Droid.InSession.Gesture
 
         private void processPointerUpMotionEvent(MotionEvent motionEvent)
         {
-            if (motionEvent.PointerCount == DOUBLE)
+            if (motionEvent.PointerCount == DOUBLE && mPendingTripleTapCount == 0)
             {
                 // Only a lift within 150 ms of the gesture start counts as a tap, not the end of a
                 // drag.
                 if (motionEvent.EventTime - mInitialPointerDownEventTime <= DOUBLE_TAP_TIMESPAN)
                 {
                     mPendingDoubleTapCount++;
-                    mLastDoubleTapMotionEvent = motionEvent;
+                    mLastDoubleTapMotionEvent = MotionEvent.Obtain(motionEvent);
 
                     // Reset the mInitialPointerDownEventTime thereby allowing
                     // a double double tap
@@ -302,7 +302,7 @@ namespace WorkSpacesClient.Droid.InSession.Gesture
                 if (motionEvent.EventTime - mInitialPointerDownEventTime <= DOUBLE_TAP_TIMESPAN)
                 {
                     mPendingTripleTapCount++;
-                    mLastTripleTapMotionEvent = motionEvent;
+                    mLastTripleTapMotionEvent = MotionEvent.Obtain(motionEvent);
 
                     // Reset the mInitialPointerDownEventTime thereby allowing
                     // a double triple tap
@@ -326,7 +326,7 @@ namespace WorkSpacesClient.Droid.InSession.Gesture
             {
                 // The up event replaces the down so the delayed up action reports the lift
                 // position.
-                mPendingSingleTouchMotionEvent = motionEvent;
+                mPendingSingleTouchMotionEvent = MotionEvent.Obtain(motionEvent);
             }
 
             mPreviousDoubleDragYPosition = 0;
@@ -434,7 +434,7 @@ namespace WorkSpacesClient.Droid.InSession.Gesture
 
         private void startSingleTouchGesture(MotionEvent motionEvent)
         {
-            mPendingSingleTouchMotionEvent = motionEvent;
+            mPendingSingleTouchMotionEvent = MotionEvent.Obtain(motionEvent);
         }
 
         private void clearSingleTouchGestureState()

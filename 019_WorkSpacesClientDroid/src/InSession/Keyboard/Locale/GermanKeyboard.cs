@@ -31,7 +31,7 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Locale
             SCAN_Y = 44;
             SCAN_CARET = 41;
             SCAN_DOUBLE_S = 12;
-            SCAN_PRIME = 19;
+            SCAN_PRIME = 13;
             SCAN_UMLAUTED_U = 26;
             SCAN_UMLAUTED_PLUS = 27;
             SCAN_UMLAUTED_O = 39;

@@ -324,11 +324,11 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard
                             keyCode = (int)Android.Views.Keycode.Apostrophe;
                             break;
                         }
-                    // Apostrophe goes to Backslash, not back to Grave, so this is not a plain
-                    // two-way swap like Pound and Backslash.
+                    // Apostrophe goes back to Grave, so this is a plain two-way swap like Pound
+                    // and Backslash.
                     case (int)Android.Views.Keycode.Apostrophe:
                         {
-                            keyCode = (int)Android.Views.Keycode.Backslash;
+                            keyCode = (int)Android.Views.Keycode.Grave;
                             break;
                         }
                     default:

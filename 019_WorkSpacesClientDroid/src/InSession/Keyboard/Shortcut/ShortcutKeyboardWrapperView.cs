@@ -182,7 +182,7 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Shortcut
                 {
                     // Scrolls just enough to bring the key fully into view on whichever side it is
                     // clipped.
-                    if (view.Right > this.Width)
+                    if (view.Right > this.ScrollX + this.Width)
                     {
                         if (useSmoothScrolling)
                         {
@@ -193,7 +193,7 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Shortcut
                             this.ScrollTo(view.Right - this.Width, 0);
                         }
                     }
-                    else if (view.Left < 0)
+                    else if (view.Left < this.ScrollX)
                     {
                         if (useSmoothScrolling)
                         {

@@ -57,6 +57,8 @@ namespace WorkSpacesClient.Droid.InSession.Mouse
                 {
                     // Scales only when density is above 1; on a density of 1 or less the bitmap
                     // keeps its source size.
+                    var hotX = (float)cursorShape.HotX;
+                    var hotY = (float)cursorShape.HotY;
                     if (displayDensity > MIN_DENSITY_FACTOR)
                     {
                         // At density 2.0 a 32x32 cursor becomes 64x64; the fractional part is
@@ -64,10 +66,12 @@ namespace WorkSpacesClient.Droid.InSession.Mouse
                         var width1 = (int)(bitmapWidth * displayDensity);
                         var height1 = (int)(bitmapHeight * displayDensity);
                         cursor = Android.Graphics.Bitmap.CreateScaledBitmap(cursor, width1, height1, false);
+                        hotX *= displayDensity;
+                        hotY *= displayDensity;
                     }
-                    // The hotspot is passed unscaled, so on scaled cursors it stays at the source
-                    // pixel offsets.
-                    windowManager.SetCursor(cursor, PointerIconCompat.Create(cursor, cursorShape.HotX, cursorShape.HotY));
+                    // The hotspot is scaled with the bitmap, so it stays at the same point of the
+                    // visible cursor.
+                    windowManager.SetCursor(cursor, PointerIconCompat.Create(cursor, hotX, hotY));
                 }
             }
         }
@@ -119,9 +123,8 @@ namespace WorkSpacesClient.Droid.InSession.Mouse
             byte[] andMask = cursorArray.Skip(cursorArray.Length / 2).Select(ReverseBits).ToArray();
 
             // Each mask row is padded to a 32-bit boundary. A width of 20 gives 12 padding bits,
-            // while a width of 32 gives 32 rather than 0, because the modulo result is subtracted
-            // from 32.
-            int andPadding = 32 - (cursorWidth % 32);
+            // while a width of 32 gives 0.
+            int andPadding = (32 - (cursorWidth % 32)) % 32;
             BitArray xorBits = new BitArray(xorMask);
             BitArray andBits = new BitArray(andMask);
 

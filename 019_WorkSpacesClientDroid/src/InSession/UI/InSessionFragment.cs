@@ -806,6 +806,14 @@ namespace WorkSpacesClient.Droid.InSession.UI
 
         public void onShortcutKeyPressed(ShortcutKey shortcutKey, bool alt, bool ctrl)
         {
+            // The "Menu" key opens the local drawer and sends no key codes, modifiers included.
+            if (shortcutKey.label == "Menu")
+            {
+                ((MainActivity)Activity).MenuHandler.OpenDrawer();
+                mShortcutKeyboardView.resetModifiers();
+                return;
+            }
+
             if (ctrl)
             {
                 // Modifiers go down first and come up last, around the key sequence.
@@ -815,14 +823,6 @@ namespace WorkSpacesClient.Droid.InSession.UI
             if (alt)
             {
                 KeyboardHandler.ScanCodeKeyDown(ScanCodes.Scan_Left_Alt);
-            }
-
-            // The "Menu" key opens the local drawer and sends no key codes.
-            if (shortcutKey.label == "Menu")
-            {
-                ((MainActivity)Activity).MenuHandler.OpenDrawer();
-                mShortcutKeyboardView.resetModifiers();
-                return;
             }
 
             // Keys are pressed in order and released in reverse. For codes [A, B] the host sees A

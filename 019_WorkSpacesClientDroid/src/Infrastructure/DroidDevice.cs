@@ -125,7 +125,7 @@ namespace WorkSpacesClient.Droid.Infrastructure
         /// <summary>
         /// The numeric API level, converted to a string.
         /// </summary>
-        public string HostOSVersion => Build.VERSION.SdkInt + "";
+        public string HostOSVersion => (int)Build.VERSION.SdkInt + "";
         public Proxy Proxy => Proxy.Empty;
         public string GetVendorName() => string.Empty;
         public string GetModelNumber() => string.Empty;

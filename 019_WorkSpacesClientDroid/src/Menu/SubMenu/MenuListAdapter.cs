@@ -87,6 +87,7 @@ namespace WorkSpacesClient.Droid.Menu.SubMenu
 
             // Remove the icon from previous list view row entry
             ivIcon.SetImageResource(default);
+            tvText.ContentDescription = null;
             // An icon that is missing or cannot be mapped to a resource leaves the row blank,
             // because the image was reset above.
             if (!string.IsNullOrWhiteSpace(item.SubMenuDto.Icon))
@@ -98,7 +99,7 @@ namespace WorkSpacesClient.Droid.Menu.SubMenu
                 {
                     ivIcon.SetImageResource(iconResourceId);
                     // Only rows with a resolved icon get a network description; the call is made
-                    // for every icon, not only network ones.
+                    // for every icon, but only network icons set one.
                     SetNetowrkDescription(tvText, item.SubMenuDto.Icon);
                 }
             }
@@ -128,8 +129,7 @@ namespace WorkSpacesClient.Droid.Menu.SubMenu
         private void SetNetowrkDescription(TextView menu, string iconName)
         {
             var sConnectionResponse = "";
-            // Any other icon name leaves the state empty, so the text ends with "current
-            // connection: ".
+            // Any other icon name leaves the state empty, and no description is set.
             if (iconName.EndsWith("Network_No.png"))
             {
                 sConnectionResponse = "No network";
@@ -147,7 +147,7 @@ namespace WorkSpacesClient.Droid.Menu.SubMenu
                 sConnectionResponse = "Unhealthy";
             }
 
-            menu.ContentDescription = "Network, current connection: " + sConnectionResponse;
+            menu.ContentDescription = sConnectionResponse == "" ? null : "Network, current connection: " + sConnectionResponse;
         }
     }
 }

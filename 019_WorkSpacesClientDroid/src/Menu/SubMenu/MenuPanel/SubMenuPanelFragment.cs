@@ -25,7 +25,7 @@ namespace WorkSpacesClient.Droid.Menu.SubMenu.MenuPanel
         }
 
         /// <summary>
-        /// A recreated panel has no MenuDto, so HandleMenuUpdate would fail on _subMenuDto.MenuId.
+        /// A recreated panel has no MenuDto, so HandleMenuUpdate closes it.
         /// </summary>
         public SubMenuPanelFragment() : base(new List<MenuEntry>())
         {
@@ -81,7 +81,7 @@ namespace WorkSpacesClient.Droid.Menu.SubMenu.MenuPanel
         /// </summary>
         protected override void HandleMenuUpdate(object sender, List<MenuEntry> list)
         {
-            var updatedMenuItem = FindSubmenuById(list, _subMenuDto.MenuId);
+            var updatedMenuItem = _subMenuDto == null ? null : FindSubmenuById(list, _subMenuDto.MenuId);
             if (updatedMenuItem == null)
             {
                 // Menu item was not found. Close the submenu

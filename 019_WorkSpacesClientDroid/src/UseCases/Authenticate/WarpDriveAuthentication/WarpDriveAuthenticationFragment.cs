@@ -83,22 +83,24 @@ namespace WorkSpacesClient.Droid.UseCases.Authenticate.WarpDriveAuthentication
 
             /// <summary>
             /// The presenter sees each navigation before it loads. A navigation it rejects is
-            /// stopped, but WebPageNavigating is still reported, and the base result decides
-            /// whether the WebView loads it.
+            /// stopped and not loaded, but WebPageNavigating is still reported; otherwise the base
+            /// result decides whether the WebView loads it.
             /// </summary>
             public override bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request)
             {
                 var uri = new Uri(request.Url.ToString());
+                var stopNavigating = false;
                 if (_fragment.Presenter != null)
                 {
-                    if (_fragment.Presenter.ShouldStopNavigating(uri))
+                    stopNavigating = _fragment.Presenter.ShouldStopNavigating(uri);
+                    if (stopNavigating)
                     {
                         _fragment.WarpdriveWebview.StopLoading();
                     }
                     _fragment.Presenter
                              .WebPageNavigating(uri);
                 }
-                return base.ShouldOverrideUrlLoading(view, request);
+                return stopNavigating || base.ShouldOverrideUrlLoading(view, request);
             }
 
             public override void OnPageStarted(WebView view, string url, Bitmap favicon)
@@ -388,7 +390,7 @@ namespace WorkSpacesClient.Droid.UseCases.Authenticate.WarpDriveAuthentication
         /// <summary>
         /// Branding from the client config wins. Without it, platform assets are used, but only
         /// when they are marked co-branded. The banner text is read only for the en_US key; if that
-        /// key is missing, TryGetValue leaves the text null.
+        /// key is missing, the default legal text is kept.
         /// </summary>
         public void SetCobrandingAssets(PlatformWsAssetsDto platformWsAssets,
                                         ClientBrandingDto cobrandingDto,
@@ -412,10 +414,11 @@ namespace WorkSpacesClient.Droid.UseCases.Authenticate.WarpDriveAuthentication
                 {
                     CoBrandingUtils.SetLogo(LogoImageView,
                                             cobrandingDto);
-                    if (cobrandingDto.DeviceTypeAndroid.LoginMessage != null)
-                    {
+                    if (cobrandingDto.DeviceTypeAndroid.LoginMessage != null &&
                         cobrandingDto.DeviceTypeAndroid.LoginMessage.TryGetValue("en_US",
-                                                                                 out bannerDescription);
+                                                                                 out var loginMessage))
+                    {
+                        bannerDescription = loginMessage;
                     }
 
                     LegalText.TextFormatted = Html.FromHtml(bannerDescription, FromHtmlOptions.ModeLegacy);

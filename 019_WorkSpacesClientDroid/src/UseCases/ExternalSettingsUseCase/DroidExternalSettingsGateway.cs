@@ -84,7 +84,7 @@ namespace WorkSpacesClient.Droid.UseCases.ExternalSettingsUseCase
             }
             else if (typeof(T) == typeof(ICollection<string>))
             {
-                result = sharedPreferences.GetStringSet(key, null);
+                return (T)(object)sharedPreferences.GetStringSet(key, null);
             }
             // Unsupported types leave result null; ChangeType then returns null for reference
             // types but throws for value types.
@@ -125,7 +125,7 @@ namespace WorkSpacesClient.Droid.UseCases.ExternalSettingsUseCase
             }
             else if (typeof(T) == typeof(ICollection<string>))
             {
-                editor.PutStringSet(key, (ICollection<string>)Convert.ChangeType(data, typeof(ICollection<string>)));
+                editor.PutStringSet(key, (ICollection<string>)(object)data);
             }
             // Apply writes asynchronously, so a read straight after sees the in-memory value, but
             // the disk write may not be finished yet.

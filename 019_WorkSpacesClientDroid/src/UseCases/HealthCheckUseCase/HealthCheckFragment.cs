@@ -293,7 +293,10 @@ namespace WorkSpacesClient.Droid.UseCases.HealthCheckUseCase
 
         private void RemoveAllButStreamingHealthCheck()
         {
-            _nonRoundtripContainer.Visibility = ViewStates.Gone;
+            MainThread.BeginInvokeOnMainThread(() =>
+            {
+                _nonRoundtripContainer.Visibility = ViewStates.Gone;
+            });
         }
 
         /// <summary>

@@ -171,7 +171,7 @@ namespace WorkSpacesClient.Droid.UseCases.RegistrationManagementUseCase
             });
 
             //Persist save registration change
-            presenter.SaveRegistrationChange(listAdapter.RegistrationList.Single(r => r.RegistrationCode == dto.RegistrationCode));
+            presenter.SaveRegistrationChange(listAdapter.RegistrationList.First(r => r.RegistrationCode == dto.RegistrationCode));
 
             //Disable save button
             saveButton.Enabled = false;

@@ -53,14 +53,14 @@ namespace WorkSpacesClient.Droid.UseCases.SessionEndedUseCase
                 StatusIcon.SetImageResource(Resource.Drawable.ic_error);
             }
 
-            // A null message hides the view. A non-null message does not set it back to visible,
-            // so once hidden it stays hidden for this view.
+            // A null message hides the view. A non-null message sets it back to visible.
             if (dto.LocalizedMessage == null)
             {
                 Message.Visibility = ViewStates.Gone;
             }
             else
             {
+                Message.Visibility = ViewStates.Visible;
                 Message.Text = dto.LocalizedMessage;
             }
 

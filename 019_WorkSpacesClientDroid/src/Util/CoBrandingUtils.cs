@@ -49,7 +49,7 @@ namespace WorkSpacesClient.Droid.Util
                                 bitmap = BitmapFactory.DecodeByteArray(logoBytes, 0, logoBytes.Length);
                                 if (bitmap != null)
                                 {
-                                    logoView.SetImageBitmap(bitmap);
+                                    logoView.Post(() => logoView.SetImageBitmap(bitmap));
                                 }
                             }
                         }

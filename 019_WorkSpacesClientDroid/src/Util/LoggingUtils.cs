@@ -112,8 +112,8 @@ namespace WorkSpacesClient.Droid.Util
         }
 
         /// <summary>
-        /// Returns false on any Java exception so the caller shows the failure toast; streams are
-        /// closed in either case.
+        /// Returns false on any Java or IO exception so the caller shows the failure toast; streams
+        /// are closed in either case.
         /// </summary>
         private static bool ZipFolder(MainActivity activity, Intent data)
         {
@@ -132,6 +132,11 @@ namespace WorkSpacesClient.Droid.Util
                 return true;
             }
             catch (Java.Lang.Exception e)
+            {
+                Log.Error($"Exception when zipping log folder {e}");
+                return false;
+            }
+            catch (System.IO.IOException e)
             {
                 Log.Error($"Exception when zipping log folder {e}");
                 return false;

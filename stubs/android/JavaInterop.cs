@@ -253,6 +253,7 @@ namespace Android.Runtime
         public static void DeleteLocalRef(IntPtr jobject) { }
         public static void DeleteGlobalRef(IntPtr jobject) { }
         public static IntPtr NewGlobalRef(IntPtr jobject) => jobject;
+        public static IntPtr NewLocalRef(IntPtr jobject) => jobject;
         public static IntPtr ToLocalJniHandle(IJavaObject value) => value?.Handle ?? IntPtr.Zero;
         public static IntPtr GetObjectClass(IntPtr jobject) => IntPtr.Zero;
         public static bool IsInstanceOf(IntPtr obj, IntPtr clazz) => false;

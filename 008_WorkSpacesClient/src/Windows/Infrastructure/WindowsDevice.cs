@@ -280,9 +280,10 @@ namespace WorkSpacesClient.Windows.Infrastructure
                     string serverIP = (string)Registry.GetValue(REGISTRY_PROXY_KEY, PROXY_SERVER, null);
                     var serverIPParsed = serverIP?.Split(';');
                     string address = null;
-                    // A multi-part list like "http=a:80;https=b:443" keeps only the https entry,
-                    // here "b:443", or null if there is none; a single entry is used as is.
-                    if (serverIPParsed != null && serverIPParsed.Length > 1)
+                    // A multi-part list like "http=a:80;https=b:443" or a single prefixed entry keeps
+                    // only the https entry, here "b:443", or null if there is none; a single entry
+                    // without '=' is used as is.
+                    if (serverIPParsed != null && (serverIPParsed.Length > 1 || serverIP.Contains("=")))
                     {
                         address = serverIPParsed.FirstOrDefault(c => c.StartsWith(HTTPS, StringComparison.InvariantCultureIgnoreCase));
                         address = address?.Substring(HTTPS.Length);

@@ -237,7 +237,14 @@ namespace WorkSpacesClient.Windows.Infrastructure
                 FileName = url,
                 UseShellExecute = true
             };
-            Process.Start(info);
+            try
+            {
+                Process.Start(info);
+            }
+            catch (Exception e)
+            {
+                Log.Error("Unable to open link due to: {0}", e.Message);
+            }
         }
         public string HostOS => "Windows";
         private string _hostOSVersion;

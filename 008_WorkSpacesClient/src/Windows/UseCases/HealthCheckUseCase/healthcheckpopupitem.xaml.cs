@@ -79,7 +79,14 @@ public partial class HealthCheckPopupItem : UserControl, IDisposable, IHealthChe
         {
             UseShellExecute = true
         };
-        System.Diagnostics.Process.Start(processUri);
+        try
+        {
+            System.Diagnostics.Process.Start(processUri);
+        }
+        catch (Exception e)
+        {
+            Log.Error("Unable to open link due to: {0}", e.Message);
+        }
     }
 
     /// <summary>

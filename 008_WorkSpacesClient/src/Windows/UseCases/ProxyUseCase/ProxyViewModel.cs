@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using Autofac;
+using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.ProxyUseCase;
@@ -319,7 +320,14 @@ public bool IsChanged
                           FileName = "https://docs.vendor.example/workspaces/latest/adminguide/workspaces-port-requirements.html",
                           UseShellExecute = true
                       };
-                      Process.Start(sInfo);
+                      try
+                      {
+                          Process.Start(sInfo);
+                      }
+                      catch (Exception e)
+                      {
+                          Log.Error("Unable to open link due to: {0}", e.Message);
+                      }
                   }
               }
         }

@@ -372,8 +372,8 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
         }
 
         /// <summary>
-        /// Loads the logo from the URL and fits it inside 330x55. For example 600x40 becomes
-        /// 330x40, scaling only the side that is too large, so the aspect ratio is not kept.
+        /// Loads the logo from the URL and fits it inside 330x55, keeping its aspect ratio. For
+        /// example 600x40 becomes 330x22.
         /// </summary>
         private async void SetCobrandImageAsync(string url)
         {
@@ -418,7 +418,8 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
                     else
                     {
                         // rescale
-                        _topLogo.Pixbuf = new Gdk.Pixbuf(bytes, maxwidth, maxheight);
+                        var scale = Math.Min((double)maxwidth / img.Width, (double)maxheight / img.Height);
+                        _topLogo.Pixbuf = new Gdk.Pixbuf(bytes, Math.Max(1, (int)(img.Width * scale)), Math.Max(1, (int)(img.Height * scale)));
                     }
                 } 
             }

@@ -121,6 +121,10 @@ namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.SwitchRunningModeUseC
 
         private void RowSelectedHandler(object sender, EventArgs args)
         {
+            if (_runningModeListBox.SelectedRow == null)
+            {
+                return;
+            }
             // A row index like 1 points at item 1 in both _runningModeListItems and
             // _runningModeList.
             var selected = _runningModeListBox.SelectedRow.Index;

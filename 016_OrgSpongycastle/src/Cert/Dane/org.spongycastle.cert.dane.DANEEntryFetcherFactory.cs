@@ -39,10 +39,9 @@ namespace Org.Spongycastle.Cert.Dane
 
 		static IntPtr Validate (IntPtr handle)
 		{
-			var v = global::Java.Lang.Object.GetObject<global::Org.Spongycastle.Cert.Dane.IDANEEntryFetcherFactory> (handle, JniHandleOwnership.DoNotTransfer);
-			if (v == null)
+			if (!JNIEnv.IsInstanceOf (handle, _members.JniPeerType.PeerReference.Handle))
 				throw new global::System.ArgumentException ("Unable to convert instance of type '" + global::Java.Lang.Object.GetObject<Java.Lang.Object> (handle, JniHandleOwnership.DoNotTransfer)!.GetType ().FullName + "' to interface type 'org.spongycastle.cert.dane.DANEEntryFetcherFactory'. The type passed in must derive from or implement 'org.spongycastle.cert.dane.DANEEntryFetcherFactory'.");
-			return v.ToLocalJniHandle ();
+			return JNIEnv.NewLocalRef (handle);
 		}
 
 		protected override void Dispose (bool disposing)

@@ -42,10 +42,9 @@ namespace Org.Spongycastle.Cert.Dane
 
 		static IntPtr Validate (IntPtr handle)
 		{
-			var v = global::Java.Lang.Object.GetObject<global::Org.Spongycastle.Cert.Dane.IDANEEntryFetcher> (handle, JniHandleOwnership.DoNotTransfer);
-			if (v == null)
+			if (!JNIEnv.IsInstanceOf (handle, _members.JniPeerType.PeerReference.Handle))
 				throw new global::System.ArgumentException ("Unable to convert instance of type '" + global::Java.Lang.Object.GetObject<Java.Lang.Object> (handle, JniHandleOwnership.DoNotTransfer)!.GetType ().FullName + "' to interface type 'org.spongycastle.cert.dane.DANEEntryFetcher'. The type passed in must derive from or implement 'org.spongycastle.cert.dane.DANEEntryFetcher'.");
-			return v.ToLocalJniHandle ();
+			return JNIEnv.NewLocalRef (handle);
 		}
 
 		protected override void Dispose (bool disposing)

@@ -91,6 +91,12 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.DeviceAuthentication
                 NavigateToErrorUseCase(dto);
                 return;
             }
+            catch (Exception e)
+            {
+                Log.Error("Device authentication failed: " + e.Message);
+                NavigateToErrorUseCase(new WorkspacesClientException(ErrorCode.AuthUnknown).GetErrorContext(ConnectionStep.DeviceAuth));
+                return;
+            }
 
             // A null result with no exception is reported as AuthUnknown.
             if (result == null)

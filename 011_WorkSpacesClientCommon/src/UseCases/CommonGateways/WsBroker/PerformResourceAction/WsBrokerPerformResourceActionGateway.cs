@@ -205,6 +205,11 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker.PerformResour
 
             // The response is logged before any error check so failed replies still leave a trace.
             LogPerformResourceActionResponse(url, actionResponse);
+            if (actionResponse == null)
+            {
+                Log.Error("PerformResourceAction returned no response");
+                throw new WorkspacesClientException(ErrorCode.PerformResourceActionServerFailure);
+            }
             // Broker errors are raised here first; the result-type check below runs only on
             // responses that pass this.
             actionResponse.ThrowOnError();

@@ -60,6 +60,11 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker
             var result = response.Item1;
 
             LogAllocateResourceResponse(response.Item2, result);
+            if (result == null)
+            {
+                Log.Error("AllocateResource returned no response");
+                throw new WorkspacesClientException(ErrorCode.AllocateResourceServerFailure);
+            }
             // Validation runs before the retry check, so a session context in a pending reply is
             // still stored and errors still throw.
             ValidateResponse(result);

@@ -31,6 +31,8 @@ namespace Android.Views
     public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4, PointerDown = 5, PointerUp = 6, HoverMove = 7, Scroll = 8, HoverEnter = 9, HoverExit = 10, ButtonPress = 11, ButtonRelease = 12, Mask = 255 }
     [Flags] public enum MotionEventButtonState { Primary = 1, Secondary = 2, Tertiary = 4, Back = 8, Forward = 16 }
     public enum MotionEventToolType { Unknown = 0, Finger = 1, Stylus = 2, Mouse = 3, Eraser = 4 }
+    [Flags] public enum Edge { Top = 1, Bottom = 2, Left = 4, Right = 8 }
+    [Flags] public enum MotionEventFlags { WindowIsObscured = 1, WindowIsPartiallyObscured = 2 }
     public enum Axis { X = 0, Y = 1, Vscroll = 9, Hscroll = 10 }
 
     public enum Keycode
@@ -86,6 +88,19 @@ namespace Android.Views
         {
             var e = new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action };
             e.pointers.Add(new PointerCoords { X = x, Y = y });
+            return e;
+        }
+
+        public sealed class PointerProperties : Java.Lang.Object
+        {
+            public int Id { get; set; }
+            public MotionEventToolType ToolType { get; set; }
+        }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, int pointerCount, PointerProperties[] pointerProperties, PointerCoords[] pointerCoords, MetaKeyStates metaState, MotionEventButtonState buttonState, float xPrecision, float yPrecision, int deviceId, Edge edgeFlags, InputSourceType source, MotionEventFlags flags)
+        {
+            var e = new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action, ButtonState = buttonState, Source = source };
+            for (int i = 0; i < pointerCount; i++) e.pointers.Add(new PointerCoords { X = pointerCoords[i].X, Y = pointerCoords[i].Y });
             return e;
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for the DCV client framework for macOS (bound by 007_DCVcocoabindings, which holds only the
+// Stand-in for the DCV client framework for macOS (bound by DCVcocoabindings, which holds only the
 // configuration's generated binding and the connection's API definition; the framework itself is not
 // available). It declares only the members MacDcvProtocolAdapter uses: a configuration (gateway host,
 // web and QUIC ports, URL path, transport, with 007's names), and a connection that connects with the

@@ -1,7 +1,7 @@
 // A plain stand-in for the service back-end that the client talks to. The back-end itself (a
 // broker that signs users in and starts, stops and changes their virtual desktops) is not
 // rebuilt: this small program answers the calls that the client's core makes (its gateways under
-// 011_WorkSpacesClientCommon/src/UseCases/CommonGateways) on 127.0.0.1, from the data file
+// WorkSpacesClient.Common/src/UseCases/CommonGateways) on 127.0.0.1, from the data file
 // service-data.json beside it, with all state in memory.
 //   start:  dotnet run --project stubs/service -- --urls http://127.0.0.1:8443 [--data other.json]
 //   client: WSC_SERVICE_URL=http://127.0.0.1:8443/ adds the region "WSlocal" whose endpoints all

@@ -42,6 +42,8 @@ namespace Droid.Tests
 
             Page(activity).View.FindViewById(Resource.Id.backToRegistration).PerformClick();
             Looper.MainLooper.RunUntil(() => Page(activity) is RegistrationFragment, 15000);
+            // The page has read the saved registrations once it preselects the code.
+            Looper.MainLooper.RunUntil(() => ((TextView)Page(activity).View.FindViewById(Resource.Id.registration_code_text)).Text == "WSlocal+ABC123", 15000);
             RegisterAndSignIn(activity, "bob", "bob-pass");
             Looper.MainLooper.RunUntil(() => Page(activity) is InSessionFragment, 20000);
 

@@ -60,7 +60,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
         /// - Homerun mode supports native authblob authentication only. When TC runs in HOMERUN mode using cached
         /// - credentials to connect to Windows desktops and servers frequently causes servers to drop the authblob
         /// - session on the server. Use of native authblob on the server causes very high CPU usage.
-        /// - This command line switch forces use of Seamless authblob. Resolves IODATA-I-57.
+        /// - This command line switch forces use of Seamless authblob.
         /// Update UseAuthenticationForSeamlessArgs list to add support to use AA technology in order to get the certificate that should be send to PCluster during authblob authentication.
         /// Update UseStreamingConduit list to add new use_streaming_conduit Aliases.
         /// Update SmartCardLogonArgs list to add new smart_card_logon_arg Aliases.

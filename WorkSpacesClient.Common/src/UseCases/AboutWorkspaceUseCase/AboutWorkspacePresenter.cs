@@ -52,7 +52,7 @@ namespace WorkSpacesClient.Common.UseCases.AboutWorkspaceUseCase
             // The region links are filled in only when a session with a region exists.
             if (_sessionManager.CurrentSession?.RegistrationCode?.Region != null)
             {
-                var region = _sessionManager.CurrentSession.RegistrationCode?.Region;
+                var region = _sessionManager.CurrentSession.RegistrationCode.Region;
 
                 aboutWorkspaceContentDto.DownLoadLinkTitle = LocalizedStrings.DOWNLOAD_LATEST_CLIENT;
                 aboutWorkspaceContentDto.DownLoadLink = region.ClientDownloadEndpoint;

@@ -82,22 +82,22 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.Reauthenticate
                     return;
                 }
 
-                var ErrorContextDto = e.GetErrorContext(ConnectionStep.Reauthentication);
-                _authenticateManager.NavigateToErrorPage(ErrorContextDto);
+                var errorContextDto = e.GetErrorContext(ConnectionStep.Reauthentication);
+                _authenticateManager.NavigateToErrorPage(errorContextDto);
                 return;
             }
             catch (Exception)
             {
-                var ErrorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.HttpClientUnknownNetworkError).GetErrorContext(ConnectionStep.Reauthentication);
-                _authenticateManager.NavigateToErrorPage(ErrorContextDto);
+                var errorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.HttpClientUnknownNetworkError).GetErrorContext(ConnectionStep.Reauthentication);
+                _authenticateManager.NavigateToErrorPage(errorContextDto);
                 return;
             }
 
             if (result == null)
             {
                 Log.Error("Authenticate call returned null");
-                var ErrorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.AuthUnknown).GetErrorContext(ConnectionStep.Reauthentication);
-                _authenticateManager.NavigateToErrorPage(ErrorContextDto);
+                var errorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.AuthUnknown).GetErrorContext(ConnectionStep.Reauthentication);
+                _authenticateManager.NavigateToErrorPage(errorContextDto);
                 return;
             }
 

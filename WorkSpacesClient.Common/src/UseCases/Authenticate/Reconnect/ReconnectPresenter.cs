@@ -64,15 +64,15 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.Reconnect
                         return;
                     }
                     
-                    var ErrorContextDto = e.GetErrorContext(ConnectionStep.Reconnect);
-                    _authenticateManager.NavigateToErrorPage(ErrorContextDto);
+                    var errorContextDto = e.GetErrorContext(ConnectionStep.Reconnect);
+                    _authenticateManager.NavigateToErrorPage(errorContextDto);
                     return;
                 }
                 catch (Exception e)
                 {
                     Log.Error("Reconnect authentication failed: " + e.Message);
-                    var ErrorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.AuthUnknown).GetErrorContext(ConnectionStep.Reconnect);
-                    _authenticateManager.NavigateToErrorPage(ErrorContextDto);
+                    var errorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.AuthUnknown).GetErrorContext(ConnectionStep.Reconnect);
+                    _authenticateManager.NavigateToErrorPage(errorContextDto);
                     return;
                 }
                 
@@ -81,8 +81,8 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.Reconnect
                 if (result == null)
                 {
                     Log.Error("Authenticate call returned null");
-                    var ErrorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.AuthUnknown).GetErrorContext(ConnectionStep.Reconnect);
-                    _authenticateManager.NavigateToErrorPage(ErrorContextDto);
+                    var errorContextDto = new Infrastructure.ExceptionHandler.WorkspacesClientException(Infrastructure.ExceptionHandler.ErrorCode.AuthUnknown).GetErrorContext(ConnectionStep.Reconnect);
+                    _authenticateManager.NavigateToErrorPage(errorContextDto);
                     return;
                 }
 

@@ -100,7 +100,7 @@ namespace WorkSpacesClient.Droid.Menu.SubMenu
                     ivIcon.SetImageResource(iconResourceId);
                     // Only rows with a resolved icon get a network description; the call is made
                     // for every icon, but only network icons set one.
-                    SetNetowrkDescription(tvText, item.SubMenuDto.Icon);
+                    SetNetworkDescription(tvText, item.SubMenuDto.Icon);
                 }
             }
 
@@ -126,7 +126,7 @@ namespace WorkSpacesClient.Droid.Menu.SubMenu
         }
 
         // Set the network connection description read by talkback
-        private void SetNetowrkDescription(TextView menu, string iconName)
+        private void SetNetworkDescription(TextView menu, string iconName)
         {
             var sConnectionResponse = "";
             // Any other icon name leaves the state empty, and no description is set.

@@ -28,9 +28,9 @@ namespace WorkSpacesClient.Droid.Infrastructure
 
         /// <summary>
         /// Unlike the overload above, title, message and button text are given as strings. The icon
-        /// defaults to a fixed resource id.
+        /// defaults to the dialog icon.
         /// </summary>
-        public static void ShowDialog(Context context, string title, string message, string buttonText, int iconId = 2131165358)
+        public static void ShowDialog(Context context, string title, string message, string buttonText, int iconId = Resource.Drawable.dialog_icon)
         {
             var dialog = new AlertDialog.Builder(context)
                 .SetCancelable(false)

@@ -64,11 +64,10 @@ namespace WorkSpacesClient.Droid.Infrastructure
             action?.Invoke(fragment, presenter);
             var transaction = _activity.SupportFragmentManager.BeginTransaction();
 
-            // Fixed resource ids for the enter and exit animations.
-            transaction.SetCustomAnimations(2130771968, 2130771969);
-            // Replace puts the new fragment in the container with this fixed id, tagged by its
-            // Java class name.
-            transaction.Replace(2131230868, fragment, fragment.Class.Name);
+            // The enter and exit animations.
+            transaction.SetCustomAnimations(Resource.Animation.slide_in, Resource.Animation.slide_in_left);
+            // Replace puts the new fragment in the page container, tagged by its Java class name.
+            transaction.Replace(Resource.Id.fragment_session, fragment, fragment.Class.Name);
             // Allowing state loss lets navigation still go through after the activity has saved
             // its state; in that case the change can be lost on restore.
             transaction.CommitAllowingStateLoss();

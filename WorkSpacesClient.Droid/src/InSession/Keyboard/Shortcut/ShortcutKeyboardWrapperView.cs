@@ -20,12 +20,12 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Shortcut
     /// </summary>
     public class ShortcutKeyboardWrapperView : HorizontalScrollView
     {
-        private const int KEYBOARD_BACKGROUND_DRAWABLE = 2131034220;
-        private const int SHORTCUT_KEY_LAYOUT = 2131427383;
-        private const int BUTTON_LABEL_ID = 2131230908;
-        private const int INDICATOR_ID = 2131230907;
-        private const int INDICATOR_ON_DRAWABLE = 2131034218;
-        private const int INDICATOR_OFF_DRAWABLE = 2131034217;
+        private const int KEYBOARD_BACKGROUND_DRAWABLE = Resource.Color.shortcutKeyboardBackground;
+        private const int SHORTCUT_KEY_LAYOUT = Resource.Layout.shortcut_key;
+        private const int BUTTON_LABEL_ID = Resource.Id.shortcut_key_label;
+        private const int INDICATOR_ID = Resource.Id.shortcut_key_indicator;
+        private const int INDICATOR_ON_DRAWABLE = Resource.Color.shortcutKeyIndicatorOn;
+        private const int INDICATOR_OFF_DRAWABLE = Resource.Color.shortcutKeyIndicatorOff;
 
         private ShortcutKeyboardData mShortcutKeyboardData;
         private LinearLayout mLinearLayout;

@@ -191,11 +191,10 @@ namespace WorkSpacesClient.Droid.InSession.Mouse
             byte bit = 0;
             bit = 0x80;
 
-            for (; Convert.ToInt32(bit) > 0; bit >>= 1)
+            for (; bit > 0; bit >>= 1)
             {
                 inByte >>= 1;
-                byte tmpByte = (byte)(b & bit);
-                if (tmpByte != 0) inByte |= 0x80;
+                if ((b & bit) != 0) inByte |= 0x80;
             }
             return inByte;
         }

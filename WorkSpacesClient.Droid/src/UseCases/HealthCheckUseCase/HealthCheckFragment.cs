@@ -248,7 +248,7 @@ namespace WorkSpacesClient.Droid.UseCases.HealthCheckUseCase
 
         /// <summary>
         /// Statuses may come from a worker thread; drawing is posted to the main thread in
-        /// LoadStatusStringAndIcon.
+        /// LoadStatusStringAndIcon and RemoveAllButStreamingHealthCheck.
         /// </summary>
         public void SetStatuses(List<HealthCheckResultType> statuses)
         {

@@ -69,8 +69,7 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard.Locale
             frUnicodeScanCodeMap.Put(110, ScanCodesUtil.SCAN_N);
             frUnicodeScanCodeMap.Put(109, ScanCodesUtil.SCAN_M);
             frUnicodeScanCodeMap.Put(44, ScanCodesUtil.SCAN_COMMA);
-            // The period is key 46; key 95 is set further down to SCAN_UNDERSCORE, and a later
-            // Put replaces any earlier value.
+            // The period is character 46.
             frUnicodeScanCodeMap.Put(46, ScanCodesUtil.SCAN_PERIOD);
             frUnicodeScanCodeMap.Put(233, SCAN_ACCENTUATED_E);
             frUnicodeScanCodeMap.Put(124, SCAN_POUND);

@@ -92,9 +92,9 @@ namespace WorkSpacesClient.Common.UseCases.ErrorUseCase
                 }
             }
 
-            // With no context set, the code falls back to 5001. The title, icons and buttons below
+            // With no context set, the code falls back to PresessionGenericError. The title, icons and buttons below
             // are then all derived from that code.
-            ErrorCode errorCode = (ErrorCode)((int?)_currentErrorContext?.ErrorCode ?? 5001);
+            ErrorCode errorCode = _currentErrorContext?.ErrorCode ?? ErrorCode.PresessionGenericError;
             bool errorContextShouldShowReconnect = _currentErrorContext?.ShouldShowReconnect ?? false;
             bool sessionAuthNotNull = _sessionManager?.CurrentSession?.SuccessfulAuthentication != null;
             bool rememberMeUser = _settingInteractor.GetRememberMeUserSetting();
@@ -124,7 +124,7 @@ namespace WorkSpacesClient.Common.UseCases.ErrorUseCase
                 RegistrationData = registrationData,
                 UserName = userName,
                 ShouldShowInfomationalIcon = ShouldShowInfoIcon(errorCode),
-                ActionButtonType = (ButtonType)(_currentErrorContext?.ActionButtonType ?? 0),
+                ActionButtonType = _currentErrorContext?.ActionButtonType ?? ButtonType.None,
                 ButtonAction = _currentErrorContext?.ButtonAction ?? (() => { }),
                 ShouldShowChangeRegistrationButton = ShouldShowChangeRegistrationButton(errorCode),
                 ShouldShowBackToPinPage = ShouldShowBacktoPinPage(errorCode),

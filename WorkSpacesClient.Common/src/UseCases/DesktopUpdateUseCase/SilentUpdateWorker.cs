@@ -187,9 +187,9 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 		{
 			Log.Debug("Checking for updates...");
 			Metric.Emit(Operation.CheckForUpdates, MetricName.CheckForUpdatesHeartBeat, 1f);
-			var (flag, downloadUrl, version, dsaSignature, maxInitialDelayMinutes, installerSizeBytes, maxDownloadBytesPerSecond) = await IsUpdateAvailable();
+			var (isAvailable, downloadUrl, version, dsaSignature, maxInitialDelayMinutes, installerSizeBytes, maxDownloadBytesPerSecond) = await IsUpdateAvailable();
 			// A missing signature counts as no update, since the later validation needs one.
-			if (!flag || string.IsNullOrWhiteSpace(downloadUrl) || version == null || string.IsNullOrWhiteSpace(dsaSignature))
+			if (!isAvailable || string.IsNullOrWhiteSpace(downloadUrl) || version == null || string.IsNullOrWhiteSpace(dsaSignature))
 			{
 				return null;
 			}
@@ -233,10 +233,10 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 					return;
 				}
 				string installDataPath = GetInstallDataPath(_pendingUpdate.Version);
-				string text = Path.Combine(installDataPath, "Amazon+WorkSpaces.msi");
+				string msiPath = Path.Combine(installDataPath, "Amazon+WorkSpaces.msi");
 				// The file is validated again right before install because it may have changed on
 				// disk since it was downloaded.
-				if (!_fileValidator.Validate(text, _pendingUpdate.DsaSignature))
+				if (!_fileValidator.Validate(msiPath, _pendingUpdate.DsaSignature))
 				{
 					Log.Error("Not installing the update because the signatures don't match.");
 					_pendingUpdate = null;
@@ -247,7 +247,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 				}
 				else
 				{
-					await InstallUpdate(installDataPath, text);
+					await InstallUpdate(installDataPath, msiPath);
 				}
 			}
 			catch (Exception ex)
@@ -331,9 +331,9 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 				}
 				return true;
 			}
-			catch (Exception arg)
+			catch (Exception ex)
 			{
-				Log.Error(string.Format("Error downloading update: Type: {0}, Message: {1}", arg.GetType().Name, arg.Message));
+				Log.Error(string.Format("Error downloading update: Type: {0}, Message: {1}", ex.GetType().Name, ex.Message));
 				_nextUpdateCheckInterval = TimeSpan.FromMinutes(60.0);
 				throw;
 			}
@@ -361,11 +361,11 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 		{
 			// An unparseable current version blocks updates altogether, because the comparison
 			// below needs it.
-			if (string.IsNullOrWhiteSpace(_feedUrl) || !Version.TryParse(_appConfig.ProductVersion, out var result))
+			if (string.IsNullOrWhiteSpace(_feedUrl) || !Version.TryParse(_appConfig.ProductVersion, out var currentVersion))
 			{
 				return (isAvailable: false, downloadUrl: string.Empty, (Version)null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
 			}
-			Log.Info(string.Format("Checking for updates, current version: {0}", result));
+			Log.Info(string.Format("Checking for updates, current version: {0}", currentVersion));
 			string xml;
 			try
 			{
@@ -384,25 +384,25 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 				Log.Warning("Appcast url cannot be found");
 				return (isAvailable: false, downloadUrl: string.Empty, (Version)null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
 			}
-			if (!Version.TryParse(enclosure.version, out var result2))
+			if (!Version.TryParse(enclosure.version, out var feedVersion))
 			{
 				Log.Warning("Appcast version cannot be found");
 				return (isAvailable: false, downloadUrl: string.Empty, (Version)null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
 			}
 			// The *Specified flags tell an element that is absent from the feed apart from a zero
 			// value. Absent elements become null, so the download service uses its defaults.
-			int? num = (rssChannelItem.maxInitialDelayMinutesSpecified ? new int?(rssChannelItem.maxInitialDelayMinutes) : null);
-			long? num2 = (rssChannelItem.installerSizeBytesSpecified ? new long?(rssChannelItem.installerSizeBytes) : null);
-			long? num3 = (rssChannelItem.maxDownloadBytesPerSecondSpecified ? new long?(rssChannelItem.maxDownloadBytesPerSecond) : null);
-			Log.Info($"Feed parsed: version={result2}, maxInitialDelayMinutes={((object)num) ?? "default"}, installerSizeBytes={((object)num2) ?? "default"}, maxDownloadBytesPerSecond={((object)num3) ?? "default"}");
+			int? maxInitialDelayMinutes = (rssChannelItem.maxInitialDelayMinutesSpecified ? new int?(rssChannelItem.maxInitialDelayMinutes) : null);
+			long? installerSizeBytes = (rssChannelItem.installerSizeBytesSpecified ? new long?(rssChannelItem.installerSizeBytes) : null);
+			long? maxDownloadBytesPerSecond = (rssChannelItem.maxDownloadBytesPerSecondSpecified ? new long?(rssChannelItem.maxDownloadBytesPerSecond) : null);
+			Log.Info($"Feed parsed: version={feedVersion}, maxInitialDelayMinutes={((object)maxInitialDelayMinutes) ?? "default"}, installerSizeBytes={((object)installerSizeBytes) ?? "default"}, maxDownloadBytesPerSecond={((object)maxDownloadBytesPerSecond) ?? "default"}");
 			// Only a strictly newer version counts. An equal or older feed version gives no
 			// update.
-			if (result2 > result)
+			if (feedVersion > currentVersion)
 			{
-				Log.Info(string.Format("Update available: {0} -> {1}", result, result2));
-				return (isAvailable: true, enclosure.url, result2, enclosure.dsaSignature, num, num2, num3);
+				Log.Info(string.Format("Update available: {0} -> {1}", currentVersion, feedVersion));
+				return (isAvailable: true, enclosure.url, feedVersion, enclosure.dsaSignature, maxInitialDelayMinutes, installerSizeBytes, maxDownloadBytesPerSecond);
 			}
-			Log.Info(string.Format("No update needed: current={0}, feed={1}", result, result2));
+			Log.Info(string.Format("No update needed: current={0}, feed={1}", currentVersion, feedVersion));
 			return (isAvailable: false, downloadUrl: string.Empty, (Version)null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
 		}
 
@@ -415,9 +415,9 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 					Directory.Delete(_installDataPath, recursive: true);
 				}
 			}
-			catch (Exception arg)
+			catch (Exception ex)
 			{
-				Log.Error("Error deleting downloaded installer: " + arg.Message);
+				Log.Error("Error deleting downloaded installer: " + ex.Message);
 			}
 		}
 
@@ -443,19 +443,19 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 			try
 			{
 				string[] directories = Directory.GetDirectories(directory);
-				foreach (string text in directories)
+				foreach (string versionDirectory in directories)
 				{
 					// Only subfolders whose names parse as versions lower than currentVersion are
 					// removed. Other folder names are left alone.
-					if (Version.TryParse(Path.GetFileName(text), out var result) && result < currentVersion)
+					if (Version.TryParse(Path.GetFileName(versionDirectory), out var directoryVersion) && directoryVersion < currentVersion)
 					{
-						Directory.Delete(text, recursive: true);
+						Directory.Delete(versionDirectory, recursive: true);
 					}
 				}
 			}
-			catch (Exception arg)
+			catch (Exception ex)
 			{
-				Log.Error("Error removing older versions' installers: " + arg.Message);
+				Log.Error("Error removing older versions' installers: " + ex.Message);
 			}
 		}
 
@@ -492,26 +492,26 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 		private bool LaunchInstallerFromDirectory(string installerPath, string installerLogPath, bool isAllUserContext)
 		{
 			string fileName = Process.GetCurrentProcess().MainModule.FileName;
-			string text = fileName + ".updating";
-			bool flag = false;
+			string renamedFileName = fileName + ".updating";
+			bool binaryRenamed = false;
 			try
 			{
 				// Renaming the running executable lets msiexec put a new file at the original path
 				// without ending this process. That allows the outcome to be logged and metrics
 				// flushed after the install.
-				File.Move(fileName, text);
-				flag = true;
-				Log.Info("Renamed running binary to " + text + " for installation survival");
+				File.Move(fileName, renamedFileName);
+				binaryRenamed = true;
+				Log.Info("Renamed running binary to " + renamedFileName + " for installation survival");
 			}
 			catch (Exception ex)
 			{
 				Log.Warning("Could not rename binary; process may be killed during installation, metric emission not guaranteed: " + ex.Message);
 			}
-			string arg = (isAllUserContext ? "ALLUSERS=1" : "ALLUSERS=2 MSIINSTALLPERUSER=1");
+			string installArg = (isAllUserContext ? "ALLUSERS=1" : "ALLUSERS=2 MSIINSTALLPERUSER=1");
 			ProcessStartInfo startInfo = new ProcessStartInfo
 			{
 				FileName = "msiexec",
-				Arguments = "/i \"" + installerPath + "\" " + arg + " /norestart /qn /lvx* \"" + installerLogPath + "\" REBOOT=ReallySuppress AUTOUPDATED=TRUE REINSTALLMODE=amus MSIRMSHUTDOWN=2",
+				Arguments = "/i \"" + installerPath + "\" " + installArg + " /norestart /qn /lvx* \"" + installerLogPath + "\" REBOOT=ReallySuppress AUTOUPDATED=TRUE REINSTALLMODE=amus MSIRMSHUTDOWN=2",
 				UseShellExecute = true,
 				CreateNoWindow = true
 			};
@@ -530,9 +530,9 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 					return false;
 				}
 				int exitCode = process.ExitCode;
-				bool flag2 = IsMsiSuccessCode(exitCode);
-				Log.Info(string.Format("msiexec completed with exitCode={0}, process survived installation, success={1}", exitCode, flag2));
-				if (flag2)
+				bool installSucceeded = IsMsiSuccessCode(exitCode);
+				Log.Info(string.Format("msiexec completed with exitCode={0}, process survived installation, success={1}", exitCode, installSucceeded));
+				if (installSucceeded)
 				{
 					Metric.Emit(Operation.InstallUpdate, MetricName.InstallationSuccess, 1f, new KeyValuePair<Dimension, string>(Dimension.MsiExitCode, exitCode.ToString()));
 				}
@@ -551,34 +551,34 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 				// Only the all-users context restarts the service, and in that case the call never
 				// returns because it ends this process. In the per-user context the method returns
 				// true and the loop stops through UpdateInstalled or a later pass.
-				if (flag2 & isAllUserContext)
+				if (installSucceeded & isAllUserContext)
 				{
 					StartNewServiceAndExit();
 				}
-				return flag2;
+				return installSucceeded;
 			}
 			finally
 			{
 				// When a file exists at the original path again, the installer wrote a new binary,
 				// so the renamed copy is deleted. Otherwise the rename is undone so the service
 				// still has its executable.
-				if (flag)
+				if (binaryRenamed)
 				{
 					try
 					{
 						if (File.Exists(fileName))
 						{
-							File.Delete(text);
+							File.Delete(renamedFileName);
 						}
 						else
 						{
-							File.Move(text, fileName);
+							File.Move(renamedFileName, fileName);
 							Log.Info("Restored original binary after failed installation");
 						}
 					}
 					catch (Exception ex2)
 					{
-						Log.Warning("Could not clean up backup binary " + text + ": " + ex2.Message);
+						Log.Warning("Could not clean up backup binary " + renamedFileName + ": " + ex2.Message);
 					}
 				}
 			}
@@ -649,11 +649,11 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 		{
 			// This is true only when the running configuration already reports the pending
 			// version. A failed or deferred install leaves the loop running.
-			if (_pendingUpdate == null || !Version.TryParse(_appConfig.ProductVersion, out var result))
+			if (_pendingUpdate == null || !Version.TryParse(_appConfig.ProductVersion, out var currentVersion))
 			{
 				return false;
 			}
-			return _pendingUpdate.Version == result;
+			return _pendingUpdate.Version == currentVersion;
 		}
 	}
 }

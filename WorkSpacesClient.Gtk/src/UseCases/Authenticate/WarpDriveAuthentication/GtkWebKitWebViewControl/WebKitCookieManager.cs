@@ -18,14 +18,14 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
         private TaskCompletionSource<IEnumerable<Cookie>> _tcs;
 
         [DllImport("libwebkit2gtk-4.0.so.37")]
-        static extern IntPtr webkit_cookie_manager_get_cookies(IntPtr context, IntPtr uri, IntPtr cancellable,
+        static extern IntPtr webkit_cookie_manager_get_cookies(IntPtr cookieManager, IntPtr uri, IntPtr cancellable,
             AsyncReadyCallbackNative callback, IntPtr userdata);
 
         [DllImport("libwebkit2gtk-4.0.so.37")]
-        static extern IntPtr webkit_cookie_manager_get_cookies_finish(IntPtr context, IntPtr result, IntPtr errorPtr);
+        static extern IntPtr webkit_cookie_manager_get_cookies_finish(IntPtr cookieManager, IntPtr result, IntPtr errorPtr);
         
         [DllImport("libwebkit2gtk-4.0.so.37")]
-        static extern IntPtr webkit_cookie_manager_set_persistent_storage(IntPtr context, IntPtr fileName, IntPtr errorPtr);
+        static extern IntPtr webkit_cookie_manager_set_persistent_storage(IntPtr cookieManager, IntPtr fileName, IntPtr storage);
 
         public WebKitCookieManager(IntPtr raw)
         {
@@ -48,9 +48,9 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
             var fileNamePtr = Marshaller.StringToPtrGStrdup(fileName);
             // Passes the value 0 as the storage argument, which in WebKit's enum is the
             // text-file format.
-            var sqlitePtr = new IntPtr(0);
+            var storage = new IntPtr(0);
 
-            webkit_cookie_manager_set_persistent_storage(_raw, fileNamePtr, sqlitePtr);
+            webkit_cookie_manager_set_persistent_storage(_raw, fileNamePtr, storage);
         }
 
         private void GetCookiesInternal(string uri)

@@ -363,7 +363,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 			// below needs it.
 			if (string.IsNullOrWhiteSpace(_feedUrl) || !Version.TryParse(_appConfig.ProductVersion, out var currentVersion))
 			{
-				return (isAvailable: false, downloadUrl: string.Empty, (Version)null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
+				return (isAvailable: false, downloadUrl: string.Empty, null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
 			}
 			Log.Info(string.Format("Checking for updates, current version: {0}", currentVersion));
 			string xml;
@@ -382,12 +382,12 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 			if (enclosure == null || string.IsNullOrWhiteSpace(enclosure.url))
 			{
 				Log.Warning("Appcast url cannot be found");
-				return (isAvailable: false, downloadUrl: string.Empty, (Version)null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
+				return (isAvailable: false, downloadUrl: string.Empty, null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
 			}
 			if (!Version.TryParse(enclosure.version, out var feedVersion))
 			{
 				Log.Warning("Appcast version cannot be found");
-				return (isAvailable: false, downloadUrl: string.Empty, (Version)null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
+				return (isAvailable: false, downloadUrl: string.Empty, null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
 			}
 			// The *Specified flags tell an element that is absent from the feed apart from a zero
 			// value. Absent elements become null, so the download service uses its defaults.
@@ -403,7 +403,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 				return (isAvailable: true, enclosure.url, feedVersion, enclosure.dsaSignature, maxInitialDelayMinutes, installerSizeBytes, maxDownloadBytesPerSecond);
 			}
 			Log.Info(string.Format("No update needed: current={0}, feed={1}", currentVersion, feedVersion));
-			return (isAvailable: false, downloadUrl: string.Empty, (Version)null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
+			return (isAvailable: false, downloadUrl: string.Empty, null, dsaSignature: string.Empty, maxInitialDelayMinutes: null, installerSizeBytes: null, maxDownloadBytesPerSecond: null);
 		}
 
 		private void CleanUpDownloadedUpdates()

@@ -46,9 +46,8 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
         public void EnablePersistenceOfCookies(string fileName)
         {
             var fileNamePtr = Marshaller.StringToPtrGStrdup(fileName);
-            // Passes the value 0 as the storage argument, which in WebKit's enum is the
-            // text-file format.
-            var storage = new IntPtr(0);
+            // Stores the cookies in WebKit's text-file format.
+            var storage = new IntPtr((int)WebKitCookiePersistentStorageEnum.WEBKIT_COOKIE_PERSISTENT_STORAGE_TEXT);
 
             webkit_cookie_manager_set_persistent_storage(_raw, fileNamePtr, storage);
         }

@@ -121,7 +121,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication
             Presenter.Retry();
         }
 
-        private void WebKitWebViewOnLoadChangedEvent(object o, WekKitLoadChangedEventArgs args)
+        private void WebKitWebViewOnLoadChangedEvent(object o, WebKitLoadChangedEventArgs args)
         {
             Log.Debug($"Url Loaded [{_webKitWebView.Url}] - event state = {args.Event}");
         }

@@ -257,7 +257,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
         [GLib.Signal("load-changed")]
         public event WebKitLoadChangedEventHandler LoadChangedEvent {
             add {
-                this.AddSignalHandler("load-changed", value, typeof(WekKitLoadChangedEventArgs));
+                this.AddSignalHandler("load-changed", value, typeof(WebKitLoadChangedEventArgs));
             }
             remove {
                 this.RemoveSignalHandler("load-changed", value);

@@ -3,4 +3,4 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
 /// <summary>
 /// The event arguments say which load stage was reached.
 /// </summary>
-public delegate void WebKitLoadChangedEventHandler(object o, WekKitLoadChangedEventArgs args);
+public delegate void WebKitLoadChangedEventHandler(object o, WebKitLoadChangedEventArgs args);

@@ -5,7 +5,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
     /// <summary>
     /// Load-changed signal arguments; the first argument is the load event.
     /// </summary>
-    public class WekKitLoadChangedEventArgs : SignalArgs
+    public class WebKitLoadChangedEventArgs : SignalArgs
     {
         public WebKitLoadEventEnum Event
         {

@@ -93,14 +93,14 @@ namespace WorkSpacesClient.Gtk.InSession
         /// </summary>
         public static Cursor CreateMaskedCursor(ShapeData cursorShape)
         {
-            var _dataAnd = cursorShape.Data;
+            var data = cursorShape.Data;
             var width = Convert.ToInt32(cursorShape.Width);
             var height = cursorShape.Height;
 
             // the image mask is packed as bits and organized into 4 byte blocks, reverse the bits and split the and
             // and xor masks
-            var dataAnd = _dataAnd.Take(_dataAnd.Length / 2).Select(ReverseBits).ToArray();
-            var dataXor = _dataAnd.Skip(_dataAnd.Length / 2).Select(ReverseBits).ToArray();
+            var dataAnd = data.Take(data.Length / 2).Select(ReverseBits).ToArray();
+            var dataXor = data.Skip(data.Length / 2).Select(ReverseBits).ToArray();
             
             // Mask rows are padded to a multiple of 32 bits, so this many bits are skipped after
             // each row; for width 20 it is 12, and for width 32 it is 0.
@@ -112,7 +112,7 @@ namespace WorkSpacesClient.Gtk.InSession
             var xorMask = new BitArray(dataXor);
 
             // Zero-filled, so any case not set below becomes fully transparent black.
-            _dataAnd = new byte[width * height * 4];
+            data = new byte[width * height * 4];
 
             var andIndex = 0;            
             for (var pixel = 0; pixel < width * height; pixel++)
@@ -126,18 +126,18 @@ namespace WorkSpacesClient.Gtk.InSession
                 // AND 0 with XOR 0 gives opaque black.
                 if (!andMask[andIndex] && !xorMask[andIndex])
                 {
-                    _dataAnd[indexA] = 0xff;
+                    data[indexA] = 0xff;
                 }
                 else if (!andMask[andIndex] && xorMask[andIndex])
                 {
-                    _dataAnd[indexB] = 0xff;
-                    _dataAnd[indexG] = 0xff;
-                    _dataAnd[indexR] = 0xff;
-                    _dataAnd[indexA] = 0xff;
+                    data[indexB] = 0xff;
+                    data[indexG] = 0xff;
+                    data[indexR] = 0xff;
+                    data[indexA] = 0xff;
                 }
                 else if (andMask[andIndex] && xorMask[andIndex])
                 {
-                    _dataAnd[indexA] = 0xff;
+                    data[indexA] = 0xff;
                 }
                 ++andIndex;
 
@@ -148,7 +148,7 @@ namespace WorkSpacesClient.Gtk.InSession
                 }
             }
 
-            cursorShape.Data = _dataAnd;
+            cursorShape.Data = data;
 
             return CreateImageCursor(cursorShape);
         }

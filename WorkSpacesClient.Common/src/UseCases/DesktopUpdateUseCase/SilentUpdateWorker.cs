@@ -136,7 +136,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 					Log.Error("Exception encountered during update process: {0}", ex.Message);
 					Metric.Emit(Operation.CheckForUpdates, MetricName.CheckForUpdatesError, 1f, new KeyValuePair<Dimension, string>(Dimension.ExceptionMessage, ex.Message));
 				}
-				await Task.Delay(TimeSpan.FromSeconds(15.0));
+				await Task.Delay(TimeSpan.FromSeconds(INSTALLATION_CHECK_INTERVAL_SEC));
 			}
 		}
 
@@ -522,7 +522,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 				process.Start();
 				// Ten minutes is the limit (600000 ms). On timeout the update stays pending and
 				// the installer process is not killed.
-				if (!process.WaitForExit(600000))
+				if (!process.WaitForExit(MSI_INSTALL_TIMEOUT_MS))
 				{
 					Log.Error("Timed out waiting for update process to complete after 10 minutes");
 					Metric.Emit(Operation.InstallUpdate, MetricName.InstallationFailure, 1f, new KeyValuePair<Dimension, string>(Dimension.MsiExitCode, "Timeout"));
@@ -536,7 +536,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 				{
 					Metric.Emit(Operation.InstallUpdate, MetricName.InstallationSuccess, 1f, new KeyValuePair<Dimension, string>(Dimension.MsiExitCode, exitCode.ToString()));
 				}
-				else if (exitCode == 1618)
+				else if (exitCode == ERROR_INSTALL_ALREADY_RUNNING)
 				{
 					Log.Info("Update install deferred: Windows Installer returned 1618 (another installation is in progress); will retry.");
 					Metric.Emit(Operation.InstallUpdate, MetricName.UpdateBlockedByInstallerInProgress, 1f);
@@ -623,7 +623,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 				{
 					Log.Info("New service started successfully, exiting old process");
 				}
-				else if (exitCode == 1056)
+				else if (exitCode == ERROR_SERVICE_ALREADY_RUNNING)
 				{
 					Log.Info(string.Format("Service already running (sc.exe exit code {0}). ", exitCode) + "Expected during auto-update when MSI installer starts the service. Exiting old process.");
 				}

@@ -185,7 +185,7 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard
         // in Xamarin is not getting called. That is why this was re-implemented
         public bool onKeyMultiple(int keyCode, int repeatCount, KeyEvent keyEvent)
         {
-            return sendUnicodeKey(keyEvent, KeyboardInputModeType.ON_KEY_MULITIPLE);
+            return sendUnicodeKey(keyEvent, KeyboardInputModeType.ON_KEY_MULTIPLE);
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard
                 {
                     _keyboardEventProtocolAdapter.UnicodeUp(symbol);
                 }
-                else if (keyboardInputModeType == KeyboardInputModeType.ON_KEY_MULITIPLE)
+                else if (keyboardInputModeType == KeyboardInputModeType.ON_KEY_MULTIPLE)
                 {
                     _keyboardEventProtocolAdapter.UnicodeDown(symbol);
                     _keyboardEventProtocolAdapter.UnicodeUp(symbol);

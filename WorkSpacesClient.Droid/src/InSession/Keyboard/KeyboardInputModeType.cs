@@ -18,7 +18,7 @@ namespace WorkSpacesClient.Droid.InSession.Keyboard
         /// <summary>
         /// Process input based on key multiple event 
         /// </summary>
-        ON_KEY_MULITIPLE,
+        ON_KEY_MULTIPLE,
 
         /// <summary>
         /// Dont process until something else happens (event)

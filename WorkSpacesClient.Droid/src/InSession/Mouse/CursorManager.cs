@@ -63,9 +63,9 @@ namespace WorkSpacesClient.Droid.InSession.Mouse
                     {
                         // At density 2.0 a 32x32 cursor becomes 64x64; the fractional part is
                         // truncated.
-                        var width1 = (int)(bitmapWidth * displayDensity);
-                        var height1 = (int)(bitmapHeight * displayDensity);
-                        cursor = Android.Graphics.Bitmap.CreateScaledBitmap(cursor, width1, height1, false);
+                        var scaledWidth = (int)(bitmapWidth * displayDensity);
+                        var scaledHeight = (int)(bitmapHeight * displayDensity);
+                        cursor = Android.Graphics.Bitmap.CreateScaledBitmap(cursor, scaledWidth, scaledHeight, false);
                         hotX *= displayDensity;
                         hotY *= displayDensity;
                     }

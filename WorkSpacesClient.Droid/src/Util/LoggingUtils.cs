@@ -77,7 +77,7 @@ namespace WorkSpacesClient.Droid.Util
 
         /// <summary>
         /// Asks the user where to save the zip; the result arrives in the activity with request
-        /// code 100, which is expected to call SaveLogs.
+        /// code SAVE_ZIP_FILE_REQUEST_CODE, which is expected to call SaveLogs.
         /// </summary>
         public static async void ExtractLog(MainActivity activity)
         {
@@ -94,7 +94,7 @@ namespace WorkSpacesClient.Droid.Util
             intent.AddCategory(Intent.CategoryOpenable);
             intent.SetType(ZIP_FILE_TYPE);
             intent.PutExtra(Intent.ExtraTitle, ZIP_FILE_NAME);
-            activity.StartActivityForResult(intent, 100);
+            activity.StartActivityForResult(intent, MainActivity.SAVE_ZIP_FILE_REQUEST_CODE);
         }
 
         /// <summary>

@@ -138,11 +138,11 @@ namespace WorkSpacesClient.Droid.InSession.Mouse
                 return;
             }
 
-            cursorArray = new byte[cursorWidth * cursorHeight * 4];
+            cursorArray = new byte[cursorWidth * cursorHeight * BYTES_PER_PIXEL];
             int counter = 0;
             for (int i = 0; i < cursorWidth * cursorHeight; i++)
             {
-                int byteIndex = i * 4;
+                int byteIndex = i * BYTES_PER_PIXEL;
                 int blueIndex = byteIndex;
                 int greenIndex = byteIndex + 1;
                 int redIndex = byteIndex + 2;

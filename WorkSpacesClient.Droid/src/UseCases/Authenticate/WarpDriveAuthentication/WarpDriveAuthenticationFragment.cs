@@ -329,8 +329,8 @@ namespace WorkSpacesClient.Droid.UseCases.Authenticate.WarpDriveAuthentication
                 TransitionIcon.ClearAnimation();
                 TransitionView
                              .Animate()
-                             .Alpha(0.0f)
-                             .SetDuration(100)
+                             .Alpha(AnimationUtils.ALPHA_TRANSPARENT)
+                             .SetDuration(AnimationUtils.ANIMATION_DURATION)
                              .SetListener(new AnimationEndListener(() => { TransitionView.Visibility = ViewStates.Gone; }));
             });
         }

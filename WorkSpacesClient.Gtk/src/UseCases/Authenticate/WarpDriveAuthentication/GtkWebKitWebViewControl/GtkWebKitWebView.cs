@@ -147,14 +147,14 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
 
         private void ExecuteJavascript(string script, string guid)
         {
-            var asyncResult = new AsyncReadyCallbackWrapper(JavascriptCallback);
+            var callback = new AsyncReadyCallbackWrapper(JavascriptCallback);
             // Keeps the managed delegate alive until WebKit calls back, so the collector cannot
             // free it first.
-            asyncResult.PersistUntilCalled();
+            callback.PersistUntilCalled();
             IntPtr script_as_native = Marshaller.StringToPtrGStrdup(script);
             // A null guid means nobody waits; the callback then finds no completion source.
             IntPtr guidAsNative = guid == null ? IntPtr.Zero : Marshaller.StringToPtrGStrdup(guid);
-            webkit_web_view_run_javascript(Raw, script_as_native, IntPtr.Zero, asyncResult.NativeDelegate, guidAsNative);
+            webkit_web_view_run_javascript(Raw, script_as_native, IntPtr.Zero, callback.NativeDelegate, guidAsNative);
             // Only the script copy is freed here; the guid string stays alive because the callback
             // reads it later.
             Marshaller.Free(script_as_native);

@@ -12,8 +12,8 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
             get
             {
                 // Wraps the native handle of the first argument without copying it.
-                var pageUri = (GLib.Object)((object[])Args)[0];
-                return new WebResource(pageUri.Handle);
+                var resource = (GLib.Object)((object[])Args)[0];
+                return new WebResource(resource.Handle);
             }
         }
 
@@ -21,8 +21,8 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
         {
             get
             {
-                var resource = (GLib.Object)((object[])Args)[1];
-                return new UriRequest(resource.Handle);
+                var request = (GLib.Object)((object[])Args)[1];
+                return new UriRequest(request.Handle);
             }
         }
     }

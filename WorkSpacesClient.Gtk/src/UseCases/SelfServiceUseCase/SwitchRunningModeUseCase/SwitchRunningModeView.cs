@@ -88,31 +88,31 @@ namespace WorkSpacesClient.Gtk.UseCases.SelfServiceUseCase.SwitchRunningModeUseC
                 var runningModeOptionSelected = runningMode == _currentRunningMode;
 
                 // Stays null for any mode other than AlwaysOn or AutoStop.
-                string _runningModeDescription = null;
+                string runningModeDescription = null;
                 switch (runningMode)
                 {
                     case RunningMode.ALWAYS_ON:
-                        _runningModeDescription = LocalizedStrings.RUNNING_MODE_ALWAYS_ON_DESCRIPTION;
+                        runningModeDescription = LocalizedStrings.RUNNING_MODE_ALWAYS_ON_DESCRIPTION;
                         break;
                     case RunningMode.AUTO_STOP:
-                        _runningModeDescription = LocalizedStrings.RUNNING_MODE_AUTO_STOP_DESCRIPTION;
+                        runningModeDescription = LocalizedStrings.RUNNING_MODE_AUTO_STOP_DESCRIPTION;
                         break;
                 }
 
-                var radioButton = new RunningModeListItem(
-                    new RunningModeOption(runningMode, _runningModeDescription, runningModeOptionSelected));
+                var runningModeListItem = new RunningModeListItem(
+                    new RunningModeOption(runningMode, runningModeDescription, runningModeOptionSelected));
 
-                radioButton._radioButton.JoinGroup(runningModeGroup);
-                radioButton._radioButton.Toggled += RadioButtonToggledHandler;
+                runningModeListItem._radioButton.JoinGroup(runningModeGroup);
+                runningModeListItem._radioButton.Toggled += RadioButtonToggledHandler;
 
-                _runningModeListBox.Add(radioButton);
-                _runningModeListItems.Add(radioButton);
+                _runningModeListBox.Add(runningModeListItem);
+                _runningModeListItems.Add(runningModeListItem);
 
                 if (runningModeOptionSelected)
                 {
                     // The handler is attached only after the loop, so selecting the current mode
                     // here raises no event and leaves the action button unchanged.
-                    _runningModeListBox.SelectRow((ListBoxRow)radioButton.Parent);
+                    _runningModeListBox.SelectRow((ListBoxRow)runningModeListItem.Parent);
                 }
             }
 

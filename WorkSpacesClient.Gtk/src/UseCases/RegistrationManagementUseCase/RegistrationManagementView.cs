@@ -296,18 +296,18 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
             // RegistrationsSelectedIndex must be a valid index here. Save is only enabled after a
             // row has been selected and filled in.
             bool rememberMeInitalValue = _cacheRegistrationCode[RegistrationsSelectedIndex].RememberMeSetting;
-            bool rememberMeChanged = _keepMeLoggedInCheckButton.Active;
+            bool updatedRememberMe = _keepMeLoggedInCheckButton.Active;
             // The alert only informs the user, with no callback. The save goes ahead whatever the
             // answer.
-            if (Presenter.ShowRememberMeAlert(rememberMeInitalValue, rememberMeChanged))
+            if (Presenter.ShowRememberMeAlert(rememberMeInitalValue, updatedRememberMe))
             {
-                var previousLastConnectedRegCodeAlertDialog = new ConfirmationDialog(
+                var rememberMeChangedAlertDialog = new ConfirmationDialog(
                     LocalizedStrings.REMEMBER_ME_CHANGED_CONFIRMATION_MESSAGE,
                     LocalizedStrings.DIALOG_TITLE_WARNING,
                     LocalizedStrings.OK_BUTTON,
                     null, null, null);
 
-                previousLastConnectedRegCodeAlertDialog.ShowDialog(Toplevel as Window);
+                rememberMeChangedAlertDialog.ShowDialog(Toplevel as Window);
             }
 
             _cacheRegistrationCode[RegistrationsSelectedIndex].CustomDescription = CustomDescriptionText;
@@ -321,7 +321,7 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
             // remember-me state.
             if (RegistrationsSelectedIndex == 0)
             {
-                Presenter.UpdateRememberMeForCurrentSession(rememberMeChanged);
+                Presenter.UpdateRememberMeForCurrentSession(updatedRememberMe);
             }
             Presenter.SaveRegistrationChange(_cacheRegistrationCode[RegistrationsSelectedIndex]);
             IsSaveEnabled = false;
@@ -508,13 +508,13 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
                 }
             }
 
-            private bool _showShowInUse;
+            private bool _shouldShowInUse;
             public bool ShouldShowInUse
             {
-                get => _showShowInUse;
+                get => _shouldShowInUse;
                 set
                 {
-                    _showShowInUse = value;
+                    _shouldShowInUse = value;
                     if(cell != null)
                         cell.InUseLabelVisible = value;
                 }

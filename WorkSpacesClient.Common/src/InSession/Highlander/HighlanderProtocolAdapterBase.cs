@@ -149,7 +149,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
         }
         public void Dispose()
         {
-            ((IDisposable)_wsbrokerResource)?.Dispose();
+            _wsbrokerResource?.Dispose();
         }
         public System.Threading.Tasks.Task DisconnectSession()
         {

@@ -566,8 +566,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
                 var url = _authenticateUsingWarpDriveInteractor.GetWarpDriveUrl();
                 Log.Debug("Received login url: {0}", url);
 
-                var isRememberMeDisabledResult = await _authenticateUsingWarpDriveInteractor.IsRememberMeDisabledOverall();
-                var isRememberMeDisabledOverall = isRememberMeDisabledResult;
+                var isRememberMeDisabledOverall = await _authenticateUsingWarpDriveInteractor.IsRememberMeDisabledOverall();
                 Log.Debug($"Got IsRememberMeDisabledResult {isRememberMeDisabledOverall}");
                 Log.Debug("Initialize view for embedded browser");
                 if (Ui != null)

@@ -7,7 +7,7 @@ namespace WorkSpacesClient.Droid.InSession
     /// </summary>
     static public class PCoIPDisconnectReasonExtension
     {
-        static public DisconnectReason ToDisconnectReson(this ePCOIP_DISCONNECT_CAUSE cause)
+        static public DisconnectReason ToDisconnectReason(this ePCOIP_DISCONNECT_CAUSE cause)
         {
             switch (cause)
             {

@@ -199,7 +199,7 @@ namespace WorkSpacesClient.Droid.Menu
             return _subMenuPanelFragment != null && _subMenuPanelFragment.GetNavigationButton().IsFocused;
         }
 
-        public void RequestSubMenuNavigationButtonFocuse()
+        public void RequestSubMenuNavigationButtonFocus()
         {
             _subMenuPanelFragment?.GetNavigationButton().RequestFocus();
         }

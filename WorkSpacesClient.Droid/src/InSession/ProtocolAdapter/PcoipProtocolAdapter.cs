@@ -77,7 +77,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
             // while the SDK still calls it.
             connectionCallback = PcoipClientConnectionCallback;
             topologyCallback = TopologyCallback;
-            displayBufferUpdate = PciopBufferUpdateCalback;
+            displayBufferUpdate = PcoipBufferUpdateCallback;
             cursorCallback = PcoipCursorCallback;
             keyboardStateCallback = KeyboardStateCallback;
 
@@ -354,7 +354,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
                     // again or emit a second metric.
                     if (!_isDisconnected)
                     {
-                        _windowManager.CloseInSession(cause.ToDisconnectReson(), cause.ToString());
+                        _windowManager.CloseInSession(cause.ToDisconnectReason(), cause.ToString());
                         Metric.EmitDisconnectMetric((long)cause, "2.1", Common.Entity.Protocols.Pcoip);
                     }
                     else
@@ -390,7 +390,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
             }
         }
 
-        private void PciopBufferUpdateCalback(int display_id, int x, int y, int w, int h, IntPtr user_arg)
+        private void PcoipBufferUpdateCallback(int display_id, int x, int y, int w, int h, IntPtr user_arg)
         {
             // The first buffer update marks streaming as started. The metric and
             // OnStreamingStarted fire once per adapter instance.

@@ -277,7 +277,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
             {
                 return true;
             }
-            if (HandleMenualMenuFocus(keyCode, keyEvent))
+            if (HandleManualMenuFocus(keyCode, keyEvent))
             {
                 return true;
             }
@@ -317,7 +317,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
             return false;
         }
 
-        public bool HandleMenualMenuFocus(Android.Views.Keycode keyCode, KeyEvent keyEvent)
+        public bool HandleManualMenuFocus(Android.Views.Keycode keyCode, KeyEvent keyEvent)
         {
             MenuHandler menuHandler = ((MainActivity)Activity).MenuHandler;
             if (!mKeyboardUtils.IsSoftKeyboard() && menuHandler.GetDrawerState())
@@ -340,7 +340,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
                     {
                         if (menuHandler.IsSubMenuOpened())
                         {
-                            menuHandler.RequestSubMenuNavigationButtonFocuse();
+                            menuHandler.RequestSubMenuNavigationButtonFocus();
                         }
                         else
                         {

@@ -160,10 +160,10 @@ namespace WorkSpacesClient.Gtk.InSession
         {
             byte reversed = 0;
             var mask = 0x80;
-            for (mask = 0x80; Convert.ToInt32(mask) > 0; mask >>= 1)
+            for (mask = 0x80; mask > 0; mask >>= 1)
             {
                 reversed >>= 1;
-                if ((byte)(b & mask) != 0)
+                if ((b & mask) != 0)
                 {
                     reversed |= 0x80;
                 }

@@ -654,7 +654,7 @@ namespace WorkSpacesClient.Gtk.InSession
             _drawingArea.Window.Cursor = cursor;
         }
 
-        public void SetTrasitionViewVisbility(bool visibility)
+        public void SetTransitionViewVisibility(bool visibility)
         {
             // No implementation for GtkStreamingWindow.
         }

@@ -261,9 +261,8 @@ namespace WorkSpacesClient.Gtk.InSession.Keyboard
                 return 0;
             }
 
-            // ContainsKey followed by the indexer looks the key up twice. The cast to int does
-            // nothing, because the stored value is already an int.
-            return (int) _gtkToWin32Map[key];
+            // ContainsKey followed by the indexer looks the key up twice.
+            return _gtkToWin32Map[key];
         }
 
         /// <summary>

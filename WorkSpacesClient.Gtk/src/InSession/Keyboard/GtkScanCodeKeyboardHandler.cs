@@ -30,7 +30,7 @@ namespace WorkSpacesClient.Gtk.InSession.Keyboard
             bool isExtended = Win32KeyToScanCodeMap.IsExtended(argsEvent.Key);
             if (isExtended)
             {
-                UInt32 scancode = Win32KeyToScanCodeMap.GetScanCodeForKey((int) GdkToWin32KeyMap.GetForKey(argsEvent.Key));
+                UInt32 scancode = Win32KeyToScanCodeMap.GetScanCodeForKey(GdkToWin32KeyMap.GetForKey(argsEvent.Key));
                 _keyboardAdapter.ScanCodeDown(scancode, isExtended);
             }
             else
@@ -56,7 +56,7 @@ namespace WorkSpacesClient.Gtk.InSession.Keyboard
             
             if (isExtended)
             {
-                UInt32 scancode = Win32KeyToScanCodeMap.GetScanCodeForKey((int) GdkToWin32KeyMap.GetForKey(argsEvent.Key));
+                UInt32 scancode = Win32KeyToScanCodeMap.GetScanCodeForKey(GdkToWin32KeyMap.GetForKey(argsEvent.Key));
                 _keyboardAdapter.ScanCodeUp(scancode, isExtended);
             }
             else
@@ -80,7 +80,7 @@ namespace WorkSpacesClient.Gtk.InSession.Keyboard
         /// </summary>
         public void SendVirtualKey(Gdk.Key key, bool isDown)
         {
-            UInt32 scancode = Win32KeyToScanCodeMap.GetScanCodeForKey((int) GdkToWin32KeyMap.GetForKey(key));
+            UInt32 scancode = Win32KeyToScanCodeMap.GetScanCodeForKey(GdkToWin32KeyMap.GetForKey(key));
             bool isExtended = Win32KeyToScanCodeMap.IsExtended(key);
             if (isDown)
             {

@@ -290,7 +290,7 @@ namespace WorkSpacesClient.Gtk.InSession.Keyboard
                 return 0;
             }
 
-            return (UInt32) _win32ToScanCodeMap[key];
+            return _win32ToScanCodeMap[key];
         }
 
         /// <summary>

@@ -81,10 +81,10 @@ namespace WorkSpacesClient.Gtk.UseCases.BaseStatusUseCase
             _reconnectButton.Clicked += (sender, args) => Presenter.NavigateToReconnectUseCase();
 
             _backToLoginLink.HasTooltip = false;
-            ((Button)_backToLoginLink).Clicked += (o, args) => Presenter.NavigateToBeginPreSessionUseCase();
+            _backToLoginLink.Clicked += (o, args) => Presenter.NavigateToBeginPreSessionUseCase();
 
             _changeRegistrationLink.HasTooltip = false;
-            ((Button)_changeRegistrationLink).Clicked += (o, args) => Presenter.NavigateToRegistrationUseCase();
+            _changeRegistrationLink.Clicked += (o, args) => Presenter.NavigateToRegistrationUseCase();
 
             // Width -1 with aspect kept scales the logo to 30 pixels high.
             var workSpacesLogo = new Pixbuf(LOGO, -1, LOGO_IMAGE_HEIGHT, true);
@@ -99,10 +99,10 @@ namespace WorkSpacesClient.Gtk.UseCases.BaseStatusUseCase
             _usernameLabel.Text = string.Empty;
             _registrationCodeLabel.Text = string.Empty;
 
-            ((Label)((Bin)_cancelButton).Child).Text = LocalizedStrings.CANCEL_BUTTON;
-            ((Label)((Bin)_reconnectButton).Child).Text = LocalizedStrings.RECONNECT;
-            ((Label)((Bin)_backToLoginLink).Child).Text = LocalizedStrings.BACK_TO_LOGIN_PAGE;
-            ((Label)((Bin)_changeRegistrationLink).Child).Text = LocalizedStrings.CHANGE_REGISTRATION_CODE;
+            ((Label)_cancelButton.Child).Text = LocalizedStrings.CANCEL_BUTTON;
+            ((Label)_reconnectButton.Child).Text = LocalizedStrings.RECONNECT;
+            ((Label)_backToLoginLink.Child).Text = LocalizedStrings.BACK_TO_LOGIN_PAGE;
+            ((Label)_changeRegistrationLink.Child).Text = LocalizedStrings.CHANGE_REGISTRATION_CODE;
 
             CreateSpinner();
             // The spinner sits in the container next to the icon and uses the icon's end margin as

@@ -12,7 +12,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
             get
             {
                 // Wraps the native handle of the first argument without copying it.
-                var resource = (GLib.Object)((object[])Args)[0];
+                var resource = (GLib.Object)Args[0];
                 return new WebResource(resource.Handle);
             }
         }
@@ -21,7 +21,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
         {
             get
             {
-                var request = (GLib.Object)((object[])Args)[1];
+                var request = (GLib.Object)Args[1];
                 return new UriRequest(request.Handle);
             }
         }

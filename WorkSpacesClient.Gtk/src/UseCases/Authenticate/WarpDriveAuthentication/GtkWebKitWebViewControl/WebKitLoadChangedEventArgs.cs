@@ -11,7 +11,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
         {
             get
             {
-                return (WebKitLoadEventEnum)((object[])Args)[0];
+                return (WebKitLoadEventEnum)Args[0];
             }
         }
     }

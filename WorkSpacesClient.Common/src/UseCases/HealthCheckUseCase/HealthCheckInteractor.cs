@@ -161,7 +161,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             IsMonitoring = true;
             // First pass after 100 ms, then every 300000 ms (5 × 60 × 1000), which is five
             // minutes.
-            _timer = new Timer(RunHealthChecks, null, 100, (1000 * 5 * 60));
+            _timer = new Timer(RunHealthChecks, null, 100, HealthCheckTimerInterval);
         }
 
         /// <summary>

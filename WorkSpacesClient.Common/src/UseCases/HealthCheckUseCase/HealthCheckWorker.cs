@@ -149,7 +149,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             await _endpointFallbackHelper.OperateWithFallback(Operation.HealthCheck, EndpointService.HEALTH_CHECK, new List<(string, GenericEndpointType)>(region.DrpEndpoint.GetOrderedEndpoints()), async (endpoint, _) =>
             {
                 // Check TCP connection on PCoIP port
-                var result = await _tcpClientWorker.CanConnectTcpAsync(endpoint, 4172, 5000)
+                var result = await _tcpClientWorker.CanConnectTcpAsync(endpoint, Constants.HealthCheck.PCoIPTcpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
                     .ConfigureAwait(false);
 
                 canTcpConnect = result;
@@ -169,7 +169,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             await _endpointFallbackHelper.OperateWithFallback(Operation.HealthCheck, EndpointService.HEALTH_CHECK, new List<(string, GenericEndpointType)>(region.DrpEndpoint.GetOrderedEndpoints()), async (endpoint, _) =>
             {
                 // Check TCP connection on DCV port
-                var result2 = await _tcpClientWorker.CanConnectTcpAsync(endpoint, 4195, 5000)
+                var result2 = await _tcpClientWorker.CanConnectTcpAsync(endpoint, Constants.HealthCheck.WSPTcpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
                     .ConfigureAwait(false);
 
                 canTcpConnectWSP = result2;
@@ -215,7 +215,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             {
                 // Check UDP connection on PCoIP port
                 watch.Start();
-                var result3 = await _udpClientWorker.CanConnectUdpAsync(endpoint, 4172, 5000)
+                var result3 = await _udpClientWorker.CanConnectUdpAsync(endpoint, Constants.HealthCheck.PCoIPUdpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
                     .ConfigureAwait(false);
                 canUdpConnect = result3;
                 watch.Stop();
@@ -234,7 +234,7 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             {
                 // Check UDP connection on DCV port
                 watch.Restart();
-                var result4 = await _udpClientWorker.CanConnectUdpAsync(endpoint, 4195, 5000)
+                var result4 = await _udpClientWorker.CanConnectUdpAsync(endpoint, Constants.HealthCheck.WSPUdpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
                     .ConfigureAwait(false);
                 canUdpConnectWSP = result4;
                 watch.Stop();

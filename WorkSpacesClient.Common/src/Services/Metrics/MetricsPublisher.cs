@@ -36,14 +36,14 @@ namespace WorkSpacesClient.Common.Services.Metrics
             // while a previous run is still going, and _lock serializes them.
             _timer = new Timer
             {
-                Interval = 10000,
+                Interval = Constants.Metrics.PutMetricInterval,
                 AutoReset = true,
                 Enabled = true
             };
             _timer.Elapsed += this.PublisherTask;
             _metricsHttpWorker = metricsHttpWorker;
             // Window length in milliseconds; the default of 300000 is five minutes.
-            THROTTLE_PERIOD = throttlePeriod ?? 300000; //5min
+            THROTTLE_PERIOD = throttlePeriod ?? Constants.Metrics.ThrottlePeriod; //5min
         }
    
 

@@ -219,7 +219,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.SSOAuthentication
             _authPageLoadTime = DateTime.UtcNow;
 
             // Reload timer which monitors time until max time for page load is reached
-            _reloadTimer = new System.Timers.Timer(10000);
+            _reloadTimer = new System.Timers.Timer(Constants.Constants.AuthenticationPageRefreshCheckInterval);
             _reloadTimer.Elapsed += OnReloadTimerElapsed;
             _reloadTimer.AutoReset = true;
             _reloadTimer.Enabled = true;
@@ -639,9 +639,9 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.SSOAuthentication
 
                 var elapsedTime = DateTime.UtcNow - _authPageLoadTime;
 
-                // 30 * 60 * 1000 = 1,800,000 ms, so the page is reloaded after 30 minutes on
+                // AuthenticationPageRefreshInterval is 1,800,000 ms, so the page is reloaded after 30 minutes on
                 // screen.
-                if (elapsedTime.TotalMilliseconds >= 30 * 60 * 1000)
+                if (elapsedTime.TotalMilliseconds >= Constants.Constants.AuthenticationPageRefreshInterval)
                 {
                     _authPageRefreshIntervalExpired = true;
                     _reloadTimer?.Stop();

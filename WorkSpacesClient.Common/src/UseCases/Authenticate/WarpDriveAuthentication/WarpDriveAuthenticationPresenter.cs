@@ -147,7 +147,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
             _cssTimer.Elapsed += (sender, e) => ApplyCSS();
             // Initialize reload tracking for auth page refresh feature
             _authPageLoadTime = DateTime.UtcNow;
-            _reloadTimer = new System.Timers.Timer(10000); // Check every 10 seconds
+            _reloadTimer = new System.Timers.Timer(Constants.Constants.AuthenticationPageRefreshCheckInterval); // Check every 10 seconds
             _reloadTimer.Elapsed += OnReloadTimerElapsed;
             _reloadTimer.AutoReset = true;
             _reloadTimer.Enabled = true;
@@ -1600,7 +1600,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
 
                 var timeElapsed = DateTime.UtcNow - _authPageLoadTime;
                 
-                if (timeElapsed.TotalMilliseconds >= 1800000) // 30 minutes
+                if (timeElapsed.TotalMilliseconds >= Constants.Constants.AuthenticationPageRefreshInterval) // 30 minutes
                 {
                     // Setting expired and stopping the timer here means a single subscription per
                     // interval. BeginUseCase clears the flag on the next page load.

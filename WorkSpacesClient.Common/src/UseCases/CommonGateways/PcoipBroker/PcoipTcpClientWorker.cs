@@ -45,8 +45,8 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.PcoipBroker
                 using (var client = new TcpClient(ipAddress, port))
                 using (var sslStream = new SslStream(client.GetStream(), false, App_CertificateValidation))
                 {
-                    sslStream.ReadTimeout = 230000;
-                    sslStream.WriteTimeout = 10000;
+                    sslStream.ReadTimeout = Constants.Constants.PcoipSessionProvisionReadTimeoutInMilliSeconds;
+                    sslStream.WriteTimeout = Constants.Constants.PcoipSessionProvisionWriteTimeoutInMilliSeconds;
                     await sslStream
                         .AuthenticateAsClientAsync(ipAddress, certificateCollection, SslProtocols.Tls12, false);
 #pragma warning disable CA1848

@@ -54,8 +54,7 @@ namespace WorkSpacesClient.Gtk.UseCases.StartupUseCase
         public void PerformStartupActions(StartUpConfigDto dto = null)
         {
             // If the settings hold no current region, metrics are tagged with the default region.
-            Region region = Regions.DefaultRegion;
-            Metric.Region = _settingsInteractor.GetCurrentRegion() ?? region;
+            Metric.Region = _settingsInteractor.GetCurrentRegion() ?? Regions.DefaultRegion;
             // The region is set before the run-started metric is emitted, so that metric carries
             // it.
             Metric.Emit(Operation.Application, MetricName.Launch, 1);

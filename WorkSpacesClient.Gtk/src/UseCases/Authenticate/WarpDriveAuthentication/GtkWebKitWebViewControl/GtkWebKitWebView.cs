@@ -106,10 +106,8 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
 
         public WebKitWebContext Context {
             get {
-                WebKitWebContext vala_object;
                 IntPtr ret = webkit_web_view_get_context(Handle);
-                vala_object = new WebKitWebContext(ret);
-                return vala_object;
+                return new WebKitWebContext(ret);
             }
         }
         #endregion
@@ -136,8 +134,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
             string guidStr = Guid.NewGuid().ToString();
             _javascriptTaskCompletionSources.Add(guidStr, taskCompletionCallback);
             ExecuteJavascript(script, guidStr);
-            string result = await taskCompletionCallback.Task;
-            return result;
+            return await taskCompletionCallback.Task;
         }
 
         public void ExecuteJavascript(string script)

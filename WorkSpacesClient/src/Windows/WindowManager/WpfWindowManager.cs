@@ -387,8 +387,7 @@ namespace WorkSpacesClient.Windows.WindowManager
             // module cleanup. In such cases the managed-unmanaged boundary is
             // in a weird state, and C#/.NET's marshalling can end up calling
             // this outside of the current thread's apartment, causing the
-            // InvalidComObjectException. See VDI-17993 (ticket) and VDI-17791
-            // (code giving some context at.
+            // InvalidComObjectException.
             Application.Current.Dispatcher.Invoke(() => {
                 try
                 {

@@ -138,7 +138,7 @@ namespace WorkSpacesClient.Common.Helpers
             JsonConverter jsonConverter = null, 
             Dictionary<string, string> requestHeaders = null, 
             System.Threading.CancellationToken cancellationToken = default, 
-            uint timeoutInMilliSeconds = 5000, 
+            uint timeoutInMilliSeconds = Constants.Constants.ApiDefaultTimeoutInMilliSeconds, 
             bool UseConfigureAwait = false) where TResponse : class
         {
             (TResponse, string) result = (null, "");

@@ -30,6 +30,6 @@ namespace WorkSpacesClient.Common.Helpers
         /// The timeout defaults to 5000 milliseconds, the token to none and the headers to null.
         /// TResponse must be a reference type.
         /// </summary>
-        Task<(TResponse Data, string FinalUrl)> PostAsyncWithFallback<TRequest, TResponse>(Operation op, EndpointService service, TRequest request, List<(string Suffix, GenericEndpointType endpointType)> endpoints, JsonConverter jsonConverter = default, Dictionary<string, string> requestHeaders = null, CancellationToken cancellationToken = default, uint timeoutInMilliSeconds = 5000, bool UseConfigureAwait = false) where TResponse : class;
+        Task<(TResponse Data, string FinalUrl)> PostAsyncWithFallback<TRequest, TResponse>(Operation op, EndpointService service, TRequest request, List<(string Suffix, GenericEndpointType endpointType)> endpoints, JsonConverter jsonConverter = default, Dictionary<string, string> requestHeaders = null, CancellationToken cancellationToken = default, uint timeoutInMilliSeconds = Constants.Constants.ApiDefaultTimeoutInMilliSeconds, bool UseConfigureAwait = false) where TResponse : class;
     }
 }

@@ -17,6 +17,6 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
         /// The timeout defaults to 5000 ms, which is 5 seconds; pass a larger value for slow
         /// authentication methods.
         /// </summary>
-        Task<AuthenticateResultDto> Authenticate(BaseAuthenticationDetails authDetails, string jsessionId, List<(string, GenericEndpointType)> wsBrokerEndpoints, SessionContext sessionContext, uint timeOutInMilliSeconds = 5000);
+        Task<AuthenticateResultDto> Authenticate(BaseAuthenticationDetails authDetails, string jsessionId, List<(string, GenericEndpointType)> wsBrokerEndpoints, SessionContext sessionContext, uint timeOutInMilliSeconds = Constants.Constants.ApiDefaultTimeoutInMilliSeconds);
     }
 }

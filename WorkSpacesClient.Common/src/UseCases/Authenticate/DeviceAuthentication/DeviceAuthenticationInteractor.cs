@@ -197,8 +197,8 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.DeviceAuthentication
 
                     Log.Verbose("Successfully signed nonce with device certificate, sending result to service");
 
-                    // 5000 is passed as the call's timeout argument.
-                    return await _authenticateInteractor.Authenticate(details, _sessionManager.CurrentSession, 5000u);
+                    // The default API timeout (5000 ms) is passed as the call's timeout argument.
+                    return await _authenticateInteractor.Authenticate(details, _sessionManager.CurrentSession, Constants.Constants.ApiDefaultTimeoutInMilliSeconds);
                 }
                 catch (System.Exception e)
                 {

@@ -105,9 +105,9 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.SSOAuthentication
             _sessionManager.CurrentSession.AddAuthMethod(_method);
             try
             {
-                // The third argument is a timeout in milliseconds, 10 * 1000 = 10 seconds; the
+                // The third argument is the SSO timeout in milliseconds, 10 seconds; the
                 // reconnect path passes 5 seconds.
-                return await _authenticateInteractor.Authenticate(details, _sessionManager.CurrentSession, 10 * 1000).ConfigureAwait(false);
+                return await _authenticateInteractor.Authenticate(details, _sessionManager.CurrentSession, Constants.Constants.SSOAuthApiTimeoutInMilliSeconds).ConfigureAwait(false);
             }
             catch (Exception ex)
             {

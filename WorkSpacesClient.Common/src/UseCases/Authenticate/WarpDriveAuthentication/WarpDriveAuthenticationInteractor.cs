@@ -120,8 +120,8 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
 
             try
             {
-                // The third argument is passed as 5000 with no unit shown here.
-                return await _authenticateInteractor.Authenticate(details, _sessionManager.CurrentSession, 5000u);
+                // The third argument is the default API timeout, 5000 ms.
+                return await _authenticateInteractor.Authenticate(details, _sessionManager.CurrentSession, Constants.Constants.ApiDefaultTimeoutInMilliSeconds);
             }
             catch (Exception ex)
             {

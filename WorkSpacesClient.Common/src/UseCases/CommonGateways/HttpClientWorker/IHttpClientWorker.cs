@@ -38,7 +38,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker
             JsonConverter? jsonConverter = null,
             Dictionary<string, string>? requestHeaders = null,
             CancellationToken cancellationToken = default,
-            uint timeoutInMilliSeconds = 5000) where TResponse : class;
+            uint timeoutInMilliSeconds = Constants.Constants.ApiDefaultTimeoutInMilliSeconds) where TResponse : class;
 
         /// <summary>
         /// Calls the SendAsync Method in Networking Adapter.

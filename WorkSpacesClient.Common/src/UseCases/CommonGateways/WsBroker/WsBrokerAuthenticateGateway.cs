@@ -49,7 +49,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.WsBroker
         /// Returns a token, further login steps, or both; throws on a null reply, on an error code,
         /// and when the reply holds neither a token nor any next step.
         /// </summary>
-        public async Task<AuthenticateResultDto> Authenticate(BaseAuthenticationDetails authDetails, string jsessionId, List<(string, GenericEndpointType)> wsBrokerEndpoints, Common.SessionContext sessionContext, uint timeOutInMilliSeconds = 5000)
+        public async Task<AuthenticateResultDto> Authenticate(BaseAuthenticationDetails authDetails, string jsessionId, List<(string, GenericEndpointType)> wsBrokerEndpoints, Common.SessionContext sessionContext, uint timeOutInMilliSeconds = Constants.Constants.ApiDefaultTimeoutInMilliSeconds)
         {
             // A null authDetails maps to null, so the request goes out with no AuthDetails rather
             // than failing here.

@@ -46,7 +46,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInterac
         public async Task<AuthenticateResultDto> Authenticate(
             BaseAuthenticationDetails authenticationDetails,
             Session session,
-            uint apiTimeoutInMilliSeconds = 5000)
+            uint apiTimeoutInMilliSeconds = Constants.Constants.ApiDefaultTimeoutInMilliSeconds)
         {
             // Disposed at the end of the call on both success and failure, so the metric always
             // closes.

@@ -91,7 +91,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
             // freed here.
             while (glist != IntPtr.Zero)
             {
-                var item = Marshal.PtrToStructure<GsList>(glist);
+                var item = Marshal.PtrToStructure<GList>(glist);
                 nativeCookies.Add(TransformCookie(item.Data));
                 glist = item.Next;
             }
@@ -112,7 +112,7 @@ namespace WorkSpacesClient.Gtk.UseCases.Authenticate.WarpDriveAuthentication.Gtk
         /// <summary>
         /// Matches the leading data and next fields of a native GList node.
         /// </summary>
-        public struct GsList
+        public struct GList
         {
             public IntPtr Data { get; set; }
             public IntPtr Next { get; set; }

@@ -451,8 +451,7 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Clipboard
                 // keep the pointer after it returns.
                 fixed (byte* ptr = bytes)
                 {
-                    nint ptr2 = (nint)ptr;
-                    _outboundReliable(Plugin.thunk, Plugin.channel_id, (int)stream.Length, ptr2);
+                    _outboundReliable(Plugin.thunk, Plugin.channel_id, (int)stream.Length, (nint)ptr);
                     Log.Debug($"Sent actual Data for Clipboard, size {(int)stream.Length}");
                 }
             }

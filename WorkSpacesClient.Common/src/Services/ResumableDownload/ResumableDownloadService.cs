@@ -67,7 +67,7 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
 
             // The default cap is 3,000,000 bytes per second when the caller gives none. The
             // limiter waits after each chunk, based on how many bytes were written.
-            var rateLimitBytesPerSec = maxDownloadBytesPerSecond ?? 3_000_000L;
+            var rateLimitBytesPerSec = maxDownloadBytesPerSecond ?? DownloadPolicy.MaxDownloadBytesPerSecond;
             var rateLimiter = new PerChunkRateLimiter(rateLimitBytesPerSec, _delayProvider);
 
             // The fallback size of 600 MiB is 629,145,600 bytes. It is used only for progress and
@@ -120,7 +120,7 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
                     // without waiting again.
                     if (!resumeContext.IsResume && attempt == 0)
                     {
-                        var maxInitialDelayMinutesValue = maxInitialDelayMinutes ?? 360;
+                        var maxInitialDelayMinutesValue = maxInitialDelayMinutes ?? DownloadPolicy.DefaultDownloadMaxDelayMinutes;
                         // Minutes are converted to milliseconds in int arithmetic. For example,
                         // the default of 360 gives 360 * 60 * 1000 = 21,600,000 ms.
                         var maxInitialDelayMs = maxInitialDelayMinutesValue * 60 * 1000;
@@ -518,7 +518,7 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
             var averageRateMBps = elapsedSeconds > 0
                 ? (totalBytesDownloaded / (elapsedSeconds * 1_000_000.0))
                 : 0;
-            var capMBps = 3_000_000L / 1_000_000.0;
+            var capMBps = DownloadPolicy.MaxDownloadBytesPerSecond / 1_000_000.0;
             Log.Info($"Download stream complete: {totalBytesDownloaded / (1024.0 * 1024):F1} MB in {elapsedSeconds:F1}s, rate={averageRateMBps:F2} MB/s, cap={capMBps:F2} MB/s");
         }
 

@@ -60,7 +60,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 
 		private DateTime _lastUpdateCheck = DateTime.MinValue;
 
-		private TimeSpan _nextUpdateCheckInterval = TimeSpan.FromMinutes(60.0);
+		private TimeSpan _nextUpdateCheckInterval = TimeSpan.FromMinutes(Services.DownloadPolicy.StandardUpdateCheckIntervalMinutes);
 
 		private readonly TimeSpan _blockedMetricInterval = TimeSpan.FromMinutes(15.0);
 
@@ -293,13 +293,13 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 						// cooldown does not carry over.
 						if (downloadResult.FailureReason != null && downloadResult.FailureReason.RequiresExtendedCooldown())
 						{
-							int extendedCooldownHours = 24;
+							int extendedCooldownHours = Services.DownloadPolicy.ExtendedUpdateCheckIntervalHours;
 							_nextUpdateCheckInterval = TimeSpan.FromHours(extendedCooldownHours);
 							Log.Info(string.Format("Extended cooldown set: next update check in {0} hours", extendedCooldownHours));
 						}
 						else
 						{
-							_nextUpdateCheckInterval = TimeSpan.FromMinutes(60.0);
+							_nextUpdateCheckInterval = TimeSpan.FromMinutes(Services.DownloadPolicy.StandardUpdateCheckIntervalMinutes);
 						}
 						return false;
 					}
@@ -308,7 +308,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 					{
 						Metric.Emit(Operation.DownloadUpdate, MetricName.DownloadDuration, (float)downloadResult.DownloadDurationSeconds.Value);
 					}
-					_nextUpdateCheckInterval = TimeSpan.FromMinutes(60.0);
+					_nextUpdateCheckInterval = TimeSpan.FromMinutes(Services.DownloadPolicy.StandardUpdateCheckIntervalMinutes);
 					StreamWriter streamWriter = new StreamWriter(sentinelPath, append: false, Encoding.UTF8);
 					try
 					{
@@ -334,7 +334,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
 			catch (Exception ex)
 			{
 				Log.Error(string.Format("Error downloading update: Type: {0}, Message: {1}", ex.GetType().Name, ex.Message));
-				_nextUpdateCheckInterval = TimeSpan.FromMinutes(60.0);
+				_nextUpdateCheckInterval = TimeSpan.FromMinutes(Services.DownloadPolicy.StandardUpdateCheckIntervalMinutes);
 				throw;
 			}
 		}

@@ -425,13 +425,13 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
                     1);
                 return HealthCheckResultType.Unavailable;
             }
-            bool isHealthy = roundTripTime <= 200;
+            bool isHealthy = roundTripTime <= MaximumHealthRoundTripTimeMillis;
             this._healthCheckSummary.RoundTripTime = roundTripTime.ToString();
             if (isHealthy)
             {
                 return HealthCheckResultType.Success;
             }
-            if (roundTripTime <= 375)
+            if (roundTripTime <= MaximumWarningRoundTripTimeMillis)
             {
                 return HealthCheckResultType.Warning;
             }

@@ -97,7 +97,7 @@ namespace WorkSpacesClient.Common.WindowManager
         /// sets visibility of the transitionview
         /// </summary>
         /// <param name="visibility">the visibility to set.</param>
-        void SetTrasitionViewVisbility(bool visibility);
+        void SetTransitionViewVisibility(bool visibility);
 
         /// <summary>
         /// Resets the image that the streaming window uses as a buffer.

@@ -1591,7 +1591,7 @@ namespace WorkSpacesClient.Common.WindowManager
         {
             foreach (T sessionWindow in _sessionWindows)
             {
-                sessionWindow.SetTrasitionViewVisbility(true);
+                sessionWindow.SetTransitionViewVisibility(true);
                 sessionWindow.SetTransitionViewText(LocalizedStrings.INSESSION_PENDING_MESSAGE);
             }
         }
@@ -1600,7 +1600,7 @@ namespace WorkSpacesClient.Common.WindowManager
         {
             foreach (T sessionWindow in _sessionWindows)
             {
-                sessionWindow.SetTrasitionViewVisbility(true);
+                sessionWindow.SetTransitionViewVisibility(true);
                 sessionWindow.SetTransitionViewText(message);
             }
         }
@@ -1609,7 +1609,7 @@ namespace WorkSpacesClient.Common.WindowManager
         {
             foreach (T sessionWindow in _sessionWindows)
             {
-                sessionWindow.SetTrasitionViewVisbility(false);
+                sessionWindow.SetTransitionViewVisibility(false);
             }
         }
     }

@@ -722,7 +722,7 @@ namespace WorkSpacesClient.Droid.InSession.UI
             }
         }
 
-        public void SetTrasitionViewVisbility(bool visibility)
+        public void SetTransitionViewVisibility(bool visibility)
         {
             throw new System.NotImplementedException();
         }

@@ -193,7 +193,7 @@ namespace WorkSpacesClient.Windows.InSession
 
         public void HideOverlayScreen() => Dispatcher.Invoke(() => _interruptedOverlay.Visibility = Visibility.Collapsed);
 
-        public void SetTrasitionViewVisbility(bool visibility) => Dispatcher.Invoke(() => _transitionText.Visibility = visibility ? Visibility.Visible : Visibility.Collapsed);
+        public void SetTransitionViewVisibility(bool visibility) => Dispatcher.Invoke(() => _transitionText.Visibility = visibility ? Visibility.Visible : Visibility.Collapsed);
 
         public void SetTransitionViewText(string text) => Dispatcher.Invoke(() => _transitionText.Text = text);
 

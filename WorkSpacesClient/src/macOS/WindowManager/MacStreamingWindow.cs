@@ -87,7 +87,7 @@ namespace WorkSpacesClient.macOS.WindowManager
 
         public void HideOverlayScreen() => OverlayVisible = false;
 
-        public void SetTrasitionViewVisbility(bool visibility) => TransitionViewVisible = visibility;
+        public void SetTransitionViewVisibility(bool visibility) => TransitionViewVisible = visibility;
 
         public void SetTransitionViewText(string text) => TransitionViewText = text;
 

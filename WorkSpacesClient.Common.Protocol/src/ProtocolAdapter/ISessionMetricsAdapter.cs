@@ -9,7 +9,7 @@ namespace WorkSpacesClient.Common.Protocol.ProtocolAdapter
         bool IsSsigCompleted(out long latency);
         bool IsStreaming(out long latency);
         long RoundTripTimeLatency();
-        long GetToplogySize();
+        long GetTopologySize();
         long GetFPS();
     }
 }

@@ -91,7 +91,7 @@ namespace WorkSpacesClient.Common.InSession
                 Metric.Emit(Operation.Session, MetricName.SessionRtt, rtt);
                 Metric.Emit(Operation.Session, MetricName.InSessionStatistics, 1,
                     new KeyValuePair<Dimension, string>(Dimension.Rtt, rtt.ToString()),
-                    new KeyValuePair<Dimension, string>(Dimension.ScreenSize, adapter.GetToplogySize().ToString()),
+                    new KeyValuePair<Dimension, string>(Dimension.ScreenSize, adapter.GetTopologySize().ToString()),
                     new KeyValuePair<Dimension, string>(Dimension.FrameRate, adapter.GetFPS().ToString()));
 
                 if (_performanceCounter != null)

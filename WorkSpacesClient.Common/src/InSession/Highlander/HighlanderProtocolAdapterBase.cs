@@ -621,7 +621,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
         {
             return _highlanderWrapper.get_session_rtt();
         }
-        long ISessionMetricsAdapter.GetToplogySize()
+        long ISessionMetricsAdapter.GetTopologySize()
         {
             return metricsHelper.TopologiesSize;
         }

@@ -674,7 +674,7 @@ namespace WorkSpacesClient.Droid.InSession.ProtocolAdapter
             return latency;
         }
 
-        public long GetToplogySize()
+        public long GetTopologySize()
         {
             return _protocolMetricCalculator.TopologiesSize;
         }

@@ -136,7 +136,7 @@ namespace WorkSpacesClient.Windows.InSession.Dcv
 
         public long RoundTripTimeLatency() => 0;
 
-        public long GetToplogySize() => _metricsCalculator.TopologiesSize;
+        public long GetTopologySize() => _metricsCalculator.TopologiesSize;
 
         public long GetFPS() => _metricsCalculator.CalculateFPS();
     }

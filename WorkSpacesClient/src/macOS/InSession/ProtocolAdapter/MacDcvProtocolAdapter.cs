@@ -201,7 +201,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
 
         public long RoundTripTimeLatency() => 0;
 
-        public long GetToplogySize() => _metricsCalculator.TopologiesSize;
+        public long GetTopologySize() => _metricsCalculator.TopologiesSize;
 
         public long GetFPS() => _metricsCalculator.CalculateFPS();
     }

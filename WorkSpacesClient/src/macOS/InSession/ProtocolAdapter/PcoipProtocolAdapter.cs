@@ -502,7 +502,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             return RetrievePcoipMetric(PCoIPClientStatU32DataEnum.PCOIP_CLIENT_STAT_ENDPOINT_IMAGE_STAGE_2, out latency);
         }
 
-        public long GetToplogySize()
+        public long GetTopologySize()
         {
             return _protocolMetricCalculator.TopologiesSize;
         }

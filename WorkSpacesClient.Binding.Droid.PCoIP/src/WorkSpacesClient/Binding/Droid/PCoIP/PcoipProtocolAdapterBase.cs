@@ -401,7 +401,7 @@ namespace WorkSpacesClient.Binding.Droid.PCoIP
             return latency;
         }
 
-        public long GetToplogySize() => _protocolMetricCalculator.TopologiesSize;
+        public long GetTopologySize() => _protocolMetricCalculator.TopologiesSize;
 
         public long GetFPS() => _protocolMetricCalculator.CalculateFPS();
 

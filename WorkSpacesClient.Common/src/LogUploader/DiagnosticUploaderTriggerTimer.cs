@@ -34,9 +34,9 @@ namespace WorkSpacesClient.Common.LogUploader
 
         public void ListenerEvent(object source, ElapsedEventArgs e)
         {
-            // The first elapse switches the timer to a repeating five minute cycle: 300 * 1000 =
-            // 300,000 ms.
-            _logUploaderTimer.Interval = 300 * 1000; // 5 minute (300,000 milliseconds)
+            // The first elapse switches the timer to a repeating five minute cycle:
+            // DiagnosticsLogUploadInterval, 300,000 ms.
+            _logUploaderTimer.Interval = Constants.Constants.DiagnosticsLogUploadInterval; // 5 minute (300,000 milliseconds)
             _logUploaderTimer.AutoReset = true;
             _logUploaderTimer.Start();
 

@@ -41,7 +41,7 @@ namespace WorkSpacesClient.Common.LogUploader
         /// </summary>
         private bool IsFileUntransmitted(string filePath)
         {
-            if (File.GetLastWriteTime(filePath) < DateTime.Now.AddDays(-10))
+            if (File.GetLastWriteTime(filePath) < DateTime.Now.AddDays(Constants.Constants.DiagnosticsLogRetentionPeriod))
             {
                 return true;
             }

@@ -116,7 +116,7 @@ namespace WorkSpacesClient.Common.UseCases.SwitchBackSurveyUseCase
                 }
 
                 // A stored time in the future gives a negative span, which counts as active.
-                return (_utcNow() - lastShown.Value) < TimeSpan.FromDays(30);
+                return (_utcNow() - lastShown.Value) < TimeSpan.FromDays(ApertureFeedbackConstants.CooldownDays);
             }
             catch (Exception ex)
             {

@@ -14,6 +14,6 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.NetworkClientWorkers
         /// <param name="port">port to connect to</param>
         /// <param name="timeout">The timeout period to wait for TCP connection</param>
         /// <returns>Whether connection is successful</returns>
-        Task<bool> CanConnectTcpAsync(string hostName, int port, int timeout = 100000);
+        Task<bool> CanConnectTcpAsync(string hostName, int port, int timeout = Constants.HealthCheck.DefaultSendReceiveTimeoutMillis);
     }
 }

@@ -9,7 +9,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.NetworkClientWorkers
 {
     public class TcpClientWorker : ITcpClientWorker
     {
-        public async Task<bool> CanConnectTcpAsync(string hostName, int port, int timeout = 100000)
+        public async Task<bool> CanConnectTcpAsync(string hostName, int port, int timeout = Constants.HealthCheck.DefaultSendReceiveTimeoutMillis)
         {
             #pragma warning disable CA1031
             try

@@ -9,7 +9,7 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways.NetworkClientWorkers
 {
     public class UdpClientWorker : IUdpClientWorker
     {
-        public async Task<bool> CanConnectUdpAsync(string hostName, int port, int timeoutMillis = 100000)
+        public async Task<bool> CanConnectUdpAsync(string hostName, int port, int timeoutMillis = Constants.HealthCheck.DefaultSendReceiveTimeoutMillis)
         {
             using (UdpClient udpClient = Socket.OSSupportsIPv6
                     ? new UdpClient(AddressFamily.InterNetworkV6)

@@ -9,7 +9,7 @@ public static class PCoIPDisconnectReasonExtension
     /// own reason, and every other value, including new enum members, becomes
     /// PcoipCacheCodeUnspecifiedError.
     /// </summary>
-    public static DisconnectReason ToDisconnectReson(this ePCOIP_DISCONNECT_CAUSE cause)
+    public static DisconnectReason ToDisconnectReason(this ePCOIP_DISCONNECT_CAUSE cause)
     {
         return cause switch
         {

@@ -132,10 +132,10 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
                 // throws away any label change on that row that was never saved.
                 if (_registrationsSelectedIndex >= 0 && _registrationsSelectedIndex < _cacheRegistrationCode.Count)
                 {
-                    var currentPersitedRegistration = _cacheRegistrationCode[_registrationsSelectedIndex];
-                    _registrationDataList[_registrationsSelectedIndex].CustomDescription = string.IsNullOrEmpty(currentPersitedRegistration.CustomDescription)
-                        ? currentPersitedRegistration.RegistrationCode
-                        : currentPersitedRegistration.CustomDescription;
+                    var currentPersistedRegistration = _cacheRegistrationCode[_registrationsSelectedIndex];
+                    _registrationDataList[_registrationsSelectedIndex].CustomDescription = string.IsNullOrEmpty(currentPersistedRegistration.CustomDescription)
+                        ? currentPersistedRegistration.RegistrationCode
+                        : currentPersistedRegistration.CustomDescription;
                 }
 
                 _registrationsSelectedIndex = value;
@@ -194,13 +194,13 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
             set => _customDescriptionEntry.Text = value;
         }
 
-        private bool _keepMeLoggedInVisbility = false;
-        private bool KeepMeLoggedInVisbility
+        private bool _keepMeLoggedInVisibility = false;
+        private bool KeepMeLoggedInVisibility
         {
-            get => _keepMeLoggedInVisbility;
+            get => _keepMeLoggedInVisibility;
             set
             {
-                _keepMeLoggedInVisbility = value;
+                _keepMeLoggedInVisibility = value;
                 _keepMeLoggedInContainer.Visible = value;
             }
         }
@@ -295,11 +295,11 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
         {
             // RegistrationsSelectedIndex must be a valid index here. Save is only enabled after a
             // row has been selected and filled in.
-            bool rememberMeInitalValue = _cacheRegistrationCode[RegistrationsSelectedIndex].RememberMeSetting;
+            bool rememberMeInitialValue = _cacheRegistrationCode[RegistrationsSelectedIndex].RememberMeSetting;
             bool updatedRememberMe = _keepMeLoggedInCheckButton.Active;
             // The alert only informs the user, with no callback. The save goes ahead whatever the
             // answer.
-            if (Presenter.ShowRememberMeAlert(rememberMeInitalValue, updatedRememberMe))
+            if (Presenter.ShowRememberMeAlert(rememberMeInitialValue, updatedRememberMe))
             {
                 var rememberMeChangedAlertDialog = new ConfirmationDialog(
                     LocalizedStrings.REMEMBER_ME_CHANGED_CONFIRMATION_MESSAGE,
@@ -447,7 +447,7 @@ namespace WorkSpacesClient.Gtk.UseCases.RegistrationManagementUseCase
             {
                 // The value comes from a remote call and is applied whenever the call finishes,
                 // even if the selection has changed by then.
-                KeepMeLoggedInVisbility = await Presenter.GetRemoteRememberMeAdminSetting(_cacheRegistrationCode[RegistrationsSelectedIndex].RegistrationCode);;
+                KeepMeLoggedInVisibility = await Presenter.GetRemoteRememberMeAdminSetting(_cacheRegistrationCode[RegistrationsSelectedIndex].RegistrationCode);;
             }
         }
 

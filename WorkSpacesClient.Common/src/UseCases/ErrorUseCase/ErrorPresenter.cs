@@ -123,7 +123,7 @@ namespace WorkSpacesClient.Common.UseCases.ErrorUseCase
                 ShouldShowReconnectButton = shouldShowReconnectButton,
                 RegistrationData = registrationData,
                 UserName = userName,
-                ShouldShowInfomationalIcon = ShouldShowInfoIcon(errorCode),
+                ShouldShowInformationalIcon = ShouldShowInfoIcon(errorCode),
                 ActionButtonType = _currentErrorContext?.ActionButtonType ?? ButtonType.None,
                 ButtonAction = _currentErrorContext?.ButtonAction ?? (() => { }),
                 ShouldShowChangeRegistrationButton = ShouldShowChangeRegistrationButton(errorCode),

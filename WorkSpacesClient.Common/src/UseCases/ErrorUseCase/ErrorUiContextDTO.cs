@@ -13,7 +13,7 @@ namespace WorkSpacesClient.Common.UseCases.ErrorUseCase
     public class ErrorUiContextDTO : ErrorContextDto
     {
         public string ErrorTitle { get; set; }
-        public bool ShouldShowInfomationalIcon { get; set; }
+        public bool ShouldShowInformationalIcon { get; set; }
         public string UserName { get; set; }
         public string RegistrationData { get; set; }
         public bool ShouldShowReconnectButton { get; set; }

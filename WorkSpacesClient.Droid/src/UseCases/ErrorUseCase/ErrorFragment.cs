@@ -63,7 +63,7 @@ namespace WorkSpacesClient.Droid.UseCases.ErrorUseCase
             {
                 StatusIcon.SetImageResource(Resource.Drawable.img_no_connection);
             }
-            else if (dto.ShouldShowInfomationalIcon)
+            else if (dto.ShouldShowInformationalIcon)
             {
                 StatusIcon.SetImageResource(Resource.Drawable.ic_information_filled_24dp);
             }

@@ -18,7 +18,7 @@ namespace WorkSpacesClient.macOS.UseCases.ErrorUseCase
             SetMessage(context.LocalizedErrorDescription);
             SetUsername(context.UserName);
             SetRegistrationCode(context.RegistrationData);
-            if (context.ShouldShowInfomationalIcon || context.ShouldShowNoNetworkIcon)
+            if (context.ShouldShowInformationalIcon || context.ShouldShowNoNetworkIcon)
             {
                 ShowErrorIcon();
             }

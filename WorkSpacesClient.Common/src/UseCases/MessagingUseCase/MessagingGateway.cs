@@ -41,8 +41,8 @@ namespace WorkSpacesClient.Common.UseCases.MessagingUseCase
         private MessagingDescription GetWsAssets(string LocalJsonPath)
         {
 
-            var WsAssets = _messagingWorker.GetMessagingWsAssets(LocalJsonPath);
-            return WsAssets.Index.FirstOrDefault();
+            var messagingWsAssets = _messagingWorker.GetMessagingWsAssets(LocalJsonPath);
+            return messagingWsAssets.Index.FirstOrDefault();
         }
 
         /// <summary>

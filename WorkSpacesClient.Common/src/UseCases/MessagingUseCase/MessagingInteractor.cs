@@ -187,13 +187,13 @@ namespace WorkSpacesClient.Common.UseCases.MessagingUseCase
         /// </summary>
         private async Task<MessagingAssetsDto> DownloadAndUpdateMessagingAssets(MessagingContext messagingContext)
         {
-            MessagingAssetsDto WsAssets = null;
+            MessagingAssetsDto messagingAssets = null;
 
             if (await DownloadAndSaveMessagingJsonFileAsync(messagingContext).ConfigureAwait(false))
             {
-                WsAssets = _messagingGateway.GetMessagingAssetsMetaData(messagingContext.LocalJsonPath);
+                messagingAssets = _messagingGateway.GetMessagingAssetsMetaData(messagingContext.LocalJsonPath);
             }
-            return WsAssets;
+            return messagingAssets;
         }
 
         /// <summary>

@@ -257,7 +257,7 @@ namespace WorkSpacesClient.Droid.InSession.Gesture
             var initialActionMoveEventsPointerSpread = mInitialActionMoveEventsCount > 0 ?
                 mInitialActionMoveEventsPointerSpreadSum / mInitialActionMoveEventsCount : 0;
             var percentVariance = initialActionMoveEventsPointerSpread > 0 ?
-                Java.Lang.Math.Abs(100.0f - mInitialPointerSpread / (float)initialActionMoveEventsPointerSpread * 100.0f) : 0;
+                Java.Lang.Math.Abs(100.0f - mInitialPointerSpread / initialActionMoveEventsPointerSpread * 100.0f) : 0;
 
             // Figure out if the 2 finger gesture was a scroll or pan
             if (percentVariance > SCROLL_PAN_MAX_SPREAD_PERCENT_VARIANCE)

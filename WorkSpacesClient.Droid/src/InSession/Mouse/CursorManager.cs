@@ -108,7 +108,7 @@ namespace WorkSpacesClient.Droid.InSession.Mouse
         {
             var cursorArray = cursorShape.Data;
             var cursorWidth = (int)cursorShape.Width;
-            var cursorHeight = (uint)cursorShape.Height;
+            var cursorHeight = cursorShape.Height;
 
             if (cursorArray == null || cursorWidth <= 0 || cursorHeight == 0)
             {

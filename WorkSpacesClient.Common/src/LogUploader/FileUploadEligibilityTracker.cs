@@ -26,7 +26,7 @@ namespace WorkSpacesClient.Common.LogUploader
             {
                 // A file is skipped if it is already marked, locked, older than ten days or not
                 // .log or .txt.
-                if (!_fileArchiver.IsFileArchived(filePath) && !IsFileLocked(filePath) && !IsFileUntransmitted(filePath) && IsFileTypeEligible(filePath))
+                if (!_fileArchiver.IsFileArchived(filePath) && !IsFileLocked(filePath) && !IsFilePastRetention(filePath) && IsFileTypeEligible(filePath))
                 {
                     logFilesToUpload.Add(filePath);
                 }
@@ -36,10 +36,10 @@ namespace WorkSpacesClient.Common.LogUploader
         }
 
         /// <summary>
-        /// Despite the name, true means the file was last written more than ten days ago, which
+        /// True means the file was last written more than ten days ago, which
         /// excludes it.
         /// </summary>
-        private bool IsFileUntransmitted(string filePath)
+        private bool IsFilePastRetention(string filePath)
         {
             if (File.GetLastWriteTime(filePath) < DateTime.Now.AddDays(Constants.Constants.DiagnosticsLogRetentionPeriod))
             {

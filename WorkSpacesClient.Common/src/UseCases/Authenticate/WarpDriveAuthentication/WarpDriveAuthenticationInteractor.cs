@@ -88,19 +88,19 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.WarpDriveAuthentication
         }
 
         /// <summary>
-        /// Despite the name, this returns true when either the user setting or the admin setting is
+        /// This returns true when either the user setting or the admin setting is
         /// off. The admin setting is only fetched when the user setting is on.
         /// </summary>
         public async Task<bool> IsRememberMeDisabledOverall()
         {
-            var isRememberMeEnabled = !GetRememberMeUserSetting();
+            var isRememberMeDisabled = !GetRememberMeUserSetting();
 
-            if (!isRememberMeEnabled)
+            if (!isRememberMeDisabled)
             {
-                isRememberMeEnabled = !await GetRememberMeAdminSettingAsync();
+                isRememberMeDisabled = !await GetRememberMeAdminSettingAsync();
             }
 
-            return isRememberMeEnabled;
+            return isRememberMeDisabled;
         }
 
         public async Task<AuthenticateResultDto> AuthenticateWith(string authCode, string username, SecureString password, X509Certificate2 smartcardCertificate = null)

@@ -102,15 +102,15 @@ namespace WorkSpacesClient.Common.UseCases.ErrorUseCase
             // the default. A null registration is passed through unchanged.
             bool rembemberMeAdmin = await _settingInteractor.GetRememberMeAdminSettingAsync(currentRegistration, false).ConfigureAwait(false);
 
-            // This is the negation of ShouldShowBacktoPinPage, despite the name. It is true when
+            // This is the negation of ShouldShowBacktoPinPage. It is true when
             // the pin-page path does not apply.
-            bool shouldShowBackToPinPage = !ShouldShowBacktoPinPage(errorCode);
+            bool shouldHideBackToPinPage = !ShouldShowBacktoPinPage(errorCode);
 
 
             // Reconnect needs both remember-me settings on, plus either a reconnect request from
             // the context or an authenticated session. It is also hidden whenever the
             // back-to-pin-page button is shown.
-            bool shouldShowReconnectButton = (rememberMeUser && rembemberMeAdmin && (errorContextShouldShowReconnect || sessionAuthNotNull)) && shouldShowBackToPinPage;
+            bool shouldShowReconnectButton = (rememberMeUser && rembemberMeAdmin && (errorContextShouldShowReconnect || sessionAuthNotNull)) && shouldHideBackToPinPage;
 
             Log.Info($"shouldShowReconnectButton resolved to '{shouldShowReconnectButton}'");
 

@@ -466,7 +466,7 @@ public class RegistrationViewModel : WindowsViewModelBase<IRegistrationPresenter
     {
         try
         {
-            var mainWindow = Application.Current?.MainWindow as Window;
+            var mainWindow = Application.Current?.MainWindow;
             if (mainWindow == null)
             {
                 return;

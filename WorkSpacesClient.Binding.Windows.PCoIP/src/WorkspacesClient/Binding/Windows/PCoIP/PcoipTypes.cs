@@ -84,10 +84,10 @@ namespace WorkSpacesClient.Binding.Windows.PCoIP
             var shapeData = new ShapeData
             {
                 ShapeDataType = (ShapeDataType) type,
-                HotX = (uint) hotX,
-                HotY = (uint) hotY,
-                Width = (uint) shapeWidth,
-                Height = (uint) shapeHeight,
+                HotX = hotX,
+                HotY = hotY,
+                Width = shapeWidth,
+                Height = shapeHeight,
                 AndDepth = andDepth,
                 XorDepth = xorDepth,
                 Data = data,

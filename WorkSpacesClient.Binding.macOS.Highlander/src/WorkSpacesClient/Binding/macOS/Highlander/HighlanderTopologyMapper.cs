@@ -47,7 +47,7 @@ public static class HighlanderTopologyMapper
             var length = Marshal.PtrToStructure<uint>(ptr_);
             var ptrToLayout = ptrToFirstLayout;
 
-            for (int i = 0; i < (long)length; i++)
+            for (int i = 0; i < length; i++)
             {
                 var cgclScreenLayout  = new CGCLScreen(ptrToLayout, false);
                 var topology = new Topology {

@@ -25,17 +25,17 @@ namespace WorkSpacesClient.Common.UseCases.SessionEndedUseCase
         {
             // Starts true only when the session asked to remember the login and the local setting
             // allows it; the admin setting then has the final say.
-            var isRememberMeDisabled = (_sessionManager.CurrentSession?.RememberMe ?? false)
+            var isRememberMeEnabled = (_sessionManager.CurrentSession?.RememberMe ?? false)
                 && _settingsInteractor.IsRememberMeEnabled();
 
-            if (isRememberMeDisabled)
+            if (isRememberMeEnabled)
             {
-                isRememberMeDisabled = await _settingsInteractor.GetRememberMeAdminSettingAsync(
+                isRememberMeEnabled = await _settingsInteractor.GetRememberMeAdminSettingAsync(
                     _settingsInteractor.GetCurrentRegistration(), true).ConfigureAwait(false);
             }
 
             // The value is inverted on return, so true means the saved login may not be reused.
-            return !isRememberMeDisabled;
+            return !isRememberMeEnabled;
         }
     }
 }

@@ -58,8 +58,7 @@ namespace WorkSpacesClient.Common.UseCases.Authenticate.Reauthenticate
         {
             // True when no password is kept on the successful authentication, including when there
             // is no session or no authentication at all.
-            var hasAuthenticationMethod = _sessionManager.CurrentSession?.SuccessfulAuthentication?.Password == null;
-            return hasAuthenticationMethod;
+            return _sessionManager.CurrentSession?.SuccessfulAuthentication?.Password == null;
         }
 
         /// <summary>

@@ -4,14 +4,14 @@ using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 namespace WorkSpacesClient.Common.Services.Metrics
 {
     /// <summary>
-    /// Initialize takes the HTTP worker used for posting and precedes PostMetricAsync.
+    /// Initialize takes the HTTP worker used for posting and precedes PostMetric.
     /// </summary>
     public interface IMetricsHttpWorker
     {
         void Initialize(IHttpClientWorker httpClientWorker);
         /// <summary>
-        /// Despite the Async name, this returns a MetricResponse directly rather than a task.
+        /// Returns a MetricResponse directly rather than a task.
         /// </summary>
-        MetricResponse PostMetricAsync(MetricRequest metricRequest, Region region);
+        MetricResponse PostMetric(MetricRequest metricRequest, Region region);
     }
 }

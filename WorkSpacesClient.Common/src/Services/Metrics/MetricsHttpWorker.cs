@@ -30,7 +30,7 @@ namespace WorkSpacesClient.Common.Services.Metrics
         /// Blocks on async calls through .Result; returns null on any send or read failure instead
         /// of throwing.
         /// </summary>
-        public MetricResponse PostMetricAsync(MetricRequest metricRequest, Region region)
+        public MetricResponse PostMetric(MetricRequest metricRequest, Region region)
         {
             var request = JsonConvert.SerializeObject(metricRequest);
             Log.Verbose($"Metric Request: {request}");

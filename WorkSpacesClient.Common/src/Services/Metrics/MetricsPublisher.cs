@@ -134,7 +134,7 @@ namespace WorkSpacesClient.Common.Services.Metrics
                 MetricReport = metricReport,
                 Version = 1, 
             };
-            _metricsHttpWorker.PostMetricAsync(metricRequest, region);
+            _metricsHttpWorker.PostMetric(metricRequest, region);
         }
 
         private List<MetricPoint> TrackMetricPointsToEmit(Region region, List<MetricPoint> metricPoints, long now)

@@ -149,10 +149,9 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             await _endpointFallbackHelper.OperateWithFallback(Operation.HealthCheck, EndpointService.HEALTH_CHECK, new List<(string, GenericEndpointType)>(region.DrpEndpoint.GetOrderedEndpoints()), async (endpoint, _) =>
             {
                 // Check TCP connection on PCoIP port
-                var result = await _tcpClientWorker.CanConnectTcpAsync(endpoint, Constants.HealthCheck.PCoIPTcpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
+                canTcpConnect = await _tcpClientWorker.CanConnectTcpAsync(endpoint, Constants.HealthCheck.PCoIPTcpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
                     .ConfigureAwait(false);
 
-                canTcpConnect = result;
                 if (!canTcpConnect)
                 {
                     // Throwing sends the helper on to the next endpoint; it is not reported to the
@@ -169,10 +168,8 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             await _endpointFallbackHelper.OperateWithFallback(Operation.HealthCheck, EndpointService.HEALTH_CHECK, new List<(string, GenericEndpointType)>(region.DrpEndpoint.GetOrderedEndpoints()), async (endpoint, _) =>
             {
                 // Check TCP connection on DCV port
-                var result2 = await _tcpClientWorker.CanConnectTcpAsync(endpoint, Constants.HealthCheck.WSPTcpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
+                canTcpConnectWSP = await _tcpClientWorker.CanConnectTcpAsync(endpoint, Constants.HealthCheck.WSPTcpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
                     .ConfigureAwait(false);
-
-                canTcpConnectWSP = result2;
 
                 if (!canTcpConnectWSP)
                 {
@@ -215,9 +212,8 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             {
                 // Check UDP connection on PCoIP port
                 watch.Start();
-                var result3 = await _udpClientWorker.CanConnectUdpAsync(endpoint, Constants.HealthCheck.PCoIPUdpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
+                canUdpConnect = await _udpClientWorker.CanConnectUdpAsync(endpoint, Constants.HealthCheck.PCoIPUdpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
                     .ConfigureAwait(false);
-                canUdpConnect = result3;
                 watch.Stop();
                 pcoipRTT = (int)watch.ElapsedMilliseconds;
 
@@ -234,9 +230,8 @@ namespace WorkSpacesClient.Common.UseCases.HealthCheckUseCase
             {
                 // Check UDP connection on DCV port
                 watch.Restart();
-                var result4 = await _udpClientWorker.CanConnectUdpAsync(endpoint, Constants.HealthCheck.WSPUdpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
+                canUdpConnectWSP = await _udpClientWorker.CanConnectUdpAsync(endpoint, Constants.HealthCheck.WSPUdpPort, Constants.HealthCheck.SendReceiveTimeoutMillis)
                     .ConfigureAwait(false);
-                canUdpConnectWSP = result4;
                 watch.Stop();
                 wspRTT = (int)watch.ElapsedMilliseconds;
 

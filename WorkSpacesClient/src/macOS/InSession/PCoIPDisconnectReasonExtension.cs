@@ -12,7 +12,7 @@ namespace WorkSpacesClient.macOS.InSession
         /// Each known cause maps one-to-one; any cause not listed, including values added to the
         /// native enum later, becomes PCoIP_Unknown.
         /// </summary>
-        public static DisconnectReason toDisconnectReson(this ePCOIP_DISCONNECT_CAUSE cause)
+        public static DisconnectReason ToDisconnectReason(this ePCOIP_DISCONNECT_CAUSE cause)
         {
             switch (cause)
             {

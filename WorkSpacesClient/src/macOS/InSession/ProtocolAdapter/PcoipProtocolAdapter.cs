@@ -60,7 +60,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
         {
             connectionStateCallback = new CsCallback_pcoip_client_connection_state_callback(PcoipClientConnectionStateCallback);
             topologyCallback = new CsCallback_pcoip_client_display_topology_callback2(TopologyCallback);
-            displayBufferUpdate = new CsCallback_pcoip_client_display_buffer_set(PciopBufferUpdateCalback);
+            displayBufferUpdate = new CsCallback_pcoip_client_display_buffer_set(PcoipBufferUpdateCallback);
             cursorCallback = new CsCallback_pcoip_client_cursor_callback(CursorCallback);
             _keyboardStateCallback = new CsCallback_pcoip_client_keyboard_state_callback(KeyboardStateCallback);
 
@@ -204,7 +204,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             });
         }
 
-        void PciopBufferUpdateCalback(int display_id, int x, int y, int w, int h, IntPtr user_arg)
+        void PcoipBufferUpdateCallback(int display_id, int x, int y, int w, int h, IntPtr user_arg)
         {
             if (!_streamingSuccess)
             {

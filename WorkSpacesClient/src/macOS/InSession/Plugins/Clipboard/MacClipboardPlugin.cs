@@ -240,16 +240,16 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Clipboard
         {
             _hostClipboardData.Clear();
             Log.Debug($"Clipboard: Received Following formats from CGH [{string.Join(',', formats.Select(p => p.ClipboardStandardFormat != null ? p.ClipboardStandardFormat.Value.ToString() : p.ClipboardRegisteredFormat))}");
-            var compatableFormats = MapToMacFormats(formats);
+            var compatibleFormats = MapToMacFormats(formats);
 
-            Log.Debug($"Clipboard: Mapped Received CGH Formats to the following [{string.Join(',', compatableFormats)}]");
+            Log.Debug($"Clipboard: Mapped Received CGH Formats to the following [{string.Join(',', compatibleFormats)}]");
 
             _windowManager.ExecuteOnMainThread(() =>
             {
                 // If no format maps and the user has changed the pasteboard since the last host
                 // write, local content is kept. Otherwise the pasteboard is cleared, even when
                 // there is nothing to add, so old host data does not stay there.
-                if (!compatableFormats.Any())
+                if (!compatibleFormats.Any())
                 {
                     if (_previousHostClipboardVersion != NSPasteboard.GeneralPasteboard.ChangeCount)
                     {
@@ -263,7 +263,7 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Clipboard
                 _pasteboardItem = new NSPasteboardItem();
                 _clipboardDataProvider = new ClipboardDataProvider(this);
 
-                if (!_pasteboardItem.SetDataProviderForTypes(_clipboardDataProvider, compatableFormats.Select(p => p.MacType).ToArray()))
+                if (!_pasteboardItem.SetDataProviderForTypes(_clipboardDataProvider, compatibleFormats.Select(p => p.MacType).ToArray()))
                 {
                     Log.Debug($"Clipboard: Unable to set data provider for pasteboard item");
                 }
@@ -295,9 +295,9 @@ namespace WorkSpacesClient.macOS.InSession.Plugins.Clipboard
             // Types may be null, for example on an empty pasteboard. An empty array then sends an
             // empty format list.
             var formats = NSPasteboard.GeneralPasteboard.Types ?? new string[0];
-            var compatableFormats = MapToWindowsFormats(formats);
+            var compatibleFormats = MapToWindowsFormats(formats);
 
-            MemoryStream buffer = _clipboardPlugin.ConstructSetFormatsRequestFor(compatableFormats.Select(p => p.WindowsType));
+            MemoryStream buffer = _clipboardPlugin.ConstructSetFormatsRequestFor(compatibleFormats.Select(p => p.WindowsType));
             SendData(buffer);
             // An empty message follows every request sent by this class.
             SendData(null);

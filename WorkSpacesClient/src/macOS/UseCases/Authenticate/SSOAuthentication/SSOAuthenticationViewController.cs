@@ -127,7 +127,7 @@ public class SSOAuthenticationViewController : BaseViewController<ISSOAuthentica
         _cachedSsoUrl = ssoInitiateUrl;
     }
     
-    private void ReleaseDesinerOutlets() {
+    private void ReleaseDesignerOutlets() {
         ChangeRegistrationCodeButton?.Dispose();
         SsoLaunchButton?.Dispose();
         SignInDescription?.Dispose();

@@ -28,6 +28,6 @@ namespace WorkSpacesClient.Common.InSession
         /// Sets performance counter for polling and publishing performance metrics.
         /// </summary>
         /// <param name="prefCounter"></param>
-        public void SetPerformaceCounter(IPerformanceCounter prefCounter);
+        public void SetPerformanceCounter(IPerformanceCounter prefCounter);
     }
 }

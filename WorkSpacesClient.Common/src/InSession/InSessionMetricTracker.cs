@@ -54,7 +54,7 @@ namespace WorkSpacesClient.Common.InSession
             _adapter = protocol;
         }
 
-        public void SetPerformaceCounter(IPerformanceCounter prefCounter)
+        public void SetPerformanceCounter(IPerformanceCounter prefCounter)
         {
             _performanceCounter = prefCounter;
         }

@@ -45,7 +45,7 @@ namespace WorkSpacesClient.Common.WindowManager
         private bool _closeInSessionInProgress = false;
 
         public delegate void CtrlAltDelHandler();
-        protected CtrlAltDelHandler ctrlAltDelHanlder;
+        protected CtrlAltDelHandler ctrlAltDelHandler;
 
         public bool ShouldDisablePopUp { get; set; } = false;
 
@@ -693,12 +693,12 @@ namespace WorkSpacesClient.Common.WindowManager
 
         public void SetCtrlAltDelHandler(Action myMethod)
         {
-            ctrlAltDelHanlder = new CtrlAltDelHandler(myMethod);
+            ctrlAltDelHandler = new CtrlAltDelHandler(myMethod);
         }
 
         public void DeleteCtrlAltDelHandler()
         {
-            ctrlAltDelHanlder = null;
+            ctrlAltDelHandler = null;
         }
         
         /// <summary>

@@ -25,7 +25,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
 
         protected IHighlanderWrapper _highlanderWrapper;
         protected IHighlanderMessageParser<HighlanderMessageBase> _highlanderMessageParser;
-        protected HighlanderPluginLoaderBase _higlanderPluginLoaderBase;
+        protected HighlanderPluginLoaderBase _highlanderPluginLoaderBase;
         protected HighlanderProtocolState _state;
         private WspHostStates _hostCallbackReasonCode;
         
@@ -187,7 +187,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
             if (!_state.CanInteractWithSdk()) { return; }
 
             // this function calculates mouse position relative to agent perceived resolution
-            CaculateMousePos(x, y, agentPerceivedRect, out int mousex, out int mousey);
+            CalculateMousePos(x, y, agentPerceivedRect, out int mousex, out int mousey);
 
             // variable will dictate mouse button and state
             int wspButtonState = 0;
@@ -324,7 +324,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
             try
             {
                 Log.Info(Log.LogMarker.WSPLogs, "Plugin cleanup started");
-                _higlanderPluginLoaderBase.CleanUpPlugins();
+                _highlanderPluginLoaderBase.CleanUpPlugins();
                 Log.Info(Log.LogMarker.WSPLogs, "Plugin cleanup completed");
             }
             catch (Exception ex)
@@ -486,7 +486,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
                     var mappedPolicies = RemapPolicies(policyMessage.Data);
 
                     // the policy name has changed in HLV3. Respond to both the policy names
-                    _higlanderPluginLoaderBase.LoadPluginsWithPolicies(mappedPolicies);
+                    _highlanderPluginLoaderBase.LoadPluginsWithPolicies(mappedPolicies);
                     // This runs after plugins are loaded. If plugin loading throws, the reconnect
                     // settings from this message are not applied.
                     UpdateStateWithReconnectPolicyInfo(mappedPolicies);
@@ -596,7 +596,7 @@ namespace WorkSpacesClient.Common.InSession.Highlander
         public abstract void InitializeConnection();
         public abstract void InitializeTripleConnectionViaConfig();
         protected abstract void SyncLockKey(LockKey lockKey, bool stateChanged);
-        protected abstract void CaculateMousePos(int x, int y, Rectangle agentPerceivedRect, out int mousex, out int mousey);
+        protected abstract void CalculateMousePos(int x, int y, Rectangle agentPerceivedRect, out int mousex, out int mousey);
         public abstract void VirtualKeyCodeUp(int keycode);
         public abstract void VirtualKeyCodeDown(int keycode);
         #endregion abstract

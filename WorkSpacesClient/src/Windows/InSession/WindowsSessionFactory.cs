@@ -63,7 +63,7 @@ namespace WorkSpacesClient.Windows.InSession
             adapter.BrokerResource = dcvResource;
             var tracker = _lifetimeScope.Resolve<IInSessionMetricTracker>();
             tracker.SetAdapter(adapter);
-            tracker.SetPerformaceCounter(_lifetimeScope.Resolve<IPerformanceCounter>());
+            tracker.SetPerformanceCounter(_lifetimeScope.Resolve<IPerformanceCounter>());
             adapter.MetricTracker = tracker;
             Start(adapter, false);
         }

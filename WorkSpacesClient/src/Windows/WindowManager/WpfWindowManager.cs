@@ -1142,7 +1142,7 @@ namespace WorkSpacesClient.Windows.WindowManager
         public void SendCtrlAltDelete()
         {
             // The delegate runs first, even when there is no keyboard handler to send the keys.
-            ctrlAltDelHanlder?.Invoke();
+            ctrlAltDelHandler?.Invoke();
 
             if (_keyboardHandler == null)
             {

@@ -156,7 +156,7 @@ namespace WorkSpacesClient.macOS.InSession
             var inSessionMetricTracker = _lifetimeScope.Resolve<IInSessionMetricTracker>();
             inSessionMetricTracker.SetAdapter(_protocolAdapter);
             var performanceCounter = _lifetimeScope.Resolve<IPerformanceCounter>();
-            inSessionMetricTracker.SetPerformaceCounter(performanceCounter);
+            inSessionMetricTracker.SetPerformanceCounter(performanceCounter);
             _protocolAdapter.MetricTracker = inSessionMetricTracker; 
             _protocolManager.SetProtocol(_protocolAdapter);
 

@@ -35,7 +35,7 @@ namespace WorkSpacesClient.Windows.InSession.Highlander
             : base(windowManager, sessionManager, device, highlanderWrapper, highlanderMessageParser, outputAudioEngine)
         {
             _wpfWindowManager = windowManager;
-            _higlanderPluginLoaderBase = new WindowsHighlanderPluginLoader();
+            _highlanderPluginLoaderBase = new WindowsHighlanderPluginLoader();
         }
 
         /// <summary>The library laid the screens out anew: each window gets its area and a bitmap of that size.</summary>
@@ -81,7 +81,7 @@ namespace WorkSpacesClient.Windows.InSession.Highlander
         }
 
         /// <summary>Window and workspace both count from the top left.</summary>
-        protected override void CaculateMousePos(int x, int y, Rectangle agentPerceivedRect, out int mousex, out int mousey)
+        protected override void CalculateMousePos(int x, int y, Rectangle agentPerceivedRect, out int mousex, out int mousey)
         {
             mousex = agentPerceivedRect.X + x;
             mousey = agentPerceivedRect.Y + y;

@@ -40,7 +40,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
             : base(windowManager, sessionManager, device, highlanderWrapper, highlanderMessageParser, outputAudioEngine)
         {
             _macWindowManager = windowManager;
-            _higlanderPluginLoaderBase = new HighlanderPluginLoader(windowManager);
+            _highlanderPluginLoaderBase = new HighlanderPluginLoader(windowManager);
             _mouseIconChangedCallback = MouseIconChanged;
         }
 
@@ -102,7 +102,7 @@ namespace WorkSpacesClient.macOS.InSession.ProtocolAdapter
         }
 
         /// <summary>Mac window points count from the bottom; the workspace's from the top.</summary>
-        protected override void CaculateMousePos(int x, int y, Rectangle agentPerceivedRect, out int mousex, out int mousey)
+        protected override void CalculateMousePos(int x, int y, Rectangle agentPerceivedRect, out int mousex, out int mousey)
         {
             mousex = agentPerceivedRect.X + x;
             mousey = agentPerceivedRect.Y + agentPerceivedRect.Height - y;

@@ -26,6 +26,6 @@ namespace WorkSpacesClient.Common.Infrastructure
             string destinationPath,
             long requiredBytes,
             long alreadyDownloadedBytes = 0,
-            long bufferBytes = 167_772_160 /* 160 MB */);
+            long bufferBytes = DiskSpaceConstants.DefaultBufferBytes /* 160 MB */);
     }
 }

@@ -72,7 +72,7 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
 
             // The fallback size of 600 MiB is 629,145,600 bytes. It is used only for progress and
             // disk checks when the server omits Content-Length.
-            var effectiveInstallerSizeFallback = installerSizeBytes ?? 600L * 1024 * 1024;
+            var effectiveInstallerSizeFallback = installerSizeBytes ?? DiskSpaceConstants.FallbackInstallerSize;
             Log.Info(
                 $"Download config: rateLimitBytesPerSec={rateLimitBytesPerSec}, " +
                 $"installerSizeFallback={effectiveInstallerSizeFallback / (1024 * 1024)}MB, " +

@@ -123,17 +123,17 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase {
         /// <summary>
         /// 360 minutes (6 h) applies when the feed omits the element.
         /// </summary>
-        private int maxInitialDelayMinutesField = 360;
+        private int maxInitialDelayMinutesField = Services.DownloadPolicy.DefaultDownloadMaxDelayMinutes;
 
         /// <summary>
         /// Defaults to 629145600 bytes = 600 × 1024 × 1024 (600 MiB) when the feed omits it.
         /// </summary>
-        private long installerSizeBytesField = 629145600;
+        private long installerSizeBytesField = Infrastructure.DiskSpaceConstants.FallbackInstallerSize;
 
         /// <summary>
         /// Defaults to 3000000 bytes/s (3 MB/s) when the feed omits it.
         /// </summary>
-        private long maxDownloadBytesPerSecondField = 3000000;
+        private long maxDownloadBytesPerSecondField = Services.DownloadPolicy.MaxDownloadBytesPerSecond;
         
         /// <summary>
         /// XmlSerializer reads the *Specified properties to tell an element that was present from

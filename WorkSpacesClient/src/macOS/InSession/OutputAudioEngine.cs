@@ -22,9 +22,9 @@ namespace WorkSpacesClient.macOS.InSession
         private readonly Audio.CircularBuffer _dataBuffer;
 
         public bool IsPlaying { get; private set; }
-        public double SampleRate => 44100;
-        public int Channels => 2;
-        public int BitDepth => 32;
+        public double SampleRate => DefaultAudioProperties.SampleRate;
+        public int Channels => DefaultAudioProperties.Channels;
+        public int BitDepth => DefaultAudioProperties.BitDepth;
         public PCMFormat Format => PCMFormat.Float;
 
         public OutputAudioEngine()

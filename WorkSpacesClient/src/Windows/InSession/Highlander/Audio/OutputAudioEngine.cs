@@ -57,11 +57,11 @@ namespace WorkSpacesClient.Windows.InSession.Highlander.Audio
 
         public bool IsPlaying { get; private set; }
 
-        public double SampleRate { get { return 44100; } }
+        public double SampleRate { get { return DefaultAudioProperties.SampleRate; } }
 
-        public int Channels { get { return 2; } }
+        public int Channels { get { return DefaultAudioProperties.Channels; } }
 
-        public int BitDepth { get { return 32; } }
+        public int BitDepth { get { return DefaultAudioProperties.BitDepth; } }
 
         public PCMFormat Format { get { return PCMFormat.Float; } }
 

@@ -260,8 +260,8 @@ namespace WorkSpacesClient.WindowsCommon.Infrastructure
                 if (_hostOSVersion == null)
                 {
                     // Example result: "[64 bit OS] 10.0.19045.0".
-                    string _is64BitOperatingSystem = Environment.Is64BitOperatingSystem ? "[64 bit OS] " : "[32 bit OS] ";
-                    _hostOSVersion = _is64BitOperatingSystem + Environment.OSVersion.Version.ToString();
+                    string osBitnessPrefix = Environment.Is64BitOperatingSystem ? "[64 bit OS] " : "[32 bit OS] ";
+                    _hostOSVersion = osBitnessPrefix + Environment.OSVersion.Version.ToString();
                 }
                 return _hostOSVersion;
             }

@@ -47,14 +47,14 @@ namespace WorkSpacesClient.macOS.InSession
             int maxBuffers = AudioBufferProperties.MaxBuffers;
             if (!string.IsNullOrWhiteSpace(WspAudioParameters.AudioBufferSizeMilliSeconds))
             {
-                int AudioBufferSizeMilliSeconds = 0;
-                if (int.TryParse(WspAudioParameters.AudioBufferSizeMilliSeconds, out AudioBufferSizeMilliSeconds))
+                int bufferSizeMilliseconds = 0;
+                if (int.TryParse(WspAudioParameters.AudioBufferSizeMilliSeconds, out bufferSizeMilliseconds))
                 {
                     // Scales the buffer count against a 300 ms baseline of MaxBuffers (5): 600 ms
                     // gives 10 buffers; the cast truncates, and at least two buffers are kept because
                     // playback starts only once two are queued.
-                    maxBuffers = Math.Max(2, (int) ((AudioBufferSizeMilliSeconds / 300.0) * AudioBufferProperties.MaxBuffers));
-                    Log.Debug($"Audio buffer modified to be {AudioBufferSizeMilliSeconds} ms / {maxBuffers} buffers");
+                    maxBuffers = Math.Max(2, (int) ((bufferSizeMilliseconds / 300.0) * AudioBufferProperties.MaxBuffers));
+                    Log.Debug($"Audio buffer modified to be {bufferSizeMilliseconds} ms / {maxBuffers} buffers");
                 }
             }
             _audioBuffers = new List<AudioBuffer>();

@@ -7,6 +7,7 @@ using WorkSpacesClient.Common.Entity;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.Droid.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.Common.Infrastructure;
+using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 
 namespace WorkSpacesClient.Droid.Infrastructure
 {
@@ -71,11 +72,18 @@ namespace WorkSpacesClient.Droid.Infrastructure
 
         public void LaunchUrl(string url)
         {
-            // The URL must parse to something an activity can handle, or StartActivity throws.
+            // A URL that no activity can handle is logged, not thrown.
             var intent = new Intent(Intent.ActionView, Uri.Parse(url));
             // If the context is the application context and not an activity, Android needs
             // Intent.FLAG_ACTIVITY_NEW_TASK here.
-            _context.StartActivity(intent);
+            try
+            {
+                _context.StartActivity(intent);
+            }
+            catch (System.Exception e)
+            {
+                Log.Error("Unable to open link due to: {0}", e.Message);
+            }
         }
 
         public string GetDeviceUUID()

@@ -8,6 +8,7 @@ using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Windows.Infrastructure;
 using WorkSpacesClient.Windows.UI.WebControl;
+using WorkSpacesClient.WindowsCommon.Infrastructure;
 
 namespace WorkSpacesClient.Windows.UseCases.HealthCheckUseCase;
 
@@ -75,18 +76,7 @@ public partial class HealthCheckPopupItem : UserControl, IDisposable, IHealthChe
             Log.Warning("Invalid url: " + url + " to open as external link");
             return;
         }
-        var processUri = new System.Diagnostics.ProcessStartInfo(url)
-        {
-            UseShellExecute = true
-        };
-        try
-        {
-            System.Diagnostics.Process.Start(processUri);
-        }
-        catch (Exception e)
-        {
-            Log.Error("Unable to open link due to: {0}", e.Message);
-        }
+        WindowsDevice.ExecuteUrl(url);
     }
 
     /// <summary>

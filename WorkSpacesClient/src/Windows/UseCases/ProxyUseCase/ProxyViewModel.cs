@@ -5,13 +5,13 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using Autofac;
-using WorkSpacesClient.Common.Infrastructure.Diagnostics;
 using WorkSpacesClient.Common.Services.Localization;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
 using WorkSpacesClient.Common.UseCases.ProxyUseCase;
 using WorkSpacesClient.Windows.Infrastructure.Dialog;
 using WorkSpacesClient.Windows.UI;
 using WPFCustomMessageBox;
+using WorkSpacesClient.WindowsCommon.Infrastructure;
 
 namespace WorkSpacesClient.Windows.UseCases.ProxyUseCase
 {
@@ -315,19 +315,7 @@ public bool IsChanged
                   {
                       this.UseDualStackIPv6 = false;
 
-                      var sInfo = new ProcessStartInfo
-                      {
-                          FileName = "https://docs.vendor.example/workspaces/latest/adminguide/workspaces-port-requirements.html",
-                          UseShellExecute = true
-                      };
-                      try
-                      {
-                          Process.Start(sInfo);
-                      }
-                      catch (Exception e)
-                      {
-                          Log.Error("Unable to open link due to: {0}", e.Message);
-                      }
+                      WindowsDevice.ExecuteUrl("https://docs.vendor.example/workspaces/latest/adminguide/workspaces-port-requirements.html");
                   }
               }
         }

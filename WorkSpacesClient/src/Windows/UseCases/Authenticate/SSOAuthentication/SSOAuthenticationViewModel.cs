@@ -20,6 +20,7 @@ using WorkSpacesClient.Windows.Infrastructure.Dialog;
 using WorkSpacesClient.Windows.UseCases.Authenticate.SSOAuthenticationView;
 using WorkSpacesClient.Common.Helpers;
 using WorkSpacesClient.Windows.Utils;
+using WorkSpacesClient.WindowsCommon.Infrastructure;
 namespace WorkSpacesClient.Windows.UseCases.Authenticate.SSOAuthentication
 {
     /// <summary>
@@ -516,19 +517,7 @@ namespace WorkSpacesClient.Windows.UseCases.Authenticate.SSOAuthentication
         {
             // The full sign-in URL, including its query, is written to the log.
             Log.Info("Opening '" + _ssoInitiateUrl?.Url + "' with a Process.Start");
-            var psi = new ProcessStartInfo
-            {
-                FileName = _ssoInitiateUrl?.Url,
-                UseShellExecute = true
-            };
-            try
-            {
-                Process.Start(psi);
-            }
-            catch (Exception e)
-            {
-                Log.Error("Unable to open sign-in link due to: {0}", e.Message);
-            }
+            WindowsDevice.ExecuteUrl(_ssoInitiateUrl?.Url);
         }
 
         private void AdjustMainWindowHeight(bool isBannerVisible)

@@ -368,26 +368,16 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
                     DownloadFirstStarted = DateTimeOffset.UtcNow
                 };
 
-                try
-                {
-                    await StreamToFileAsync(
-                        responseStream,
-                        fileStream,
-                        progressInfo,
-                        progressPath,
-                        totalBytes,
-                        currentAttempt,
-                        rateLimiter,
-                        progress,
-                        cancellationToken).ConfigureAwait(false);
-                }
-                catch
-                {
-                    // The bytes written before the failure are recorded so the next attempt can
-                    // append to them.
-                    PersistProgress(progressPath, progressInfo);
-                    throw;
-                }
+                await StreamToFileAsync(
+                    responseStream,
+                    fileStream,
+                    progressInfo,
+                    progressPath,
+                    totalBytes,
+                    currentAttempt,
+                    rateLimiter,
+                    progress,
+                    cancellationToken).ConfigureAwait(false);
             }
         }
 
@@ -418,26 +408,16 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
                     DownloadFirstStarted = resumeContext.DownloadFirstStarted
                 };
 
-                try
-                {
-                    await StreamToFileAsync(
-                        responseStream,
-                        fileStream,
-                        progressInfo,
-                        progressPath,
-                        totalBytes,
-                        currentAttempt,
-                        rateLimiter,
-                        progress,
-                        cancellationToken).ConfigureAwait(false);
-                }
-                catch
-                {
-                    // The bytes written before the failure are recorded so the next attempt can
-                    // append to them.
-                    PersistProgress(progressPath, progressInfo);
-                    throw;
-                }
+                await StreamToFileAsync(
+                    responseStream,
+                    fileStream,
+                    progressInfo,
+                    progressPath,
+                    totalBytes,
+                    currentAttempt,
+                    rateLimiter,
+                    progress,
+                    cancellationToken).ConfigureAwait(false);
             }
         }
 
@@ -461,51 +441,61 @@ namespace WorkSpacesClient.Common.Services.ResumableDownload
             var lastLoggedPercentage = 0;
             int bytesRead;
 
-            while ((bytesRead = await responseStream.ReadAsync(buffer, 0, buffer.Length, cancellationToken).ConfigureAwait(false)) > 0)
+            try
             {
-                await fileStream.WriteAsync(buffer, 0, bytesRead, cancellationToken).ConfigureAwait(false);
-                progressInfo.BytesDownloaded += bytesRead;
-
-                // Throttling happens after the write. A chunk is stored first, and then the
-                // limiter holds back the next read.
-                await rateLimiter.WaitForBytesAsync(bytesRead, cancellationToken).ConfigureAwait(false);
-
-                // A total of zero skips percentage logging, which would otherwise divide by zero.
-                if (totalBytes > 0)
+                while ((bytesRead = await responseStream.ReadAsync(buffer, 0, buffer.Length, cancellationToken).ConfigureAwait(false)) > 0)
                 {
-                    var percentage = (int)((progressInfo.BytesDownloaded * 100) / totalBytes);
-                    if (percentage >= lastLoggedPercentage + 10)
+                    await fileStream.WriteAsync(buffer, 0, bytesRead, cancellationToken).ConfigureAwait(false);
+                    progressInfo.BytesDownloaded += bytesRead;
+
+                    // Throttling happens after the write. A chunk is stored first, and then the
+                    // limiter holds back the next read.
+                    await rateLimiter.WaitForBytesAsync(bytesRead, cancellationToken).ConfigureAwait(false);
+
+                    // A total of zero skips percentage logging, which would otherwise divide by zero.
+                    if (totalBytes > 0)
                     {
-                        var elapsedSecondsForLog = (DateTimeOffset.UtcNow - streamStart).TotalSeconds;
-                        var bytesAcquiredForLog = progressInfo.BytesDownloaded - bytesAtStartOfStream;
-                        var rateMBps = elapsedSecondsForLog > 0
-                            ? (bytesAcquiredForLog / (elapsedSecondsForLog * 1_000_000.0))
-                            : 0;
-                        Log.Info(
-                            $"Download progress: {percentage}% ({progressInfo.BytesDownloaded / (1024 * 1024)}MB / {totalBytes / (1024 * 1024)}MB), rate={rateMBps:F2} MB/s");
-                        // The logged mark is rounded down to a multiple of 10, so a jump from 7%
-                        // to 23% logs once and the next log comes at 30%. Without this rounding,
-                        // the log points would drift off the tens.
-                        lastLoggedPercentage = (percentage / 10) * 10;
+                        var percentage = (int)((progressInfo.BytesDownloaded * 100) / totalBytes);
+                        if (percentage >= lastLoggedPercentage + 10)
+                        {
+                            var elapsedSecondsForLog = (DateTimeOffset.UtcNow - streamStart).TotalSeconds;
+                            var bytesAcquiredForLog = progressInfo.BytesDownloaded - bytesAtStartOfStream;
+                            var rateMBps = elapsedSecondsForLog > 0
+                                ? (bytesAcquiredForLog / (elapsedSecondsForLog * 1_000_000.0))
+                                : 0;
+                            Log.Info(
+                                $"Download progress: {percentage}% ({progressInfo.BytesDownloaded / (1024 * 1024)}MB / {totalBytes / (1024 * 1024)}MB), rate={rateMBps:F2} MB/s");
+                            // The logged mark is rounded down to a multiple of 10, so a jump from 7%
+                            // to 23% logs once and the next log comes at 30%. Without this rounding,
+                            // the log points would drift off the tens.
+                            lastLoggedPercentage = (percentage / 10) * 10;
+                        }
+                    }
+
+                    var now = DateTimeOffset.UtcNow;
+                    // Progress is persisted at most about once per second, which limits disk writes. A
+                    // crash can therefore lose up to roughly a second of recorded bytes. On resume,
+                    // the size mismatch check then forces a fresh start.
+                    if ((now - lastProgressWrite).TotalSeconds >= ProgressUpdateIntervalSeconds)
+                    {
+                        progressInfo.LastUpdated = now;
+                        PersistProgress(progressPath, progressInfo);
+                        lastProgressWrite = now;
+
+                        progress?.Report(new DownloadProgress(
+                            progressInfo.BytesDownloaded,
+                            totalBytes,
+                            currentAttempt,
+                            DownloadState.Downloading));
                     }
                 }
-
-                var now = DateTimeOffset.UtcNow;
-                // Progress is persisted at most about once per second, which limits disk writes. A
-                // crash can therefore lose up to roughly a second of recorded bytes. On resume,
-                // the size mismatch check then forces a fresh start.
-                if ((now - lastProgressWrite).TotalSeconds >= ProgressUpdateIntervalSeconds)
-                {
-                    progressInfo.LastUpdated = now;
-                    PersistProgress(progressPath, progressInfo);
-                    lastProgressWrite = now;
-
-                    progress?.Report(new DownloadProgress(
-                        progressInfo.BytesDownloaded,
-                        totalBytes,
-                        currentAttempt,
-                        DownloadState.Downloading));
-                }
+            }
+            catch
+            {
+                // The bytes written before the failure are recorded so the next attempt can
+                // append to them.
+                PersistProgress(progressPath, progressInfo);
+                throw;
             }
 
             // A final persist after the stream ends makes the progress file match the partial file

@@ -131,12 +131,7 @@ namespace WorkSpacesClient.Droid.Util
                 ZipSubFolder(zipOutput, rootFile, rootFile.Path.Length);
                 return true;
             }
-            catch (Java.Lang.Exception e)
-            {
-                Log.Error($"Exception when zipping log folder {e}");
-                return false;
-            }
-            catch (System.IO.IOException e)
+            catch (System.Exception e) when (e is Java.Lang.Exception || e is System.IO.IOException)
             {
                 Log.Error($"Exception when zipping log folder {e}");
                 return false;

@@ -256,24 +256,12 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
                     continue;
                 }
 
-                // When the current argument is the last one, only the conduit switch is looked
-                // for, because the value-taking flags in the else branch need a following
-                // argument.
-                if (index >= args.Length - 1)
+                // The value-taking flags below need a following argument, so they are looked for
+                // only before the last one.
+                if (index < args.Length - 1)
                 {
-                    // The conduit switch is matched earlier in the loop, wherever it appears, so
-                    // this check is not reached for it.
-                    if (UseStreamingConduit.Contains(args[index]))
-                    {
-                        useStreamingConduit = true;
-                        continue;
-                    }
-                }
-                else
-                {
-                    // Every branch here except the seamless switch consumes the next argument as
-                    // its value without checking it, so "-u --password" stores "--password" as the
-                    // username.
+                    // Every branch here consumes the next argument as its value without checking
+                    // it, so "-u --password" stores "--password" as the username.
                     if (RegCodeArgs.Contains(args[index]))
                     {
                         index++;
@@ -368,13 +356,6 @@ namespace WorkSpacesClient.Common.UseCases.CommonGateways
                         homeRunCertificatePath = args[index];
                     }
 
-                    else if (UseAuthenticationForSeamlessArgs.Contains(args[index]))
-                    {
-                        // This switch takes no value and is matched earlier in the loop, wherever
-                        // it appears.
-                        useAuthenticationForSeamless = true;
-                        continue;
-                    }
                     else if (WspAudioBuffer.Contains(args[index]))
                     {
                         index++;

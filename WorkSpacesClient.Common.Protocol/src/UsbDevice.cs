@@ -24,7 +24,7 @@ namespace WorkSpacesClient.Common.Protocol
             DeviceType = deviceClass.StartsWith("08") ? RedirectedDeviceType.UsbMassStorage :
                          deviceClass.StartsWith("0B") ? RedirectedDeviceType.UsbSmartCard :
                          deviceClass.StartsWith("07") ? RedirectedDeviceType.UsbPrinter :
-                         deviceClass.StartsWith("03") ? RedirectedDeviceType.UsbCamera :
+                         deviceClass.StartsWith("0E") ? RedirectedDeviceType.UsbCamera :
                          RedirectedDeviceType.UsbOther;
             FilterString = filterString;
         }

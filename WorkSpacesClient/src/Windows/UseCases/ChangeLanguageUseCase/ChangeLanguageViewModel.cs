@@ -50,10 +50,9 @@ namespace WorkSpacesClient.Windows.UseCases.ChangeLanguageUseCase
 
         public void Populate(string currentLocale, IEnumerable<Language> languages)
         {
-            // Locale is set before the baseline, so IsChanged briefly reads true, then stays false
-            // once both match.
-            Locale = currentLocale;
+            // The baseline is set before Locale, so the IsChanged notice Locale raises reads false.
             _initial_locale = currentLocale;
+            Locale = currentLocale;
             Languages = new List<Language>(languages);
         }
 

@@ -34,8 +34,8 @@ public partial class HealthCheckPopupItem : UserControl, IDisposable, IHealthChe
     }
 
     /// <summary>
-    /// Links that would open a new window go to the system browser instead; the new WebView window
-    /// is not cancelled here.
+    /// Links that would open a new window go to the system browser instead, and the new WebView
+    /// window is cancelled.
     /// </summary>
     private void CoreWebView2_NewWindowRequested(object sender, CoreWebView2NewWindowRequestedEventArgs e)
     {
@@ -43,6 +43,7 @@ public partial class HealthCheckPopupItem : UserControl, IDisposable, IHealthChe
         if (!string.IsNullOrEmpty(uri))
         {
             OpenExternalLink(e.Uri);
+            e.Handled = true;
         }
     }
 

@@ -31,9 +31,8 @@ namespace WorkSpacesClient.Windows.InSession.Dcv
                 try
                 {
                     Log.Info("Redirecting device: {deviceName}", dcvUSBDevice.Name);
-                    // ShareAsync is not awaited, so the catch sees only exceptions thrown
-                    // synchronously and Redirected becomes true before sharing has finished.
-                    dcvUSBDevice.ShareAsync(default(CancellationToken));
+                    // Waits for the share, so a failure reaches the catch before Redirected is set.
+                    dcvUSBDevice.ShareAsync(default(CancellationToken)).GetAwaiter().GetResult();
                     usbDevice.Redirected = true;
                     return true;
                 }
@@ -48,9 +47,8 @@ namespace WorkSpacesClient.Windows.InSession.Dcv
             {
                 try
                 {
-                    // UnshareAsync is not awaited either, so a later failure does not reach the
-                    // catch and Redirected is already false.
-                    dcvUSBDevice.UnshareAsync();
+                    // Waits for the unshare, so a failure reaches the catch before Redirected is cleared.
+                    dcvUSBDevice.UnshareAsync().GetAwaiter().GetResult();
                     usbDevice.Redirected = false;
                     return true;
                 }

@@ -123,8 +123,8 @@ public class PluginDetails : IPluginDetails, IDisposable
 
     public bool UseDevice(string deviceName)
     {
-        // Configure may be null when the library lacks that entry point.
-        var success = Configure(_thunk, DeviceNameProperty, deviceName);
+        // Configure is null when the library lacks that entry point; that counts as a failure.
+        var success = Configure?.Invoke(_thunk, DeviceNameProperty, deviceName) ?? false;
         Log.Debug($"Configure Success: {success}; Device Name: {deviceName}");
         return success;
     }

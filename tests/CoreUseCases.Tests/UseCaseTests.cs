@@ -17,8 +17,10 @@ using WorkSpacesClient.Common.Services.Metrics;
 using WorkSpacesClient.Common.Services.Storage;
 using WorkSpacesClient.Common.UseCases.CommonGateways;
 using WorkSpacesClient.Common.UseCases.CommonGateways.HttpClientWorker;
+using WorkSpacesClient.Common.UseCases.CommonInteractors;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.AuthenticateInteractor.Methods;
 using WorkSpacesClient.Common.UseCases.CommonInteractors.GetAuthInfoInteractor;
+using WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase;
 using WorkSpacesClient.Common.UseCases.ExternalSettingsUseCase;
 using WorkSpacesClient.Common.UseCases.ProxyUseCase;
 using WorkSpacesClient.Common.UseCases.RegistrationUseCase;
@@ -29,6 +31,7 @@ using WorkSpacesClient.Common.UseCases.SessionProvisionUseCase;
 using WorkSpacesClient.Common.UseCases.SettingUseCase;
 using WorkSpacesClient.Common.UseCases.SettingUseCase.SettingPersistenceUseCase;
 using Xunit;
+using CustomOverride = WorkSpacesClient.Common.Constants.Constants.CustomOverride;
 
 namespace CoreUseCases.Tests
 {
@@ -158,6 +161,36 @@ namespace CoreUseCases.Tests
             await interactor.ValidateRegistrationData(data);
             var saved = Assert.Single(cache.Calls, c => c.Name == nameof(IRegistrationCacheInteractor.SaveRegistrationCode));
             Assert.Equal(new object[] { data.FullRegistrationCode, "example-org", region }, saved.Args);
+        }
+
+        /// <summary>
+        /// When the organization's custom update feed exists, the update worker is given the very
+        /// feed URL that was found to exist.
+        /// </summary>
+        [Fact]
+        public async Task TheUpdaterReadsTheCustomFeedThatWasFound()
+        {
+            string checkedUrl = null;
+            var network = Fake<IDesktopUpdateNetworkWorker>.Create().Answer(nameof(IDesktopUpdateNetworkWorker.CheckIfUpdateURLExists), a =>
+            {
+                checkedUrl = (string)a[0];
+                return Task.FromResult(CustomOverride.OverideStatus.OverrideExists);
+            });
+            var worker = Fake<IDesktopUpdateWorker>.Create();
+            var device = Fake<IDevice>.Create()
+                .Answer(nameof(IDevice.GetUpdateUrl), _ => "https://updates.example.com/")
+                .Answer(nameof(IDevice.GetCustomUpdateUrl), _ => "https://updates.example.com/custom")
+                .Answer("get_Platform", _ => "Windows").Object;
+            var settings = Fake<ISettingPersistenceGateway<UserSettingsPersistenceEntity>>.Create().Answer(nameof(ISettingPersistenceGateway<UserSettingsPersistenceEntity>.GetSettings), _ => new UserSettingsPersistenceEntity
+            {
+                CurrentRegistration = new RegistrationCodePersistenceEntity { RegistrationCode = "WSpdx+ABC123", RegionKey = "WSpdx", OrgName = "example-org" }
+            });
+            var gateway = new DesktopUpdateGateway(worker.Object, network.Object, Fake<IDesktopUpdateInfoWorker>.Create().Object, device, Fake<IExternalSettingsInteractor>.Create().Object);
+
+            await new SilentUpdateInteractor(gateway, settings.Object, device, Fake<IThinClient>.Create().Object).CheckForUpdates();
+
+            Assert.Contains("/example-org/", checkedUrl);
+            Assert.Equal(checkedUrl, Assert.Single(worker.Calls, c => c.Name == nameof(IDesktopUpdateWorker.RefreshFeedURL)).Args[0]);
         }
 
         /// <summary>

@@ -33,16 +33,19 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
         }
 
         /// <summary>
-        /// Any null part leaves the current feed URL unchanged.
+        /// Any null part leaves the current feed URL unchanged. With an orgName the feed is the
+        /// custom one that CheckIfCustomUpdateURLExists checks.
         /// </summary>
-        public void RefreshFeedURL(string feedEndpoint, string realm, string endPointRegion)
+        public void RefreshFeedURL(string feedEndpoint, string realm, string endPointRegion, string orgName = null)
         {
             if (feedEndpoint == null || realm == null || endPointRegion == null)
             {
                 return;
             }
 
-            var updateUrl = feedEndpoint + realm + "/" + endPointRegion + "/" + _device.Platform.ToLowerInvariant() + "/" + _updateInfoWorker.GetAppcastFileName(endPointRegion);
+            var updateUrl = orgName != null
+                ? feedEndpoint + "/" + realm + "/" + endPointRegion + "/" + orgName + "/" + _device.Platform.ToLowerInvariant() + "/" + _customAppCastFileName
+                : feedEndpoint + realm + "/" + endPointRegion + "/" + _device.Platform.ToLowerInvariant() + "/" + _updateInfoWorker.GetAppcastFileName(endPointRegion);
             Log.Debug("Setting the Update FeedURL URL to {0}", updateUrl);
             _updateWorker.RefreshFeedURL(updateUrl);
         }
@@ -60,7 +63,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                 return overideStatus;
             }
 
-            // Unlike RefreshFeedURL, a "/" is added after the endpoint, so this endpoint must not
+            // Unlike the default feed, a "/" is added after the endpoint, so this endpoint must not
             // end with one.
             var customUpdateURL = customUpdateEndpoint + "/" + realm + "/" + endPointRegion + "/" + orgName + "/" + _device.Platform.ToLowerInvariant() + "/" + _customAppCastFileName;
             overideStatus = await _updateNetworkWorker.CheckIfUpdateURLExists(customUpdateURL).ConfigureAwait(false);

@@ -99,12 +99,12 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                     }
 
                     // Only a confirmed absence falls back to the default URL; when the custom feed
-                    // exists its endpoint is kept.
+                    // exists its endpoint is kept and the organisation's feed is used.
                     if (overrideStatus == Constants.Constants.CustomOverride.OverideStatus.OverrideDoesNotExists)
                     {
                         updateURL = _device.GetUpdateUrl(currentRegion);
                     }
-                    RefreshUpdateURL(updateURL, realm, currentRegion.EndpointRegion);
+                    RefreshUpdateURL(updateURL, realm, currentRegion.EndpointRegion, overrideStatus == Constants.Constants.CustomOverride.OverideStatus.OverrideExists ? orgName : null);
                 }
             }
             catch (Exception e)
@@ -112,9 +112,9 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                 Log.Error($"An exception was raised while checking for updates due to {e}");
             }
         }
-        private void RefreshUpdateURL(string feedEndpoint, string realm, string endPointRegion)
+        private void RefreshUpdateURL(string feedEndpoint, string realm, string endPointRegion, string orgName)
         {
-            _updateGateway.RefreshFeedURL(feedEndpoint, realm, endPointRegion);
+            _updateGateway.RefreshFeedURL(feedEndpoint, realm, endPointRegion, orgName);
         }
 
         public void StateChanged(object sender, StateManagerArgs args)

@@ -13,9 +13,10 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
         void CheckForUpdates();
 
         /// <summary>
-        /// Rebuilds the feed URL from the endpoint, realm and region.
+        /// Rebuilds the feed URL from the endpoint, realm and region; an orgName selects the
+        /// organisation's custom feed, null the default one.
         /// </summary>
-        void RefreshFeedURL(string feedEndpoint, string realm, string endPointRegion);
+        void RefreshFeedURL(string feedEndpoint, string realm, string endPointRegion, string orgName = null);
 
         /// <summary>
         /// Checks the entire chain of Overrides from Beta, Cadet, Custom Branding

@@ -79,7 +79,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                         Log.Info("Custom OverrideDoesNotExists");
                         updateURL = _device.GetUpdateUrl(region);
                     }
-                    _updateGateway.RefreshFeedURL(updateURL, realm, region.EndpointRegion);
+                    _updateGateway.RefreshFeedURL(updateURL, realm, region.EndpointRegion, overrideStatus == Constants.Constants.CustomOverride.OverideStatus.OverrideExists ? orgName : null);
                 }
                 else
                 {

@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
+using AudioToolbox;
 using WorkSpacesClient.Common.InSession.Audio;
 using WorkSpacesClient.macOS.InSession;
 using WorkSpacesClient.macOS.InSession.Plugins.Clipboard;
@@ -31,6 +34,37 @@ namespace Mac.Tests
             finally
             {
                 WspAudioParameters.AudioBufferSizeMilliSeconds = null;
+                Marshal.FreeHGlobal(frame);
+            }
+        }
+
+        [Fact]
+        public void AudioStagedWhileEveryBufferIsQueuedMovesIntoTheNextFreedBuffer()
+        {
+            var frame = Marshal.AllocHGlobal(4096);
+            try
+            {
+                var engine = new OutputAudioEngine();
+                var queue = (OutputAudioQueue)typeof(OutputAudioEngine).GetField("_audioQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(engine);
+                void Add(byte mark)
+                {
+                    Marshal.Copy(Enumerable.Repeat(mark, 4096).ToArray(), 0, frame, 4096);
+                    engine.AddFrames(frame, 4096);
+                }
+                // 40 frames fill the 5 buffers of 32768 bytes; frames 41-44 wait while all are queued.
+                for (var i = 1; i <= 44; i++) Add((byte)i);
+                var freed = queue.Enqueued[0].Buffer;
+                var completed = (EventHandler<BufferCompletedEventArgs>)typeof(OutputAudioQueue).GetField("BufferCompleted", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(queue);
+                completed(queue, new BufferCompletedEventArgs(freed));
+                Add(45);
+
+                var filled = new byte[5 * 4096];
+                Marshal.Copy(freed, filled, 0, filled.Length);
+                Assert.Equal(new byte[] { 41, 42, 43, 44, 45 }, Enumerable.Range(0, 5).Select(i => filled[i * 4096]));
+                engine.Dispose();
+            }
+            finally
+            {
                 Marshal.FreeHGlobal(frame);
             }
         }

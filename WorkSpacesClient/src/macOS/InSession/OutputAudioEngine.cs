@@ -76,8 +76,8 @@ namespace WorkSpacesClient.macOS.InSession
         }
 
         /// <summary>
-        /// Copies size bytes from native memory into the staging buffer, then moves data into a
-        /// queue buffer.
+        /// Copies size bytes from native memory into the staging buffer, then moves what is staged, up
+        /// to one queue buffer's worth, into a queue buffer.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void AddFrames(IntPtr frame, int size)
@@ -87,7 +87,7 @@ namespace WorkSpacesClient.macOS.InSession
 
             _dataBuffer.AddBytes(managedBuffer, size);   // buffers it so it is ready to be enqueued to the audio queue
 
-            EnqueueBufferIfFull(size);
+            EnqueueBufferIfFull(Math.Min(_dataBuffer.Count, AudioBufferProperties.BufferSize));
 
             // Playback starts only once at least two buffers are queued, so there is something in
             // reserve when the first finishes.

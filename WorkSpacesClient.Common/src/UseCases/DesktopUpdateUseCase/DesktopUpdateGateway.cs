@@ -44,7 +44,7 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
             }
 
             var updateUrl = orgName != null
-                ? feedEndpoint + "/" + realm + "/" + endPointRegion + "/" + orgName + "/" + _device.Platform.ToLowerInvariant() + "/" + _customAppCastFileName
+                ? CustomFeedURL(feedEndpoint, realm, endPointRegion, orgName)
                 : feedEndpoint + realm + "/" + endPointRegion + "/" + _device.Platform.ToLowerInvariant() + "/" + _updateInfoWorker.GetAppcastFileName(endPointRegion);
             Log.Debug("Setting the Update FeedURL URL to {0}", updateUrl);
             _updateWorker.RefreshFeedURL(updateUrl);
@@ -63,12 +63,17 @@ namespace WorkSpacesClient.Common.UseCases.DesktopUpdateUseCase
                 return overideStatus;
             }
 
-            // Unlike the default feed, a "/" is added after the endpoint, so this endpoint must not
-            // end with one.
-            var customUpdateURL = customUpdateEndpoint + "/" + realm + "/" + endPointRegion + "/" + orgName + "/" + _device.Platform.ToLowerInvariant() + "/" + _customAppCastFileName;
+            var customUpdateURL = CustomFeedURL(customUpdateEndpoint, realm, endPointRegion, orgName);
             overideStatus = await _updateNetworkWorker.CheckIfUpdateURLExists(customUpdateURL).ConfigureAwait(false);
             Log.Debug("Check for Custom update URL {0} returned {1}", customUpdateURL, overideStatus.ToString());
             return overideStatus;
+        }
+
+        // Unlike the default feed, a "/" is added after the endpoint, so this endpoint must not end
+        // with one.
+        private string CustomFeedURL(string customUpdateEndpoint, string realm, string endPointRegion, string orgName)
+        {
+            return customUpdateEndpoint + "/" + realm + "/" + endPointRegion + "/" + orgName + "/" + _device.Platform.ToLowerInvariant() + "/" + _customAppCastFileName;
         }
 
         public bool IsUpdateDisabledExternally()
